@@ -116,7 +116,7 @@ WHERE NOT EXISTS (SELECT 1 FROM dbo.SchoolAIBalance b WHERE b.SchoolId = si.Scho
             {
                 SQLHelper.Update(
                     "INSERT INTO SchoolAIBalance (SchoolId, Balance, MonthlyQuota) VALUES (@SchoolId, 0, 0)",
-                    new SqlParameter("@SchoolId", schoolId));
+                    new[] { new SqlParameter("@SchoolId", schoolId) });
                 balance = new SchoolAIBalance
                 {
                     SchoolId = schoolId,

@@ -78,11 +78,11 @@ namespace JalmeVex
             switch ((PdfFontLevel)selectedIndex)
             {
                 case PdfFontLevel.Medium:
-                    return new PdfFontScheme(SubTitleSize: 18f, BtmTextSize: 13f, BodyTextSize: 11f);
+                    return new PdfFontScheme(18f, 13f, 11f);
                 case PdfFontLevel.Small:
-                    return new PdfFontScheme(SubTitleSize: 16f, BtmTextSize: 12f, BodyTextSize: 10f);
+                    return new PdfFontScheme(16f, 12f, 10f);
                 default:
-                    return new PdfFontScheme(SubTitleSize: 20f, BtmTextSize: 14f, BodyTextSize: 12f);
+                    return new PdfFontScheme(20f, 14f, 12f);
             }
         }
 
