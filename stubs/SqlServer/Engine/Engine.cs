@@ -128,7 +128,7 @@ namespace SqlServerStandIn
             try
             {
                 var script = (TSqlScript)new TSql160Parser(true).Parse(new StringReader(sql), out IList<ParseError> errors);
-                if (errors.Count > 0) throw new SqlServerError(102, "Incorrect syntax near '" + errors[0].Message + "' (line " + errors[0].Line + ").");
+                if (errors.Count > 0) throw new SqlServerError(102, errors[0].Message + " (line " + errors[0].Line + ")");
                 foreach (var b in script.Batches)
                     foreach (var s in b.Statements) Run(s, results);
             }
@@ -208,6 +208,7 @@ namespace SqlServerStandIn
         {
             var cmd = conn.CreateCommand();
             cmd.CommandText = sql;
+            if (Environment.GetEnvironmentVariable("SQLDEBUG") != null) Console.Error.WriteLine("SQLITE> " + sql);
             foreach (var v in Vars) cmd.Parameters.AddWithValue(v.Key.ToLowerInvariant(), v.Value.Value ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@__ident", Identity);
             return cmd;

@@ -94,6 +94,13 @@ namespace SqlServerStandIn
             return sb.ToString();
         }
 
+        static bool PrecededByExists(TSqlFragment f)
+        {
+            int i = f.FirstTokenIndex - 1;
+            while (i >= 0 && f.ScriptTokenStream[i].TokenType == TSqlTokenType.WhiteSpace) i--;
+            return i >= 0 && f.ScriptTokenStream[i].TokenType == TSqlTokenType.Exists;
+        }
+
         static bool IsDbo(string s) { return s.Trim('[', ']', '"').Equals("dbo", StringComparison.OrdinalIgnoreCase); }
         static int? Next(IList<TSqlParserToken> toks, int i) { return i + 1 < toks.Count ? i + 1 : (int?)null; }
         static string Quote(string name) { return "\"" + name.Replace("\"", "\"\"") + "\""; }
@@ -109,6 +116,9 @@ namespace SqlServerStandIn
             {
                 case QuerySpecification q: return Query(q);
                 case FunctionCall fc: return Function(fc);
+                case ExistsPredicate ep when ep.ScriptTokenStream[ep.FirstTokenIndex].TokenType != TSqlTokenType.Exists && !PrecededByExists(ep): return "EXISTS " + Emit(ep.Subquery);
+                case LeftFunctionCall l: return "substr(CAST(" + Emit(l.Parameters[0]) + " AS TEXT), 1, " + Emit(l.Parameters[1]) + ")";
+                case RightFunctionCall r: return "substr(CAST(" + Emit(r.Parameters[0]) + " AS TEXT), -(" + Emit(r.Parameters[1]) + "))";
                 case GlobalVariableExpression g when g.Name.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase): return "@__ident";
                 case CastCall c: return Convert(Types.Of(c.DataType), c.Parameter);
                 case ConvertCall c: return Convert(Types.Of(c.DataType), c.Parameter);
@@ -185,8 +195,6 @@ namespace SqlServerStandIn
                 case "DATEDIFF": return "__datediff(" + Part() + ", " + Arg(1) + ", " + Arg(2) + ")";
                 case "DATEPART": return "__datepart(" + Part() + ", " + Arg(1) + ")";
                 case "YEAR": case "MONTH": case "DAY": return "__datepart('" + fc.FunctionName.Value.ToLowerInvariant() + "', " + Arg(0) + ")";
-                case "LEFT": return "substr(CAST(" + Arg(0) + " AS TEXT), 1, " + Arg(1) + ")";
-                case "RIGHT": return "substr(CAST(" + Arg(0) + " AS TEXT), -(" + Arg(1) + "))";
                 case "LEN": return "length(rtrim(" + Arg(0) + "))";
                 case "SUBSTRING": return "substr(" + Arg(0) + ", " + Arg(1) + ", " + Arg(2) + ")";
                 case "CHARINDEX": return "instr(" + Arg(1) + ", " + Arg(0) + ")";
@@ -497,6 +505,7 @@ namespace SqlServerStandIn
                 case IIfCall ii: return Types.Combine(Type(ii.ThenExpression), Type(ii.ElseExpression), '?');
                 case ScalarSubquery sq: return QueryCols(sq.QueryExpression, scope).FirstOrDefault().Value;
                 case FunctionCall f: return FunctionType(f);
+                case LeftFunctionCall _: case RightFunctionCall _: return "nvarchar";
                 default: return null;
             }
         }
@@ -516,7 +525,7 @@ namespace SqlServerStandIn
                 case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP": return "datetime";
                 case "DATEADD": var d = Type(a[2]); return Types.IsDate(d) ? d : "datetime";
                 case "SCOPE_IDENTITY": return "decimal(38,0)";
-                case "LEFT": case "RIGHT": case "SUBSTRING": case "UPPER": case "LOWER": case "LTRIM": case "RTRIM": case "REPLACE": case "FORMAT":
+                case "SUBSTRING": case "UPPER": case "LOWER": case "LTRIM": case "RTRIM": case "REPLACE": case "FORMAT":
                 case "CONCAT": case "STRING_AGG": case "STUFF": case "CONNECTIONPROPERTY": return "nvarchar";
                 default: return null;
             }
