@@ -184,7 +184,10 @@ namespace SqlServerStandIn
                 case RollbackTransactionStatement _:
                     Rollback();
                     break;
-                case PredicateSetStatement _:
+                case SetOnOffStatement _:
+                case SetTextSizeStatement _:
+                case SetCommandStatement _:
+                case SetTransactionIsolationLevelStatement _:
                     break;
                 case CreateTableStatement _:
                 case AlterTableAddTableElementStatement _:
@@ -208,7 +211,6 @@ namespace SqlServerStandIn
         {
             var cmd = conn.CreateCommand();
             cmd.CommandText = sql;
-            if (Environment.GetEnvironmentVariable("SQLDEBUG") != null) Console.Error.WriteLine("SQLITE> " + sql);
             foreach (var v in Vars) cmd.Parameters.AddWithValue(v.Key.ToLowerInvariant(), v.Value.Value ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@__ident", Identity);
             return cmd;
