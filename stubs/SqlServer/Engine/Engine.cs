@@ -245,7 +245,8 @@ namespace SqlServerStandIn
             for (int i = 0; i < cols.Count; i++)
             {
                 string t = cols[i].Value ?? Types.FromValues(res.Rows.Select(row => row[i]));
-                var c = new ResultColumn { Name = cols[i].Key, SqlType = Types.Base(t) };
+                var b = Types.Base(t);
+                var c = new ResultColumn { Name = cols[i].Key, SqlType = b == "varchar" ? "nvarchar" : b == "money" ? "decimal" : b == "real" ? "float" : b };
                 if (c.SqlType == "decimal") { c.Precision = (byte)Types.Precision(t); c.Scale = (byte)Types.Scale(t); }
                 res.Columns.Add(c);
                 foreach (var row in res.Rows) row[i] = Types.ToNet(row[i], t);
