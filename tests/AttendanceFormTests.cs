@@ -80,6 +80,25 @@ namespace Tests
             frm.Show();
             return frm;
         }
+
+        public static T C<T>(Form frm, string name) where T : Control
+        {
+            return (T)frm.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// A weekly lesson (deducting 2 hours, fee computed) of a therapist in a slot, with children.
+        /// </summary>
+        public static void Table(int teacher, int slot, LessonesInfo lesson, params StudentInfo[] kids)
+        {
+            new LessonTableManager().InsertLessonTableTeacherM(new LessonTableTeacher { ClassId = 1, TimeTableID = slot, LTClassName = lesson.LessonName + "班", TeacherId1 = teacher, TeacherId2 = 0, LPProportion1 = 100, LPProportion2 = 0, LessonId = lesson.LessonId, LessonNum = 2, PlanSchoolNum = 4, ActualSchoolNum = kids.Length, LessonPeriod = 0, WeekOrDay = 255, StudendList = kids.Select(k => new LessonTableStudent { StuId = k.StudentId, StuName = k.StudentName }).ToList() });
+        }
+
+        public static decimal[] Account(StudentInfo stu)
+        {
+            NumChargingAccounts a = new ChargingListManager().GetAllNumChargingAccounts(stu.StudentId).Single();
+            return new[] { (decimal)a.LessonSurplus, (decimal)a.BalanceExpenses };
+        }
     }
 
     public class AttendanceFormTests
@@ -127,6 +146,47 @@ namespace Tests
             Att.Answer(() => ((Button)del.Controls["btnDel"]).PerformClick());
             Assert.Equal(DialogResult.No, del.DialogResult);
             Assert.Empty(new LessonTableManager().GetAllLessonTableTeacher(teacher));
+        }
+
+        [Fact]
+        public void RollCallDeductsHoursAndFeesAndIsUndone()
+        {
+            int teacher = Att.Teacher("点名师");
+            LessonesInfo lesson = Att.Lesson("点名课", 20103);
+            // 两名儿童时主康复师课时系数 1.5
+            LessonPeriod price = new LessonManager().GetAllLessonPeriod(lesson.LessonId.ToString()).First(p => p.LessonNumBer == 2);
+            new LessonManager().UpdateLessonPeriodById(new LessonPeriod { LessonPeriodId = price.LessonPeriodId, PriceA = 150, PriceB = 150, PriceC = 150 });
+            StudentInfo c1 = Att.Child("点名童甲", lesson, 10, 1000), c2 = Att.Child("点名童乙"), c3 = Att.Child("点名童丙", lesson, 10, 500);
+            Att.Table(teacher, 3, lesson, c1, c2);
+            Att.Table(Att.Teacher("点名师二"), 4, lesson, c3);
+
+            FrmCallManager frm = Att.Open(new FrmCallManager());
+            Att.C<ComboBox>(frm, "cboTeacher").SelectedValue = teacher;
+            Att.C<ComboBox>(frm, "cboTimeTable").SelectedValue = 3;
+            Att.C<Button>(frm, "btnQueryLesson").PerformClick();
+            DataGridView stus = Att.C<DataGridView>(frm, "dgvStudent");
+            Assert.Equal(2, stus.Rows.Count);
+            Assert.Equal(new[] { "点名童乙的课时余额不足" }, Att.Answer(() => Att.C<Button>(frm, "btnCall").PerformClick()));
+            stus.Rows[1].Cells["colSelect"].Value = 0;
+            Att.C<TextBox>(frm, "txtStuName").Text = "点名童丙";
+            Att.C<Button>(frm, "btnQueryStu").PerformClick();
+            Att.C<Button>(frm, "btnAddStu").PerformClick();
+            Assert.Equal(new[] { "点名成功" }, Att.Answer(() => Att.C<Button>(frm, "btnCall").PerformClick()));
+            Assert.Equal(new[] { "该课程当天已点名" }, Att.Answer(() => Att.C<Button>(frm, "btnCall").PerformClick()));
+
+            // 自动计算扣费：课时单价 × 每次扣除 2 课时
+            Assert.Equal(new[] { 8m, 800m }, Att.Account(c1));
+            Assert.Equal(new[] { 8m, 400m }, Att.Account(c3));
+            DataGridView calls = Att.C<DataGridView>(frm, "dgvCall");
+            TeacherCallList call = (TeacherCallList)calls.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colClassName"].Value.ToString() == "点名课班").DataBoundItem;
+            Assert.Equal(new object[] { "点名童甲,点名童丙", 2, 1.5m }, new object[] { call.StudentNames, call.ActualSchoolNum, call.Period1 });
+            calls.CurrentCell = calls.Rows[calls.Rows.Cast<DataGridViewRow>().First(r => r.DataBoundItem == call).Index].Cells[0];
+            Assert.Equal(2, Att.C<DataGridView>(frm, "dgvGoTo").Rows.Count);
+
+            Att.Answer(() => Att.C<Button>(frm, "btnUndo").PerformClick());
+            Assert.Equal(new[] { 10m, 1000m }, Att.Account(c1));
+            Assert.Equal(new[] { 10m, 500m }, Att.Account(c3));
+            Assert.DoesNotContain(Att.C<DataGridView>(frm, "dgvCall").Rows.Cast<DataGridViewRow>(), r => r.DataBoundItem == call);
         }
     }
 }
