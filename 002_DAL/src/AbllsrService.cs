@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Models;
@@ -15,34 +14,7 @@ namespace DAL
         /// </summary>
         public List<AbllsrTarget> GetAllABLSSRTarget(int i, int iStudentId)
         {
-            string sql = "select ABLSSRTargetId,A.TargetEncoding,Age,TotalScore,ValueNumber,TaskName,TaskGoal,Question,Example,Score,Criteria,ISNULL(G.GoalType,-1) GoalType from ABLLSRTarget A";
-            sql += " left join GoalManagement G on G.TargetEncoding=A.TargetEncoding and G.StudentId=@StudentId and G.LessonId=90101";
-            sql += i == 0 ? " where ValueNumber<'N'" : " where ValueNumber>='N'";
-            SqlParameter[] pms = new SqlParameter[]{
-                new SqlParameter("@StudentId", iStudentId)
-            };
-            SqlDataReader reader = SQLHelper.GetReader(sql, pms);
-            List<AbllsrTarget> list = new List<AbllsrTarget>();
-            while (reader.Read())
-            {
-                list.Add(new AbllsrTarget
-                {
-                    ABLSSRTargetId = Convert.ToInt32(reader["ABLSSRTargetId"]),
-                    TargetEncoding = reader["TargetEncoding"].ToString(),
-                    Age = Convert.ToInt32(reader["Age"]),
-                    TotalScore = Convert.ToInt32(reader["TotalScore"]),
-                    ValueNumber = reader["ValueNumber"].ToString(),
-                    TaskName = reader["TaskName"].ToString(),
-                    TaskGoal = reader["TaskGoal"].ToString(),
-                    Question = reader["Question"].ToString(),
-                    Example = reader["Example"].ToString(),
-                    Score = Convert.ToInt32(reader["Score"]),
-                    Criteria = reader["Criteria"].ToString(),
-                    GoalType = Convert.ToInt32(reader["GoalType"])
-                });
-            }
-            reader.Close();
-            return list;
+            return AssessGoalService.GetTargets<AbllsrTarget>("ABLLSRTarget", i == 0 ? " and ValueNumber<'N'" : " and ValueNumber>='N'", new SqlParameter("@StudentId", iStudentId));
         }
     }
 }

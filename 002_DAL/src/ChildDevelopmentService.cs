@@ -11,29 +11,25 @@ namespace DAL
     /// </summary>
     public class ChildDevelopmentService : AssessGoalService
     {
-        private const string SelectSql = "select ChildDevelopmentId,C.TargetEncoding,TargetField,TargetClass,BeginMonthAge,TargetContent,ISNULL(G.GoalType,-1) GoalType from ChildDevelopmentTarget C"
-            + " left join GoalManagement G on G.TargetEncoding=C.TargetEncoding and G.StudentId=@StudentId and G.LessonId=90101 where 1=1";
-
         /// <summary>
         /// strTargetField=全部 不按领域过滤；years 为发展年龄段（0 即 0-1岁），-1 不过滤；targetState 为目标状态，-1 不过滤
         /// </summary>
         public List<ChildDevelopmentTarget> GetAllChildDevelopmentTarget(string strTargetField, int iStudentId, int years, int targetState)
         {
-            string sql = SelectSql;
+            string where = "";
             if (strTargetField != "全部")
             {
-                sql += " and TargetField=@TargetField";
+                where += " and TargetField=@TargetField";
             }
             if (years != -1)
             {
-                sql += " and BeginMonthAge>=@BeginAge and BeginMonthAge<@EndAge";
+                where += " and BeginMonthAge>=@BeginAge and BeginMonthAge<@EndAge";
             }
             if (targetState != -1)
             {
-                sql += " and ISNULL(G.GoalType,-1)=@TargetState";
+                where += " and ISNULL(G.GoalType,-1)=@TargetState";
             }
-            sql += " order by BeginMonthAge,C.TargetEncoding";
-            return GetList(sql, new SqlParameter[]{
+            return GetTargets<ChildDevelopmentTarget>("ChildDevelopmentTarget", where, new SqlParameter[]{
                 new SqlParameter("@StudentId", iStudentId),
                 new SqlParameter("@TargetField", strTargetField),
                 new SqlParameter("@BeginAge", years * 12),
@@ -57,8 +53,8 @@ namespace DAL
             {
                 pms.Add(new SqlParameter("@Code" + i, codes[i]));
             }
-            string sql = SelectSql + " and C.TargetEncoding in (" + string.Join(",", pms.Skip(1).Select(p => p.ParameterName)) + ") order by C.TargetEncoding";
-            return GetList(sql, pms.ToArray());
+            string where = " and L.TargetEncoding in (" + string.Join(",", pms.Skip(1).Select(p => p.ParameterName)) + ")";
+            return GetTargets<ChildDevelopmentTarget>("ChildDevelopmentTarget", where, pms.ToArray());
         }
 
         /// <summary>
@@ -115,27 +111,6 @@ namespace DAL
                 new SqlParameter("@TargetCategory", targetCategory)
             };
             return SQLHelper.Update(sql, pms);
-        }
-
-        private List<ChildDevelopmentTarget> GetList(string sql, SqlParameter[] pms)
-        {
-            SqlDataReader reader = SQLHelper.GetReader(sql, pms);
-            List<ChildDevelopmentTarget> list = new List<ChildDevelopmentTarget>();
-            while (reader.Read())
-            {
-                list.Add(new ChildDevelopmentTarget
-                {
-                    ChildDevelopmentId = Convert.ToInt32(reader["ChildDevelopmentId"]),
-                    TargetEncoding = reader["TargetEncoding"].ToString(),
-                    TargetField = reader["TargetField"].ToString(),
-                    TargetClass = reader["TargetClass"].ToString(),
-                    BeginMonthAge = Convert.ToInt32(reader["BeginMonthAge"]),
-                    TargetContent = reader["TargetContent"].ToString(),
-                    GoalType = Convert.ToInt32(reader["GoalType"])
-                });
-            }
-            reader.Close();
-            return list;
         }
     }
 }

@@ -10,8 +10,9 @@ namespace DAL
     /// </summary>
     public class GoalManagementService
     {
-        private const string InsertSql = "IF NOT EXISTS (SELECT 1 FROM GoalManagement WHERE StudentId=@StudentId AND LessonId=@LessonId AND TargetEncoding=@TargetEncoding)"
-            + " INSERT INTO GoalManagement(ClassId,LessonId,StudentId,StudentName,TargetEncoding,CreateName,GoalType) VALUES (@ClassId,@LessonId,@StudentId,@StudentName,@TargetEncoding,@CreateName,@GoalType)";
+        internal const string InsertValuesSql = " INSERT INTO GoalManagement(ClassId,LessonId,StudentId,StudentName,TargetEncoding,CreateName,GoalType) VALUES (@ClassId,@LessonId,@StudentId,@StudentName,@TargetEncoding,@CreateName,@GoalType)";
+
+        private const string InsertSql = "IF NOT EXISTS (SELECT 1 FROM GoalManagement WHERE StudentId=@StudentId AND LessonId=@LessonId AND TargetEncoding=@TargetEncoding)" + InsertValuesSql;
 
         private const string SelectSql = "select GoalManagementId,G.ClassId,G.LessonId,G.StudentId,G.StudentName,G.TargetEncoding,CreateDate,CreateName,EditName,EndDate,GoalType,FinishName,TargetLibraryName,NodeName,SelectText from GoalManagement G"
             + " left join TargetLibrary T on T.TargetEncoding=G.TargetEncoding left join TargetLibraryType N on N.NodeId=T.NodeId left join CboListInfo C on C.CboListID=G.LessonId";
@@ -32,7 +33,7 @@ namespace DAL
             return SQLHelper.UpdateByTran(InsertSql, list.ConvertAll(GetInsertParameters));
         }
 
-        private SqlParameter[] GetInsertParameters(GoalManagement model)
+        internal static SqlParameter[] GetInsertParameters(GoalManagement model)
         {
             return new SqlParameter[]{
                 new SqlParameter("@ClassId", model.ClassId),

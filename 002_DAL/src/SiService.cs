@@ -22,27 +22,7 @@ namespace DAL
             SqlParameter[] pms = new SqlParameter[]{
                 new SqlParameter("@StudentId", studentId)
             };
-            SqlDataReader reader = SQLHelper.GetReader(sql, pms);
-            List<TargetLibrary> list = new List<TargetLibrary>();
-            while (reader.Read())
-            {
-                list.Add(new TargetLibrary
-                {
-                    TargetLibraryId = Convert.ToInt32(reader["TargetLibraryId"]),
-                    NodeId = Convert.ToInt32(reader["NodeId"]),
-                    NodeName = reader["NodeName"].ToString(),
-                    TargetEncoding = reader["TargetEncoding"].ToString(),
-                    TargetLibraryName = reader["TargetLibraryName"].ToString(),
-                    BeginMonthAge = Convert.ToInt32(reader["BeginMonthAge"]),
-                    EndMonthAge = Convert.ToInt32(reader["EndMonthAge"]),
-                    TargetStage = Convert.ToInt32(reader["TargetStage"]),
-                    TargetGrade = Convert.ToInt32(reader["TargetGrade"]),
-                    UsageCount = Convert.ToInt32(reader["UsageCount"]),
-                    GoalType = Convert.ToInt32(reader["GoalType"])
-                });
-            }
-            reader.Close();
-            return list;
+            return GetList<TargetLibrary>(sql, pms);
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Models;
@@ -23,24 +22,7 @@ namespace DAL
                 new SqlParameter("@StudentId", iStudentId),
                 new SqlParameter("@TargetStage", iTargetStage)
             };
-            SqlDataReader reader = SQLHelper.GetReader(sql, pms);
-            List<VbMappPoint> list = new List<VbMappPoint>();
-            while (reader.Read())
-            {
-                list.Add(new VbMappPoint
-                {
-                    VbMappPointId = Convert.ToInt32(reader["VbMappPointId"]),
-                    TargetEncoding = reader["TargetEncoding"].ToString(),
-                    TargetStage = Convert.ToInt32(reader["TargetStage"]),
-                    VbMappText = reader["VbMappText"].ToString(),
-                    PointLeft = Convert.ToInt32(reader["PointLeft"]),
-                    PointTop = Convert.ToInt32(reader["PointTop"]),
-                    TargetLibraryName = reader["TargetLibraryName"].ToString(),
-                    GoalType = Convert.ToInt32(reader["GoalType"])
-                });
-            }
-            reader.Close();
-            return list;
+            return GetList<VbMappPoint>(sql, pms);
         }
     }
 }
