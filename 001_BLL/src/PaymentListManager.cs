@@ -38,7 +38,7 @@ namespace BLL
             return objPaymentlistService.GetAllPaymentList(ClassId, ChargingId);
         }
 
-        public List<PaymentList> GetAllPaymentList(int ClassId, DateTime? beginDate, DateTime? endDate, string studentName)
+        public List<PaymentList> GetAllPaymentList(int ClassId, DateTime? beginDate, DateTime? endDate, string studentName = null)
         {
             return objPaymentlistService.GetAllPaymentList(ClassId, beginDate, endDate, studentName);
         }
