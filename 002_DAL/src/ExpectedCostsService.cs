@@ -31,7 +31,7 @@ namespace DAL
 
         private List<DateChargingList> GetDateCharging(string where, int id)
         {
-            string sql = "select DateChargingId,DateChargingList.ChargingId,DateChargingList.StudentId,StudentName,LessonId,LessonName,LessonTotal,BeginDate,EndDate,EditEndDate from DateChargingList";
+            string sql = "select DateChargingId,DateChargingList.ChargingId,DateChargingList.StudentId,StudentName,LessonId,LessonName,LessonTotal,DateChargingList.BeginDate,DateChargingList.EndDate,EditEndDate from DateChargingList";
             sql += " inner join ChargingList on ChargingList.ChargingId=DateChargingList.ChargingId";
             sql += " inner join StudentInfo on StudentInfo.StudentId=DateChargingList.StudentId";
             sql += " where TypeName='常规充值' and ChargingStatus=0 and " + where + " order by EditEndDate";

@@ -145,18 +145,19 @@ namespace DAL
             {
                 where += string.Format(" and {0}<0", totalField);
             }
-            List<SqlParameter> para = new List<SqlParameter> {
+            Func<List<SqlParameter>> getPara = () => new List<SqlParameter> {
                 new SqlParameter("@ClassId", classId),
                 new SqlParameter("@BeginDate", beginDate),
                 new SqlParameter("@EndDate", endDate)
             };
-            SqlDataReader reader = SQLHelper.GetReader("select distinct " + groupField + where, para.ToArray());
+            SqlDataReader reader = SQLHelper.GetReader("select distinct " + groupField + where, getPara().ToArray());
             List<string> groups = new List<string>();
             while (reader.Read())
             {
                 groups.Add(reader[0].ToString());
             }
             reader.Close();
+            List<SqlParameter> para = getPara();
             StringBuilder sbSql = new StringBuilder();
             sbSql.AppendFormat("select Format({0},'{1}') as '{2}',", dateField, dateFormat, dateName);
             for (int i = 0; i < groups.Count; i++)
