@@ -22,4 +22,12 @@ namespace BLL.Model
         精训课 = 20102,
         集训课 = 20103
     }
+
+    /// <summary>
+    /// 学生在训状态（StudentInfo.HistoryStudent）
+    /// </summary>
+    public static class ClassState
+    {
+        public const int 入班 = 1;
+    }
 }
