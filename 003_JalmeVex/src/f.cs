@@ -1,0 +1,28 @@
+/*
+ * A name and its total, one row of the totals grid; the property names are the grid columns'
+ * DataPropertyName.
+ */
+namespace JalmeVex
+{
+    /// <summary>
+    /// 汇总行
+    /// </summary>
+    public class f<TKey, TValue>
+    {
+        public f(TKey totalName, TValue totalNum)
+        {
+            this.TotalName = totalName;
+            this.TotalNum = totalNum;
+        }
+
+        /// <summary>
+        /// 名称
+        /// </summary>
+        public TKey TotalName { get; private set; }
+
+        /// <summary>
+        /// 合计
+        /// </summary>
+        public TValue TotalNum { get; private set; }
+    }
+}
