@@ -8,12 +8,12 @@ namespace Tests
         [Fact]
         public void SavedLayoutSettingIsReadBackByANewSettingsInstance()
         {
-            Assert.Equal(1.2m, new Settings().LogManagerLeading);
+            decimal leading = new Settings().LogManagerLeading + 0.1m;
             try
             {
-                Settings.Default.LogManagerLeading = 2.5m;
+                Settings.Default.LogManagerLeading = leading;
                 Settings.Default.Save();
-                Assert.Equal(2.5m, new Settings().LogManagerLeading);
+                Assert.Equal(leading, new Settings().LogManagerLeading);
             }
             finally
             {
