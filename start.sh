@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# Starts JalmeVex under Mono: builds it if needed, starts the SQL Server stand-in on 127.0.0.1:1433
+# (database file jalmevex.db beside this script, made from 002_DAL/sql when missing), the AI provider
+# stand-in, and Xvfb when there is no display, then runs the program from its output folder.
+set -u
+cd "$(dirname "$0")"
+root=$(pwd)
+export MONO_IOMAP=all
+out=003_JalmeVex/bin/Release/net48
+[ -f "$out/JalmeVex.exe" ] || dotnet build JalmeVex.sln -c Release -nologo -v q || exit 1
+[ -f stubs/SqlServer/bin/Release/net10.0/SqlServer.dll ] || dotnet build stubs/SqlServer -c Release -nologo -v q || exit 1
+bash stubs/iText/fill-fonts.sh "$out/Fonts"
+pids=()
+trap 'for p in "${pids[@]}"; do kill "$p" 2>/dev/null; done' EXIT
+log=$(mktemp)
+dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll --port 1433 --db "$root/jalmevex.db" --sql 002_DAL/sql > "$log" 2>&1 & pids+=($!)
+for i in $(seq 1 60); do grep -q listening "$log" && break; sleep 1; done
+if [ -z "${DISPLAY:-}" ]; then
+  export DISPLAY=:98
+  Xvfb :98 -screen 0 1280x800x24 -nolisten tcp >/dev/null 2>&1 & pids+=($!)
+  sleep 1
+fi
+cd "$out" && mono JalmeVex.exe
