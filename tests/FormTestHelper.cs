@@ -1,0 +1,58 @@
+using BLL;
+using Common;
+using JalmeVex;
+using Models;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>驱动窗体的测试共用：登录、STA线程、自动关闭消息框、按名称找控件</summary>
+    public static class FormTest
+    {
+        /// <summary>在STA线程中以管理员身份运行，自动按“确定”关闭消息框，返回显示过的消息</summary>
+        public static List<string> Run(Action act)
+        {
+            SysAdmin admin = new SysAdminManager().AdminLogin(new SysAdmin { LoginId = "admin", LoginPwd = StringSecurity.StringToSHA1Hash("123456") });
+            admin.CurrentClassId = 1;
+            Program.objCurrentAdmin = admin;
+            List<string> messages = new List<string>();
+            Exception error = null;
+            Thread t = new Thread(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                try { act(); } catch (Exception ex) { error = ex; }
+                timer.Dispose();
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (error != null) throw error;
+            return messages;
+        }
+
+        public static T C<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
+        public static void Click(Form f, string name)
+        {
+            C<Button>(f, name).PerformClick();
+        }
+
+    }
+}
