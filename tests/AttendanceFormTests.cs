@@ -267,5 +267,29 @@ namespace Tests
             });
             Assert.Equal(new[] { "审批成功", "请假结束时间不能早于开始时间", "请假登记成功", "确认要删除勾选的2条记录吗？" }, msgs);
         }
+
+        [Fact]
+        public void StatisticsSumRollCallsAndHoursOfARange()
+        {
+            int teacher = Teacher("统计师");
+            int lesson = FinanceTests.NewLesson("统计课", 20101);
+            StudentInfo c1 = Child("统计童甲"), c2 = Child("统计童乙");
+            DateTime day = new DateTime(2020, 3, 2, 9, 0, 0);
+            foreach (StudentInfo[] kids in new[] { new[] { c1, c2 }, new[] { c1 } })
+                new CallManager().InsertTeacherCallList(new TeacherCallList { TeacherSerialNumber = "统计" + kids.Length, ClassId = 1, TimeTableName = "", LTClassName = "统计班", LessonId = lesson, LessonType = 20101, LessonName = "统计课", ActualSchoolNum = kids.Length, StudentNames = "", TeacherId1 = teacher, LPProportion1 = 100, Period1 = kids.Length * 0.75m, TeacherId2 = 0, CallListType = 1, CallListName = "上午", TeacherCallDate = day, goToClassLists = kids.Select(k => new GoToClassList { StudentSerialNumber = "", StudentId = k.StudentId, StuName = k.StudentName, LessonNum = 1, LessonCost = 0 }).ToList() });
+            Run(() =>
+            {
+                FrmCallStatistics frm = Open(new FrmCallStatistics());
+                C<DateTimePicker>(frm, "dtpBegin").Value = new DateTime(2020, 3, 1);
+                C<DateTimePicker>(frm, "dtpEnd").Value = new DateTime(2020, 3, 31);
+                Click(frm, "btnStat");
+                Assert.Equal("点名次数：2    上课人次：3    上课儿童：2人    上课康复师：1人    总课时：2.25", C<Label>(frm, "lblTotal").Text);
+                Func<string, DataGridViewRow> row = grid => C<DataGridView>(frm, grid).Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(new object[] { "统计师", 2, 2.25m }, new[] { "colTeacherName", "colTeacherCallNum", "colTeacherPeriod" }.Select(c => row("dgvTeacher").Cells[c].Value));
+                Assert.Equal(new object[] { "统计课", 2, 3 }, new[] { "colLessonName", "colLessonNum", "colLessonStudents" }.Select(c => row("dgvLesson").Cells[c].Value));
+                Assert.Equal(new object[] { day.Date, 2, 2.25m }, new[] { "colCallDate", "colDayCallNum", "colDayPeriod" }.Select(c => row("dgvDay").Cells[c].Value));
+                Assert.Equal(new object[] { day.Date, 3, 2 }, new[] { "colGotoDate", "colGotoNum", "colGotoStudents" }.Select(c => row("dgvGoto").Cells[c].Value));
+            });
+        }
     }
 }
