@@ -86,8 +86,9 @@ namespace JalmeVex
             this.grpCall.Controls.Add(this.cboOtherStu);
             this.grpCall.Controls.Add(this.btnAddStu);
             this.grpCall.Controls.Add(this.btnCall);
+            this.grpCall.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.grpCall.Location = new System.Drawing.Point(12, 12);
-            this.grpCall.Size = new System.Drawing.Size(1176, 300);
+            this.grpCall.Size = new System.Drawing.Size(976, 260);
             this.grpCall.Text = "点名";
             this.grpCall.Name = "grpCall";
             // 
@@ -158,7 +159,7 @@ namespace JalmeVex
             this.colStuName});
             this.dgvStudent.Location = new System.Drawing.Point(80, 80);
             this.dgvStudent.RowTemplate.Height = 23;
-            this.dgvStudent.Size = new System.Drawing.Size(500, 205);
+            this.dgvStudent.Size = new System.Drawing.Size(500, 165);
             this.dgvStudent.Name = "dgvStudent";
             // 
             // colSelect
@@ -218,7 +219,7 @@ namespace JalmeVex
             // 
             // btnCall
             // 
-            this.btnCall.Location = new System.Drawing.Point(660, 250);
+            this.btnCall.Location = new System.Drawing.Point(660, 210);
             this.btnCall.Size = new System.Drawing.Size(120, 35);
             this.btnCall.Text = "保存点名";
             this.btnCall.UseVisualStyleBackColor = true;
@@ -241,8 +242,9 @@ namespace JalmeVex
             this.grpRecord.Controls.Add(this.btnReset);
             this.grpRecord.Controls.Add(this.dgvCall);
             this.grpRecord.Controls.Add(this.dgvGoTo);
-            this.grpRecord.Location = new System.Drawing.Point(12, 320);
-            this.grpRecord.Size = new System.Drawing.Size(1176, 430);
+            this.grpRecord.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.grpRecord.Location = new System.Drawing.Point(12, 280);
+            this.grpRecord.Size = new System.Drawing.Size(976, 350);
             this.grpRecord.Text = "点名记录";
             this.grpRecord.Name = "grpRecord";
             // 
@@ -277,20 +279,20 @@ namespace JalmeVex
             // label7
             // 
             this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(320, 28);
+            this.label7.Location = new System.Drawing.Point(315, 28);
             this.label7.Text = "儿童姓名";
             this.label7.Name = "label7";
             // 
             // txtQueryName
             // 
-            this.txtQueryName.Location = new System.Drawing.Point(380, 25);
+            this.txtQueryName.Location = new System.Drawing.Point(375, 25);
             this.txtQueryName.Size = new System.Drawing.Size(100, 21);
             this.txtQueryName.Name = "txtQueryName";
             // 
             // btnQuery
             // 
-            this.btnQuery.Location = new System.Drawing.Point(495, 23);
-            this.btnQuery.Size = new System.Drawing.Size(80, 25);
+            this.btnQuery.Location = new System.Drawing.Point(490, 23);
+            this.btnQuery.Size = new System.Drawing.Size(70, 25);
             this.btnQuery.Text = "查询";
             this.btnQuery.UseVisualStyleBackColor = true;
             this.btnQuery.Name = "btnQuery";
@@ -298,8 +300,8 @@ namespace JalmeVex
             // 
             // btnRepeat
             // 
-            this.btnRepeat.Location = new System.Drawing.Point(585, 23);
-            this.btnRepeat.Size = new System.Drawing.Size(80, 25);
+            this.btnRepeat.Location = new System.Drawing.Point(565, 23);
+            this.btnRepeat.Size = new System.Drawing.Size(70, 25);
             this.btnRepeat.Text = "重复点名";
             this.btnRepeat.UseVisualStyleBackColor = true;
             this.btnRepeat.Name = "btnRepeat";
@@ -307,8 +309,8 @@ namespace JalmeVex
             // 
             // btnAbnormal
             // 
-            this.btnAbnormal.Location = new System.Drawing.Point(675, 23);
-            this.btnAbnormal.Size = new System.Drawing.Size(80, 25);
+            this.btnAbnormal.Location = new System.Drawing.Point(640, 23);
+            this.btnAbnormal.Size = new System.Drawing.Size(70, 25);
             this.btnAbnormal.Text = "时间异常";
             this.btnAbnormal.UseVisualStyleBackColor = true;
             this.btnAbnormal.Name = "btnAbnormal";
@@ -316,8 +318,8 @@ namespace JalmeVex
             // 
             // btnAbnormal2
             // 
-            this.btnAbnormal2.Location = new System.Drawing.Point(765, 23);
-            this.btnAbnormal2.Size = new System.Drawing.Size(80, 25);
+            this.btnAbnormal2.Location = new System.Drawing.Point(715, 23);
+            this.btnAbnormal2.Size = new System.Drawing.Size(70, 25);
             this.btnAbnormal2.Text = "班级异常";
             this.btnAbnormal2.UseVisualStyleBackColor = true;
             this.btnAbnormal2.Name = "btnAbnormal2";
@@ -325,8 +327,8 @@ namespace JalmeVex
             // 
             // btnUndo
             // 
-            this.btnUndo.Location = new System.Drawing.Point(900, 23);
-            this.btnUndo.Size = new System.Drawing.Size(80, 25);
+            this.btnUndo.Location = new System.Drawing.Point(810, 23);
+            this.btnUndo.Size = new System.Drawing.Size(70, 25);
             this.btnUndo.Text = "撤销点名";
             this.btnUndo.UseVisualStyleBackColor = true;
             this.btnUndo.Name = "btnUndo";
@@ -334,8 +336,8 @@ namespace JalmeVex
             // 
             // btnReset
             // 
-            this.btnReset.Location = new System.Drawing.Point(990, 23);
-            this.btnReset.Size = new System.Drawing.Size(80, 25);
+            this.btnReset.Location = new System.Drawing.Point(885, 23);
+            this.btnReset.Size = new System.Drawing.Size(70, 25);
             this.btnReset.Text = "重置点名";
             this.btnReset.UseVisualStyleBackColor = true;
             this.btnReset.Name = "btnReset";
@@ -356,11 +358,12 @@ namespace JalmeVex
             this.colActualNum,
             this.colPeriod1,
             this.colPeriod2});
+            this.dgvCall.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvCall.Location = new System.Drawing.Point(10, 55);
             this.dgvCall.ReadOnly = true;
             this.dgvCall.RowTemplate.Height = 23;
             this.dgvCall.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvCall.Size = new System.Drawing.Size(800, 365);
+            this.dgvCall.Size = new System.Drawing.Size(640, 285);
             this.dgvCall.Name = "dgvCall";
             this.dgvCall.SelectionChanged += new System.EventHandler(this.dgvCall_SelectionChanged);
             this.dgvCall.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgvCall_RowPostPaint);
@@ -437,10 +440,11 @@ namespace JalmeVex
             this.colGoStuName,
             this.colGoLessonNum,
             this.colGoLessonCost});
-            this.dgvGoTo.Location = new System.Drawing.Point(820, 55);
+            this.dgvGoTo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Right)));
+            this.dgvGoTo.Location = new System.Drawing.Point(660, 55);
             this.dgvGoTo.ReadOnly = true;
             this.dgvGoTo.RowTemplate.Height = 23;
-            this.dgvGoTo.Size = new System.Drawing.Size(346, 365);
+            this.dgvGoTo.Size = new System.Drawing.Size(306, 285);
             this.dgvGoTo.Name = "dgvGoTo";
             // 
             // colGoStuName
@@ -468,7 +472,7 @@ namespace JalmeVex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 760);
+            this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Text = "点名管理";
             this.Controls.Add(this.grpRecord);
             this.Controls.Add(this.grpCall);

@@ -100,7 +100,7 @@ namespace JalmeVex
             // 
             this.grpTeacher.Controls.Add(this.dgvTeacher);
             this.grpTeacher.Location = new System.Drawing.Point(12, 80);
-            this.grpTeacher.Size = new System.Drawing.Size(588, 320);
+            this.grpTeacher.Size = new System.Drawing.Size(484, 270);
             this.grpTeacher.Text = "康复师课时";
             this.grpTeacher.Name = "grpTeacher";
             // 
@@ -142,8 +142,8 @@ namespace JalmeVex
             // grpLesson
             // 
             this.grpLesson.Controls.Add(this.dgvLesson);
-            this.grpLesson.Location = new System.Drawing.Point(608, 80);
-            this.grpLesson.Size = new System.Drawing.Size(580, 320);
+            this.grpLesson.Location = new System.Drawing.Point(504, 80);
+            this.grpLesson.Size = new System.Drawing.Size(484, 270);
             this.grpLesson.Text = "课程";
             this.grpLesson.Name = "grpLesson";
             // 
@@ -185,8 +185,8 @@ namespace JalmeVex
             // grpDay
             // 
             this.grpDay.Controls.Add(this.dgvDay);
-            this.grpDay.Location = new System.Drawing.Point(12, 410);
-            this.grpDay.Size = new System.Drawing.Size(588, 340);
+            this.grpDay.Location = new System.Drawing.Point(12, 360);
+            this.grpDay.Size = new System.Drawing.Size(484, 270);
             this.grpDay.Text = "每日课时";
             this.grpDay.Name = "grpDay";
             // 
@@ -228,8 +228,8 @@ namespace JalmeVex
             // grpGoto
             // 
             this.grpGoto.Controls.Add(this.dgvGoto);
-            this.grpGoto.Location = new System.Drawing.Point(608, 410);
-            this.grpGoto.Size = new System.Drawing.Size(580, 340);
+            this.grpGoto.Location = new System.Drawing.Point(504, 360);
+            this.grpGoto.Size = new System.Drawing.Size(484, 270);
             this.grpGoto.Text = "每日上课儿童";
             this.grpGoto.Name = "grpGoto";
             // 
@@ -272,7 +272,7 @@ namespace JalmeVex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 760);
+            this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Text = "课时统计";
             this.Controls.Add(this.grpGoto);
             this.Controls.Add(this.grpDay);

@@ -64,8 +64,9 @@ namespace JalmeVex
             this.grpQuery.Controls.Add(this.dtpMonth);
             this.grpQuery.Controls.Add(this.btnQueryDate);
             this.grpQuery.Controls.Add(this.btnDel);
+            this.grpQuery.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.grpQuery.Location = new System.Drawing.Point(12, 12);
-            this.grpQuery.Size = new System.Drawing.Size(1176, 55);
+            this.grpQuery.Size = new System.Drawing.Size(976, 55);
             this.grpQuery.Text = "查询";
             this.grpQuery.Name = "grpQuery";
             // 
@@ -126,7 +127,8 @@ namespace JalmeVex
             // 
             // btnDel
             // 
-            this.btnDel.Location = new System.Drawing.Point(1060, 20);
+            this.btnDel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDel.Location = new System.Drawing.Point(860, 20);
             this.btnDel.Size = new System.Drawing.Size(100, 25);
             this.btnDel.Text = "删除勾选记录";
             this.btnDel.UseVisualStyleBackColor = true;
@@ -149,10 +151,11 @@ namespace JalmeVex
             this.colAdminBegin,
             this.colAdminEnd,
             this.colAdminDemo});
+            this.dgvTakeOff.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvTakeOff.Location = new System.Drawing.Point(12, 75);
             this.dgvTakeOff.RowTemplate.Height = 23;
             this.dgvTakeOff.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvTakeOff.Size = new System.Drawing.Size(1176, 500);
+            this.dgvTakeOff.Size = new System.Drawing.Size(976, 420);
             this.dgvTakeOff.Name = "dgvTakeOff";
             this.dgvTakeOff.SelectionChanged += new System.EventHandler(this.dgvTakeOff_SelectionChanged);
             this.dgvTakeOff.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgvTakeOff_RowPostPaint);
@@ -177,7 +180,7 @@ namespace JalmeVex
             this.colBegin.DataPropertyName = "TakeOffBegin";
             this.colBegin.HeaderText = "申请开始";
             this.colBegin.ReadOnly = true;
-            this.colBegin.Width = 120;
+            this.colBegin.Width = 110;
             this.colBegin.Name = "colBegin";
             // 
             // colEnd
@@ -185,7 +188,7 @@ namespace JalmeVex
             this.colEnd.DataPropertyName = "TakeOffEnd";
             this.colEnd.HeaderText = "申请结束";
             this.colEnd.ReadOnly = true;
-            this.colEnd.Width = 120;
+            this.colEnd.Width = 110;
             this.colEnd.Name = "colEnd";
             // 
             // colDemo
@@ -193,7 +196,7 @@ namespace JalmeVex
             this.colDemo.DataPropertyName = "TakeOffDemo";
             this.colDemo.HeaderText = "请假事由";
             this.colDemo.ReadOnly = true;
-            this.colDemo.Width = 160;
+            this.colDemo.Width = 120;
             this.colDemo.Name = "colDemo";
             // 
             // colTime
@@ -201,7 +204,7 @@ namespace JalmeVex
             this.colTime.DataPropertyName = "TakeOffTime";
             this.colTime.HeaderText = "申请时间";
             this.colTime.ReadOnly = true;
-            this.colTime.Width = 120;
+            this.colTime.Width = 110;
             this.colTime.Name = "colTime";
             // 
             // colAdminName
@@ -217,7 +220,7 @@ namespace JalmeVex
             this.colAdminBegin.DataPropertyName = "AdminBegin";
             this.colAdminBegin.HeaderText = "批准开始";
             this.colAdminBegin.ReadOnly = true;
-            this.colAdminBegin.Width = 120;
+            this.colAdminBegin.Width = 110;
             this.colAdminBegin.Name = "colAdminBegin";
             // 
             // colAdminEnd
@@ -225,7 +228,7 @@ namespace JalmeVex
             this.colAdminEnd.DataPropertyName = "AdminEnd";
             this.colAdminEnd.HeaderText = "批准结束";
             this.colAdminEnd.ReadOnly = true;
-            this.colAdminEnd.Width = 120;
+            this.colAdminEnd.Width = 110;
             this.colAdminEnd.Name = "colAdminEnd";
             // 
             // colAdminDemo
@@ -233,7 +236,7 @@ namespace JalmeVex
             this.colAdminDemo.DataPropertyName = "AdminDemo";
             this.colAdminDemo.HeaderText = "审批意见";
             this.colAdminDemo.ReadOnly = true;
-            this.colAdminDemo.Width = 140;
+            this.colAdminDemo.Width = 120;
             this.colAdminDemo.Name = "colAdminDemo";
             // 
             // grpEdit
@@ -249,8 +252,9 @@ namespace JalmeVex
             this.grpEdit.Controls.Add(this.txtDemo);
             this.grpEdit.Controls.Add(this.btnAdd);
             this.grpEdit.Controls.Add(this.btnApprove);
-            this.grpEdit.Location = new System.Drawing.Point(12, 585);
-            this.grpEdit.Size = new System.Drawing.Size(1176, 120);
+            this.grpEdit.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.grpEdit.Location = new System.Drawing.Point(12, 505);
+            this.grpEdit.Size = new System.Drawing.Size(976, 100);
             this.grpEdit.Text = "请假登记 / 审批";
             this.grpEdit.Name = "grpEdit";
             // 
@@ -342,7 +346,7 @@ namespace JalmeVex
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 760);
+            this.ClientSize = new System.Drawing.Size(1000, 615);
             this.Text = "请假管理";
             this.Controls.Add(this.grpEdit);
             this.Controls.Add(this.dgvTakeOff);
