@@ -103,12 +103,15 @@ namespace Tests
         [Fact]
         public void GoalStatusStrategyIsEditedAndEnabled()
         {
-            new PromptTemplateManager().InsertTemplate(new PromptTemplate { PromptType = 8, PromptContent = "维持：降低提示" });
-            int id = new GoalStatusStrategyManager().GetAllStrategies().Where(x => x.StatusLabel == "维持").Max(x => x.ID);
+            // 每种状态只有一条策略，启用中的不能再有第二条
+            if (!new GoalStatusStrategyManager().GetAllStrategies().Any(x => x.StatusLabel == "维持"))
+                new PromptTemplateManager().InsertTemplate(new PromptTemplate { PromptType = 8, PromptContent = "维持：降低提示" });
+            int id = new GoalStatusStrategyManager().GetAllStrategies().Where(x => x.StatusLabel == "维持").OrderByDescending(x => x.IsActive).First().ID;
             List<string> msgs = Run(() =>
             {
                 FrmPromptTemplateManager frm = new FrmPromptTemplateManager();
                 frm.Show();
+                C<TabControl>(frm, "tabControl1").SelectedIndex = 1;
                 SelectRow(C<DataGridView>(frm, "dgvStrategies"), o => ((GoalStatusStrategy)o).ID == id);
                 C<TextBox>(frm, "txtStrategy").Text = " ";
                 Click(frm, "btnSaveStrategy");
@@ -179,16 +182,38 @@ namespace Tests
             return dialog.DialogResult == DialogResult.OK ? dialog.Quota : -1;
         }
 
-        [Fact]
-        public void GenerateDialogChargesTheCampusAndStopsAtTheMonthlyQuota()
+        /// <summary>启用指向 endpoint 的 AI 配置和阶段总结提示词，并给校区充值</summary>
+        static AIProviderConfigManager PrepareGeneration(string endpoint)
         {
             AIProviderConfigManager configs = new AIProviderConfigManager();
-            configs.InsertConfig(new AIProviderConfig { ProviderName = "本机AI", APIEndpoint = ConfigurationManager.AppSettings["AIProviderEndpoint"], APIKey = "sk-mock-key",
+            configs.InsertConfig(new AIProviderConfig { ProviderName = "本机AI", APIEndpoint = endpoint, APIKey = "sk-mock-key",
                 ModelName = "summary-model", MaxTokens = 2000, Temperature = 0.7m, InputPricePer1M = 2000m, OutputPricePer1M = 8000m });
             configs.SetActive(configs.GetAllConfigs().Max(x => x.ID));
             new PromptTemplateManager().InsertTemplate(new PromptTemplate { PromptType = 10, PromptContent = "请根据训练日志撰写阶段总结", IsActive = true });
+            new SchoolAIBillingManager().Recharge(1, 50m, 1, "测试充值");
+            return configs;
+        }
+
+        [Fact]
+        public void GenerateDialogShowsTheErrorAndChargesNothingWhenTheProviderIsUnreachable()
+        {
+            PrepareGeneration(new UriBuilder(ConfigurationManager.AppSettings["AIProviderEndpoint"]) { Port = 1 }.Uri.ToString());
             SchoolAIBillingManager billing = new SchoolAIBillingManager();
-            billing.Recharge(1, 50m, 1, "测试充值");
+            decimal before = billing.GetBalance(1).Balance;
+            int usages = billing.GetTransactionCount(1, null, null, 2, null);
+            string summary = "未调用";
+            List<string> msgs = Run(() => summary = FrmPhaseSummaryGenerateDialog.ShowForGenerate(null, "孤独症", "小明，男，5岁", "【认知】能按颜色配对"));
+            Assert.Null(summary);
+            Assert.StartsWith("AI 生成失败：", Assert.Single(msgs));
+            Assert.Equal(usages, billing.GetTransactionCount(1, null, null, 2, null));
+            Assert.Equal(before, billing.GetBalance(1).Balance);
+        }
+
+        [Fact]
+        public void GenerateDialogChargesTheCampusAndStopsAtTheMonthlyQuota()
+        {
+            AIProviderConfigManager configs = PrepareGeneration(ConfigurationManager.AppSettings["AIProviderEndpoint"]);
+            SchoolAIBillingManager billing = new SchoolAIBillingManager();
             decimal before = billing.GetBalance(1).Balance;
             string summary = null, refused = "未调用";
             List<string> msgs = Run(() =>
