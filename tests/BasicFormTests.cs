@@ -104,5 +104,49 @@ namespace Tests
                 Assert.Equal(before.TimeTableName, new TimeTalbeManager().GetTimeTableById(before.TimeTableId).TimeTableName);
             }
         }
+
+        [Fact]
+        public void StandardSetsReplacesEditsAndDeletesAnAmount()
+        {
+            using (FrmStandard frm = Open<FrmStandard>())
+            {
+                C<ComboBox>(frm, "cboTypeName").Text = "基础工资类别";
+                C<ComboBox>(frm, "cboSelectText").Text = "行政基础工资";
+                C<TextBox>(frm, "txtStandardNum").Text = "3000";
+                Assert.Equal(new[] { "设置成功" }, Click(frm, "btnSet"));
+                C<ComboBox>(frm, "cboTypeName").Text = "基础工资类别";
+                C<ComboBox>(frm, "cboSelectText").Text = "行政基础工资";
+                C<TextBox>(frm, "txtStandardNum").Text = "3500";
+                Click(frm, "btnSet");
+                Func<List<SalaryStandard>> rows = () => new StandardManager().GetAllSalaryStandard(1).Where(b => b.SelectText == "行政基础工资").ToList();
+                Assert.Equal(3500, rows().Single().StandardNum);
+                DataGridView dgv = C<DataGridView>(frm, "dgvStandard");
+                int row = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["SelectText"].Value.ToString() == "行政基础工资").Index;
+                Pick(frm, "dgvStandard", row);
+                C<TextBox>(frm, "txtStandardNum").Text = "0";
+                Assert.Equal(new[] { "修改成功" }, Click(frm, "btnEdit"));
+                Assert.Equal(0, rows().Single().StandardNum);
+                Pick(frm, "dgvStandard", row);
+                Click(frm, "btnDel");
+                Assert.Empty(rows());
+                Assert.Equal(0, dgv.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void StandardRefusesMissingTypeOrItemAndNonWholeAmounts()
+        {
+            using (FrmStandard frm = Open<FrmStandard>())
+            {
+                C<TextBox>(frm, "txtStandardNum").Text = "100";
+                Assert.Equal(new[] { "请选择工资类别" }, Click(frm, "btnSet"));
+                C<ComboBox>(frm, "cboTypeName").Text = "考勤管理";
+                Assert.Equal(new[] { "请选择工资项目" }, Click(frm, "btnSet"));
+                C<ComboBox>(frm, "cboSelectText").Text = "全勤奖";
+                C<TextBox>(frm, "txtStandardNum").Text = "-5";
+                Assert.Equal(new[] { "标准金额只能是大于等于0的整数" }, Click(frm, "btnSet"));
+                Assert.DoesNotContain(new StandardManager().GetAllSalaryStandard(1), b => b.SelectText == "全勤奖");
+            }
+        }
     }
 }
