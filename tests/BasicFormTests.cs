@@ -148,5 +148,93 @@ namespace Tests
                 Assert.DoesNotContain(new StandardManager().GetAllSalaryStandard(1), b => b.SelectText == "全勤奖");
             }
         }
+        /// <summary>
+        /// Adds a child through the page's add button and returns its row.
+        /// </summary>
+        static StudentInfo AddChild(FrmStudent frm, string name, string phone)
+        {
+            C<TextBox>(frm, "txtStudentName").Text = name;
+            C<TextBox>(frm, "txtPhoneNumber1").Text = phone;
+            C<TextBox>(frm, "txtParentName").Text = name + "妈妈";
+            C<DateTimePicker>(frm, "dtpBirthday").Value = new DateTime(2019, 5, 6);
+            C<TextBox>(frm, "txtStuPassWord").Text = "abc123";
+            Assert.Equal(new[] { "添加成功" }, Click(frm, "btnAdd"));
+            return new StudentInfoManager().GetStudentByName("1", name).Single();
+        }
+
+        static int RowOf(Form frm, string grid, string column, object value)
+        {
+            return C<DataGridView>(frm, grid).Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value.Equals(value)).Index;
+        }
+
+        [Fact]
+        public void StudentAddsAChildAndListsItInTraining()
+        {
+            using (FrmStudent frm = Open<FrmStudent>())
+            {
+                StudentInfo child = AddChild(frm, "添加童", "13900000001");
+                Assert.Equal(new[] { "13900000001", "添加童妈妈", "是", StringSecurity.StringToSHA1Hash("abc123") }, new[] { child.PhoneNumber1, child.ParentName, child.HistoryStudent, child.StuPassWord });
+                Assert.Equal(new DateTime(2019, 5, 6), Convert.ToDateTime(child.Birthday));
+                Assert.Equal("添加童", C<DataGridView>(frm, "dgvStudent").Rows[RowOf(frm, "dgvStudent", "StudentId", child.StudentId)].Cells["StudentName"].Value);
+            }
+        }
+
+        [Fact]
+        public void StudentEditEndsTrainingAndTheListsFollow()
+        {
+            using (FrmStudent frm = Open<FrmStudent>())
+            {
+                StudentInfo child = AddChild(frm, "结训童", "13900000002");
+                Pick(frm, "dgvStudent", RowOf(frm, "dgvStudent", "StudentId", child.StudentId));
+                C<TextBox>(frm, "txtStuAddress").Text = "新地址";
+                C<CheckBox>(frm, "chkHistoryStudent").Checked = false;
+                C<DateTimePicker>(frm, "dtpEndDate").Value = new DateTime(2025, 6, 30);
+                Assert.Equal(new[] { "修改成功" }, Click(frm, "btnEdit"));
+                child = new StudentInfoManager().GetStudentInfoById(child.StudentId);
+                Assert.Equal(new[] { "新地址", "否" }, new[] { child.StuAddress, child.HistoryStudent });
+                Assert.Equal(new DateTime(2025, 6, 30), Convert.ToDateTime(child.EndDate));
+                Func<bool> listed = () => C<DataGridView>(frm, "dgvStudent").Rows.Cast<DataGridViewRow>().Any(r => r.Cells["StudentId"].Value.Equals(child.StudentId));
+                Assert.False(listed());
+                C<RadioButton>(frm, "rdoHistory").Checked = true;
+                Assert.True(listed());
+                C<RadioButton>(frm, "rdoAll").Checked = true;
+                Assert.True(listed());
+            }
+        }
+
+        [Fact]
+        public void StudentSearchesByNameResetsThePasswordAndDeletes()
+        {
+            using (FrmStudent frm = Open<FrmStudent>())
+            {
+                StudentInfo child = AddChild(frm, "查找童", "13900000003");
+                C<TextBox>(frm, "txtQueryName").Text = "查找";
+                Click(frm, "btnQuery");
+                Assert.Equal("查找童", C<DataGridView>(frm, "dgvStudent").Rows.Cast<DataGridViewRow>().Single().Cells["StudentName"].Value);
+                Pick(frm, "dgvStudent", 0);
+                C<TextBox>(frm, "txtStuPassWord").Text = "new456";
+                Assert.Equal(new[] { "密码重置成功！" }, Click(frm, "btnResetPwd"));
+                Assert.Equal(StringSecurity.StringToSHA1Hash("new456"), new StudentInfoManager().GetStudentInfoById(child.StudentId).StuPassWord);
+                Click(frm, "btnDel");
+                Assert.Null(new StudentInfoManager().GetStudentInfoById(child.StudentId));
+            }
+        }
+
+        [Fact]
+        public void StudentRefusesEmptyOrDuplicateNamesAndDuplicatePhones()
+        {
+            using (FrmStudent frm = Open<FrmStudent>())
+            {
+                AddChild(frm, "重名童", "13900000004");
+                C<TextBox>(frm, "txtStuPassWord").Text = "abc123";
+                Assert.Equal(new[] { "请输入儿童姓名" }, Click(frm, "btnAdd"));
+                C<TextBox>(frm, "txtStudentName").Text = "重名童";
+                Assert.Equal(new[] { "儿童姓名重复" }, Click(frm, "btnAdd"));
+                C<TextBox>(frm, "txtStudentName").Text = "另一童";
+                C<TextBox>(frm, "txtPhoneNumber1").Text = "13900000004";
+                Assert.Equal(new[] { "手机号码重复" }, Click(frm, "btnAdd"));
+                Assert.Empty(new StudentInfoManager().GetStudentByName("1", "另一童"));
+            }
+        }
     }
 }
