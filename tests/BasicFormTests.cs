@@ -236,5 +236,117 @@ namespace Tests
                 Assert.Empty(new StudentInfoManager().GetStudentByName("1", "另一童"));
             }
         }
+        /// <summary>
+        /// Adds a therapist through the page's add button and returns its row.
+        /// </summary>
+        static TeacherInfo AddTherapist(FrmTeacher frm, string name, string phone)
+        {
+            C<TextBox>(frm, "txtTeacherName").Text = name;
+            C<TextBox>(frm, "txtTelephone").Text = phone;
+            C<ComboBox>(frm, "cboEducation").Text = "本科";
+            C<ComboBox>(frm, "cboPostType").Text = "感统康复师";
+            C<ComboBox>(frm, "cboProfessionallevel").Text = "中级康复师";
+            C<DateTimePicker>(frm, "dtpBeginDate").Value = new DateTime(2022, 3, 1);
+            C<TextBox>(frm, "txtTeaPassWord").Text = "abc123";
+            Assert.Equal(new[] { "添加成功" }, Click(frm, "btnAdd"));
+            return new TeacherInfoManager().GetTeacherByName(1, name).Single();
+        }
+
+        [Fact]
+        public void TeacherAddsATherapistWithTheChosenCodes()
+        {
+            using (FrmTeacher frm = Open<FrmTeacher>())
+            {
+                TeacherInfo t = AddTherapist(frm, "添加师", "13700000001");
+                Assert.Equal(new[] { 20302, 20502, 20706 }, new[] { t.Education, t.PostType, t.Professionallevel });
+                Assert.Equal(new[] { "是", "2022-03-01", StringSecurity.StringToSHA1Hash("abc123") }, new[] { t.HistoryTeacher, Convert.ToDateTime(t.BeginDate).ToString("yyyy-MM-dd"), t.TeaPassWord });
+                Assert.Equal("感统康复师", C<DataGridView>(frm, "dgvTeacher").Rows[RowOf(frm, "dgvTeacher", "TeacherID", t.TeacherID)].Cells["PostTypeText"].Value);
+            }
+        }
+
+        [Fact]
+        public void TeacherEditRecordsLeavingAndTheListsFollow()
+        {
+            using (FrmTeacher frm = Open<FrmTeacher>())
+            {
+                TeacherInfo t = AddTherapist(frm, "离职师", "13700000002");
+                Pick(frm, "dgvTeacher", RowOf(frm, "dgvTeacher", "TeacherID", t.TeacherID));
+                C<TextBox>(frm, "txtBankCardNo").Text = "6222000011112222";
+                C<CheckBox>(frm, "chkHistoryTeacher").Checked = false;
+                C<DateTimePicker>(frm, "dtpEndDate").Value = new DateTime(2025, 7, 31);
+                Assert.Equal(new[] { "修改成功" }, Click(frm, "btnEdit"));
+                t = new TeacherInfoManager().GetTeacherByName(1, "离职师").Single();
+                Assert.Equal(new[] { "6222000011112222", "否", "2025-07-31" }, new[] { t.BankCardNo, t.HistoryTeacher, Convert.ToDateTime(t.EndDate).ToString("yyyy-MM-dd") });
+                Func<bool> listed = () => C<DataGridView>(frm, "dgvTeacher").Rows.Cast<DataGridViewRow>().Any(r => r.Cells["TeacherID"].Value.Equals(t.TeacherID));
+                Assert.False(listed());
+                C<RadioButton>(frm, "rdoHistory").Checked = true;
+                Assert.True(listed());
+                C<RadioButton>(frm, "rdoAll").Checked = true;
+                Assert.True(listed());
+            }
+        }
+
+        [Fact]
+        public void TeacherSearchesByNameResetsThePasswordAndDeletes()
+        {
+            using (FrmTeacher frm = Open<FrmTeacher>())
+            {
+                TeacherInfo t = AddTherapist(frm, "查找师", "13700000003");
+                C<TextBox>(frm, "txtQueryName").Text = "查找";
+                Click(frm, "btnQuery");
+                Assert.Equal("查找师", C<DataGridView>(frm, "dgvTeacher").Rows.Cast<DataGridViewRow>().Single().Cells["TeacherName"].Value);
+                Pick(frm, "dgvTeacher", 0);
+                C<TextBox>(frm, "txtTeaPassWord").Text = "new456";
+                Assert.Equal(new[] { "密码重置成功！" }, Click(frm, "btnResetPwd"));
+                Assert.Equal(StringSecurity.StringToSHA1Hash("new456"), new TeacherInfoManager().GetTeacherByName(1, "查找师").Single().TeaPassWord);
+                Click(frm, "btnDel");
+                Assert.Empty(new TeacherInfoManager().GetTeacherByName(1, "查找师"));
+            }
+        }
+
+        [Fact]
+        public void TeacherResumeEntriesAreAddedEditedLockedAndDeleted()
+        {
+            using (FrmTeacher frm = Open<FrmTeacher>())
+            {
+                TeacherInfo t = AddTherapist(frm, "履历师", "13700000004");
+                Pick(frm, "dgvTeacher", RowOf(frm, "dgvTeacher", "TeacherID", t.TeacherID));
+                C<TextBox>(frm, "txtResumeType").Text = "证书";
+                C<DateTimePicker>(frm, "dtpResumeBegin").Value = new DateTime(2020, 9, 1);
+                C<TextBox>(frm, "txtResumeContent").Text = "康复治疗师证";
+                Assert.Equal(new[] { "添加成功" }, Click(frm, "btnResumeAdd"));
+                TeacherResumeManager manager = new TeacherResumeManager();
+                TeacherResume r = manager.GetAllTeacherResume(t.TeacherID).Single();
+                Assert.Equal(new object[] { "证书", new DateTime(2020, 9, 1), "否" }, new object[] { r.ResumeType, r.BeginDate, r.ResumeLock });
+                Assert.Equal("康复治疗师证", C<DataGridView>(frm, "dgvResume").Rows[0].Cells["ResumeContent"].Value);
+                Pick(frm, "dgvResume", 0);
+                C<TextBox>(frm, "txtResumeContent").Text = "康复治疗师证（中级）";
+                Assert.Equal(new[] { "修改成功" }, Click(frm, "btnResumeEdit"));
+                Pick(frm, "dgvResume", 0);
+                Click(frm, "btnResumeLock");
+                r = manager.GetAllTeacherResume(t.TeacherID).Single();
+                Assert.Equal(new[] { "康复治疗师证（中级）", "是" }, new[] { r.ResumeContent, r.ResumeLock });
+                Pick(frm, "dgvResume", 0);
+                Click(frm, "btnResumeDel");
+                Assert.Empty(manager.GetAllTeacherResume(t.TeacherID));
+            }
+        }
+
+        [Fact]
+        public void TeacherRefusesEmptyOrDuplicateNamesAndDuplicatePhones()
+        {
+            using (FrmTeacher frm = Open<FrmTeacher>())
+            {
+                AddTherapist(frm, "重名师", "13700000005");
+                C<TextBox>(frm, "txtTeaPassWord").Text = "abc123";
+                Assert.Equal(new[] { "请输入教师姓名" }, Click(frm, "btnAdd"));
+                C<TextBox>(frm, "txtTeacherName").Text = "重名师";
+                Assert.Equal(new[] { "教师姓名重复" }, Click(frm, "btnAdd"));
+                C<TextBox>(frm, "txtTeacherName").Text = "另一师";
+                C<TextBox>(frm, "txtTelephone").Text = "13700000005";
+                Assert.Equal(new[] { "手机号码重复" }, Click(frm, "btnAdd"));
+                Assert.Empty(new TeacherInfoManager().GetTeacherByName(1, "另一师"));
+            }
+        }
     }
 }
