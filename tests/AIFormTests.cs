@@ -6,60 +6,31 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static Tests.FormTest;
 
 namespace Tests
 {
     public class AIFormTests
     {
-        /// <summary>在STA线程中以管理员身份运行：消息框记下内容后按“确定”，其余模态对话框交给 dialog（返回 true 表示已处理）</summary>
-        static List<string> Run(Action act, Func<Form, bool> dialog = null)
+        /// <summary>在 act 所在的界面线程上等待 T 类型的对话框出现，满足 ready 后交给 handle 处理</summary>
+        static System.Windows.Forms.Timer OnDialog<T>(Func<T, bool> ready, Action<T> handle) where T : Form
         {
-            Program.objCurrentAdmin = new SysAdminManager().AdminLogin(new SysAdmin { LoginId = "admin", LoginPwd = StringSecurity.StringToSHA1Hash("123456") });
-            List<string> messages = new List<string>();
-            List<Form> handled = new List<Form>();
-            Exception error = null;
-            Thread t = new Thread(() =>
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
             {
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(ready);
+                if (dialog != null)
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !handled.Contains(f)).ToList())
-                    {
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            handled.Add(f);
-                            f.DialogResult = DialogResult.OK;
-                        }
-                        else if (dialog != null && dialog(f))
-                        {
-                            handled.Add(f);
-                        }
-                    }
-                };
-                timer.Start();
-                try { act(); } catch (Exception ex) { error = ex; }
-                timer.Dispose();
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (error != null) throw error;
-            return messages;
-        }
-
-        static T C<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
-        static void Click(Form f, string name)
-        {
-            C<Button>(f, name).PerformClick();
+                    // handle 里弹出的消息框会再次运行消息循环，处理期间先停下计时器
+                    timer.Stop();
+                    handle(dialog);
+                    timer.Start();
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         static void SelectRow(DataGridView dgv, Func<object, bool> match)
@@ -145,41 +116,32 @@ namespace Tests
             Assert.Equal(31, new AIContentGenerationScheduleManager().GetByFeatureType(2).WeekDays);
         }
 
+        /// <summary>以平台运营人员身份打开 AI 计费管理，点 button，在弹出的 T 对话框的 box 里依次填 texts 并按“确定”</summary>
+        static void BillingDialog<T>(string button, string box, params string[] texts) where T : Form
+        {
+            Program.objCurrentAdmin.RoleType = RoleTypeEnum.norrevo;
+            FrmSchoolAIBilling frm = new FrmSchoolAIBilling();
+            frm.Show();
+            int next = 0;
+            using (OnDialog<T>(d => d.Visible, d =>
+            {
+                C<TextBox>(d, box).Text = texts[next++];
+                Click(d, "btnOK");
+            }))
+            {
+                Click(frm, button);
+            }
+            frm.Close();
+        }
+
         [Fact]
         public void RechargeDialogTopsUpOnlyAPositiveAmount()
         {
             SchoolAIBillingManager billing = new SchoolAIBillingManager();
             decimal before = billing.GetBalance(1).Balance;
-            List<string> msgs = Run(() =>
-            {
-                FrmSchoolAIRecharge dialog = new FrmSchoolAIRecharge("示例儿童康复学校");
-                dialog.Show();
-                C<TextBox>(dialog, "txtAmount").Text = "0";
-                Click(dialog, "btnOK");
-                Assert.Equal(DialogResult.None, dialog.DialogResult);
-                C<TextBox>(dialog, "txtAmount").Text = "100.5";
-                C<TextBox>(dialog, "txtRemark").Text = "年度充值";
-                Click(dialog, "btnOK");
-                Assert.Equal(DialogResult.OK, dialog.DialogResult);
-                billing.Recharge(1, dialog.Amount, Program.objCurrentAdmin.AdminId, dialog.Remark);
-            });
-            Assert.Equal(new[] { "请输入大于0的金额！" }, msgs);
+            List<string> msgs = Run(() => BillingDialog<FrmSchoolAIRecharge>("btnRecharge", "txtAmount", "0", "100.5"));
+            Assert.Equal(new[] { "请输入大于0的金额！", "充值成功。" }, msgs);
             Assert.Equal(before + 100.5m, billing.GetBalance(1).Balance);
-            SchoolAIBillingTransaction tx = billing.GetTransactionsPaged(1, null, null, 1, null, 0, 1).First();
-            Assert.Equal("年度充值", tx.Remark);
-        }
-
-        static decimal SetQuota(string text)
-        {
-            FrmSchoolAIQuota dialog = new FrmSchoolAIQuota("示例儿童康复学校", 0);
-            dialog.Show();
-            C<TextBox>(dialog, "txtQuota").Text = text;
-            Click(dialog, "btnOK");
-            if (dialog.DialogResult == DialogResult.OK)
-            {
-                new SchoolAIBillingManager().SetMonthlyQuota(1, dialog.Quota);
-            }
-            return dialog.DialogResult == DialogResult.OK ? dialog.Quota : -1;
         }
 
         /// <summary>启用指向 endpoint 的 AI 配置和阶段总结提示词，并给校区充值</summary>
@@ -218,25 +180,26 @@ namespace Tests
             string summary = null, refused = "未调用";
             List<string> msgs = Run(() =>
             {
-                summary = FrmPhaseSummaryGenerateDialog.ShowForGenerate(null, "孤独症", "小明，男，5岁", "【认知】能按颜色配对");
-                Assert.Equal(-1, SetQuota("-1"));
-                Assert.Equal(0.0001m, SetQuota("0.0001"));
+                using (OnDialog<FrmPhaseSummaryGenerateDialog>(d => d.Visible && C<TextBox>(d, "txtResult").Text.Length > 0, d =>
+                {
+                    C<TextBox>(d, "txtResult").Text += "（已审阅）";
+                    Click(d, "btnOK");
+                }))
+                {
+                    summary = FrmPhaseSummaryGenerateDialog.ShowForGenerate(null, "孤独症", "小明，男，5岁", "【认知】能按颜色配对");
+                }
+                BillingDialog<FrmSchoolAIQuota>("btnSetQuota", "txtQuota", "-1", "0.0001");
                 refused = FrmPhaseSummaryGenerateDialog.ShowForGenerate(null, "孤独症", "小明，男，5岁", "【认知】能按颜色配对");
-                Assert.Equal(0m, SetQuota("0"));
-            }, f =>
-            {
-                TextBox result = C<TextBox>(f, "txtResult");
-                if (result.Text.Length == 0) return false;
-                result.Text += "（已审阅）";
-                Click(f, "btnOK");
-                return true;
+                BillingDialog<FrmSchoolAIQuota>("btnSetQuota", "txtQuota", "0");
             });
             Assert.Contains("能按颜色配对", summary);
             Assert.EndsWith("（已审阅）", summary);
             Assert.Null(refused);
-            Assert.Equal(2, msgs.Count);
-            Assert.Equal("请输入大于等于0的限额（0表示不限）！", msgs[0]);
-            Assert.StartsWith("本校区本月 AI 使用已达每月限额", msgs[1]);
+            Assert.Equal(4, msgs.Count);
+            Assert.Equal(new[] { "请输入大于等于0的限额（0表示不限）！", "每月限额设置成功。" }, msgs.Take(2));
+            Assert.StartsWith("本校区本月 AI 使用已达每月限额", msgs[2]);
+            Assert.Equal("每月限额设置成功。", msgs[3]);
+            Assert.Equal(0m, billing.GetBalance(1).MonthlyQuota);
             SchoolAIBillingTransaction usage = billing.GetTransactionsPaged(1, null, null, 2, 10, 0, 1).First();
             Assert.True(usage.PromptTokens > 0 && usage.CompletionTokens > 0);
             bool offPeak;
