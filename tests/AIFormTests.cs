@@ -1,5 +1,4 @@
 using BLL;
-using Common;
 using JalmeVex;
 using Models;
 using System;
