@@ -8,12 +8,15 @@ root=$(pwd)
 export MONO_IOMAP=all
 out=003_JalmeVex/bin/Release/net48
 [ -f "$out/JalmeVex.exe" ] || dotnet build JalmeVex.sln -c Release -nologo -v q || exit 1
-[ -f stubs/SqlServer/bin/Release/net10.0/SqlServer.dll ] || dotnet build stubs/SqlServer -c Release -nologo -v q || exit 1
+for s in SqlServer AIProvider; do
+  [ -f stubs/$s/bin/Release/net10.0/$s.dll ] || dotnet build stubs/$s -c Release -nologo -v q || exit 1
+done
 bash stubs/iText/fill-fonts.sh "$out/Fonts"
 pids=()
 trap 'for p in "${pids[@]}"; do kill "$p" 2>/dev/null; done' EXIT
 log=$(mktemp)
 dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll --port 1433 --db "$root/jalmevex.db" --sql 002_DAL/sql > "$log" 2>&1 & pids+=($!)
+dotnet stubs/AIProvider/bin/Release/net10.0/AIProvider.dll --port 18080 > /dev/null 2>&1 & pids+=($!)
 for i in $(seq 1 60); do grep -q listening "$log" && break; sleep 1; done
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:98
