@@ -349,7 +349,6 @@ namespace JalmeVex
             // 
             // btnCheck
             // 
-            this.btnCheck.Enabled = false;
             this.btnCheck.Image = ((System.Drawing.Image)(resources.GetObject("btnCheck.Image")));
             this.btnCheck.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnCheck.Location = new System.Drawing.Point(897, 117);
@@ -362,7 +361,6 @@ namespace JalmeVex
             // 
             // btnUnCheck
             // 
-            this.btnUnCheck.Enabled = false;
             this.btnUnCheck.Image = ((System.Drawing.Image)(resources.GetObject("btnUnCheck.Image")));
             this.btnUnCheck.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnUnCheck.Location = new System.Drawing.Point(1036, 117);
@@ -380,6 +378,7 @@ namespace JalmeVex
             this.SelectId.HeaderText = "选择";
             this.SelectId.IndeterminateValue = "-1";
             this.SelectId.Name = "SelectId";
+            this.SelectId.ReadOnly = true;
             this.SelectId.TrueValue = "1";
             this.SelectId.Width = 60;
             // 

@@ -332,7 +332,7 @@ namespace JalmeVex
             if (dgvEnrollment.CurrentRow == null)
                 return;
 
-            if (dgvEnrollment.CurrentCell.ColumnIndex == 1)
+            if (dgvEnrollment.CurrentCell.ColumnIndex == 0)
             {
                 DataGridViewCheckBoxCell cell = dgvEnrollment.CurrentRow.Cells["SelectID"] as DataGridViewCheckBoxCell;
                 if (cell.EditedFormattedValue != null)
@@ -342,7 +342,7 @@ namespace JalmeVex
                     EnrollmentRegistration objEnrollment = list.FirstOrDefault(b => b.EnrollmentID == Convert.ToInt32(dgvEnrollment.CurrentRow.Cells["EnrollmentID"].Value));
                     if (objEnrollment != null)
                     {
-                        if ((bool)cell.EditedFormattedValue == true)
+                        if (Convert.ToBoolean(cell.EditedFormattedValue))
                         {
                             objEnrollment.SelectId = 0;
                         }

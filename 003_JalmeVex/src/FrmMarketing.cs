@@ -321,7 +321,7 @@ namespace JalmeVex
                     var objMark = Marketinglist.FirstOrDefault(b=>b.MarketingExpensesId== Convert.ToInt32(dgvMark.CurrentRow.Cells["MarketingExpensesId"].Value));
                     if (objMark != null)
                     {
-                        if ((bool)tempDataGridViewCheckBoxCell.EditedFormattedValue==true)
+                        if (Convert.ToBoolean(tempDataGridViewCheckBoxCell.EditedFormattedValue))
                         {
                             objMark.CheckOption = 0;
                         }

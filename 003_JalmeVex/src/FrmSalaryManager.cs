@@ -190,7 +190,7 @@ namespace JalmeVex
                     var bo = salaryList.Where(b => b.SalaryID == Convert.ToInt32(dgvSalary.CurrentRow.Cells["SalaryID"].Value) && b.SalaryID != 0).FirstOrDefault();
                     if (bo != null)
                     {
-                        if ((bool)checkCell.EditedFormattedValue)
+                        if (Convert.ToBoolean(checkCell.EditedFormattedValue))
                         {
                             bo.CheckOption = 0;
                         }
