@@ -463,7 +463,8 @@ CREATE TABLE TeachingResource (
   ResourceKey NVARCHAR(100),
   ResourceLink NVARCHAR(500),
   ResourceContent NVARCHAR(MAX),
-  ResourceLock INT NOT NULL DEFAULT (0))
+  -- TeachingResource.ResourceLockName shows 0 as locked (是); a new entry starts unlocked
+  ResourceLock INT NOT NULL DEFAULT (1))
 GO
 CREATE TABLE SiTeachingResource (
   SiResourceId INT IDENTITY(1,1) PRIMARY KEY,
