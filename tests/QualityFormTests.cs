@@ -260,6 +260,26 @@ namespace Tests
         }
 
         [Fact]
+        public void FamilyLinkLeavesOnlyTheButtonsTheAdminHasRightsFor()
+        {
+            int teacherId = NewTeacher("权限老师");
+            int studentId = NewStudent("权限儿童");
+            new FamilyLinkManager().InsertFamilyLink(new FamilyLink { CounselingContent = "练习拍球", StudentId = studentId, TeacherId = teacherId, LinkDate = DateTime.Today });
+            FormTest.Run(() =>
+            {
+                Program.objCurrentAdmin.RoleType = 2;
+                Program.objCurrentAdmin.RightCode = new List<string> { "FamilyLinkEdit" };
+                using (FrmFamilyLink frm = new FrmFamilyLink())
+                {
+                    frm.Show();
+                    PickStudent(frm, studentId);
+                    Pick(frm, "dgvFamilyLink", "CounselingContent", "练习拍球");
+                    Assert.Equal(new[] { true, false, false, true }, new[] { "btnEdit", "btnDel", "btnAddResource", "btnAdd" }.Select(b => FormTest.C<Button>(frm, b).Enabled));
+                }
+            });
+        }
+
+        [Fact]
         public void GroupLessonWriteAddsAPlanFromTheLibraryAndRefusesBadInput()
         {
             Assert.Equal(new[] { "课题名称不能为空！", "请至少选择一个领域！", "训练目标不能为空！", "添加教案成功！" }, FormTest.Run(() =>

@@ -41,7 +41,6 @@ namespace JalmeVex
             lbl.AutoSize = true;
             lbl.BackColor = this.keyValuePairs[item.GoalType];
             lbl.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            lbl.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             lbl.Location = new System.Drawing.Point(item.PointLeft, item.PointTop);
             lbl.Text = item.VbMappText;
             lbl.Tag = item;
