@@ -41,32 +41,11 @@ namespace Tests
             return new StudentInfoManager().GetStudentByName("1", name).Single().StudentId;
         }
 
-        static GroupLessonDb NewPlan(string name)
+        internal static GroupLessonDb NewPlan(string name)
         {
             var manager = new GroupLessonDbManager();
             Assert.Equal(1, manager.InsertGroupLessonDb(new GroupLessonDb { GroupLessonDbName = name, GroupLessonDbType = 110202, Domain = 5, TrainingObjectives = "目标", TrainingProcess = "过程", TeacherID = 1 }));
             return manager.GetAllGroupLessonDb(name, "", -1, 0, Today, Today.AddDays(1)).Single();
-        }
-
-        [Fact]
-        public void GroupLessonPlanIsWrittenEditedPublishedFoundAndDeleted()
-        {
-            var manager = new GroupLessonDbManager();
-            GroupLessonDb plan = NewPlan("教案" + Tag);
-            Assert.Equal("语言", plan.GroupLessonDbTypeName);
-            Assert.Empty(manager.GetAllGroupLessonDb("教案" + Tag, "", -1, 0, Today.AddDays(-9), Today.AddDays(-1)));
-
-            plan.TrainingObjectives = "模仿" + Tag;
-            Assert.Equal(1, manager.UpdateGroupLessonDbById(plan));
-            Assert.Equal(1, manager.SetState(new GroupLessonDb { GroupLessonDbId = plan.GroupLessonDbId, GroupLessonState = 1 }));
-            Assert.Empty(manager.GetAllGroupLessonDb("教案" + Tag, "", -1, 0, Today, Today.AddDays(1)));
-            GroupLessonDb found = manager.GetAllGroupLessonDb("", "模仿" + Tag, -1, 2, Today, Today.AddDays(1)).Single();
-            Assert.Equal("合格", found.GroupLessonStateName);
-            Assert.Equal(plan.GroupLessonDbId, manager.GetAllGroupLessonDb("教案" + Tag, "", 110202, 1).Single().GroupLessonDbId);
-            Assert.Empty(manager.GetAllGroupLessonDb("教案" + Tag, "", 110201, 1));
-
-            Assert.Equal(1, manager.DeleteGroupLessonDb(plan.GroupLessonDbId));
-            Assert.Empty(manager.GetAllGroupLessonDb("教案" + Tag, "", -1, 2, Today, Today.AddDays(1)));
         }
 
         [Fact]

@@ -109,5 +109,43 @@ namespace Tests
             Assert.DoesNotContain(plans.GetAllSiTeachingResource(-1, 2), p => p.TeacherID == teacherId && p.ResourceKey == "荡秋千" + Tag);
             Assert.DoesNotContain(new TeachingResourceManager().GetAllTeachingResource(nodeId), r => r.ResourceEncoding == code);
         }
+
+        [Fact]
+        public void GroupLessonPlansAreFoundPreviewedReviewedAndDeletedUnlessScheduled()
+        {
+            GroupLessonDb passed = LessonsTests.NewPlan("颜色页教案" + Tag), used = LessonsTests.NewPlan("形状页教案" + Tag);
+            new IndividualGroupLessonManager().InsertIndividualGroupLesson(new List<IndividualGroupLesson> {
+                new IndividualGroupLesson { GroupLessonDbId = used.GroupLessonDbId, TeacherID = LessonsTests.NewTeacher(1, "教案页教师" + Tag), UserDate = DateTime.Today, PlanSorting = 1 } });
+            Func<object, bool> Is(GroupLessonDb plan) => o => ((GroupLessonDb)o).GroupLessonDbId == plan.GroupLessonDbId;
+            List<string> msgs = Run(() =>
+            {
+                FrmGroupLessonDb frm = new FrmGroupLessonDb();
+                frm.Show();
+                DataGridView dgv = C<DataGridView>(frm, "dgvGroupLesson");
+                Click(frm, "btnFindDbName");
+                C<TextBox>(frm, "txtGroupLessonDbName").Text = "页教案" + Tag;
+                Click(frm, "btnFindDbName");
+                Assert.Equal(2, dgv.Rows.Count);
+                Pick(dgv, Is(passed));
+                Assert.Contains("课题名称：颜色页教案" + Tag, C<RichTextBox>(frm, "rtxGroupLesson").Text);
+                Click(frm, "btnQualified");
+                Pick(dgv, Is(used));
+                Click(frm, "btnUnQualified");
+                C<RadioButton>(frm, "radQualified").Checked = true;
+                Click(frm, "btnFind");
+                Assert.Contains(dgv.Rows.Cast<DataGridViewRow>(), r => Is(passed)(r.DataBoundItem));
+                Assert.DoesNotContain(dgv.Rows.Cast<DataGridViewRow>(), r => Is(used)(r.DataBoundItem));
+                C<RadioButton>(frm, "radAll").Checked = true;
+                Click(frm, "btnFind");
+                Pick(dgv, Is(used));
+                Click(frm, "btnDel");
+                Pick(dgv, Is(passed));
+                Click(frm, "btnDel");
+                Assert.DoesNotContain(dgv.Rows.Cast<DataGridViewRow>(), r => Is(passed)(r.DataBoundItem));
+                frm.Close();
+            });
+            Assert.Equal(new[] { "请输入查找内容！", "确认删除当前教案吗？", "教案已经被使用，不能删除", "确认删除当前教案吗？" }, msgs);
+            Assert.Equal(new[] { "不合格" }, new GroupLessonDbManager().GetAllGroupLessonDb("页教案" + Tag, "", -1, 2, DateTime.Today, DateTime.Today.AddDays(1)).Select(p => p.GroupLessonStateName));
+        }
     }
 }
