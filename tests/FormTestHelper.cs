@@ -14,6 +14,9 @@ namespace Tests
     /// <summary>驱动窗体的测试共用：登录、STA线程、自动关闭消息框、按名称找控件</summary>
     public static class FormTest
     {
+        /// <summary>消息框的回答，默认“确定”；要回答“是”的询问框时先设为 Yes，Run 结束后恢复</summary>
+        public static DialogResult Reply = DialogResult.OK;
+
         /// <summary>在STA线程中以管理员身份运行，自动按“确定”关闭消息框，返回显示过的消息</summary>
         public static List<string> Run(Action act)
         {
@@ -30,7 +33,7 @@ namespace Tests
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
                         messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.DialogResult = DialogResult.OK;
+                        f.DialogResult = Reply;
                     }
                 };
                 timer.Start();
@@ -40,6 +43,7 @@ namespace Tests
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             t.Join();
+            Reply = DialogResult.OK;
             if (error != null) throw error;
             return messages;
         }

@@ -1,0 +1,165 @@
+using BLL;
+using DAL;
+using JalmeVex;
+using Models;
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using static Tests.FormTest;
+
+namespace Tests
+{
+    /// <summary>测评目标、目标管理和听课检查页面</summary>
+    public class AssessFormTests
+    {
+        /// <summary>等 T 类型的对话框打开后交给 handle 处理（只处理一次）</summary>
+        static void OnDialog<T>(Action<T> handle) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Dispose();
+                handle(dialog);
+            };
+            timer.Start();
+        }
+
+        /// <summary>选中符合的行并双击它</summary>
+        static void DoubleClickRow(DataGridView g, Func<DataGridViewRow, bool> match, bool mouse = false)
+        {
+            DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(match);
+            g.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            var args = new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, row.Index);
+            if (mouse)
+                typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellMouseEventArgs(args.ColumnIndex, args.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+            else
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { args });
+        }
+
+        static DataGridViewRow Row(DataGridView g, string encoding)
+        {
+            return g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["TargetEncoding"].Value.ToString() == encoding);
+        }
+
+        /// <summary>点击 button 打开儿童列表，双击该儿童</summary>
+        static void ChooseChild(Form frm, string button, string name)
+        {
+            OnDialog<FrmStudentList>(list => DoubleClickRow(C<DataGridView>(list, "dgvStuList"), r => r.Cells["StudentName"].Value.ToString() == name));
+            Click(frm, button);
+        }
+
+        /// <summary>在打开的文件对话框里填入文件名并点“打开”</summary>
+        static void ChooseFile(string path)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+                if (dlg == null) return;
+                timer.Dispose();
+                FileDialog owner = (FileDialog)dlg.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner)).PerformClick();
+            };
+            timer.Start();
+        }
+
+        static int Goal(int stu, string encoding, int lessonId = 90101)
+        {
+            return new GoalManagementManager().GetAllGoalManagement(stu, lessonId, 0).Where(g => g.TargetEncoding == encoding).Select(g => g.GoalType).DefaultIfEmpty(-1).Single();
+        }
+
+        /// <summary>目标状态页：选儿童、选领域列出目标、双击设置状态再删除；未选状态时提示</summary>
+        static List<string> StatusPage(Func<Form> open, string child, string domain, string grid, string encoding, Func<object, int> goalTypeOf)
+        {
+            int stu = FinanceTests.NewStudent(child);
+            return Run(() =>
+            {
+                Form frm = open();
+                frm.Show();
+                ChooseChild(frm, "btnAddStudent", child);
+                C<RadioButton>(frm, domain).Checked = true;
+                DataGridView g = C<DataGridView>(frm, grid);
+                Assert.Equal(-1, goalTypeOf(Row(g, encoding).DataBoundItem));
+                C<RadioButton>(frm, "radStart").Checked = false;
+                DoubleClickRow(g, r => r == Row(g, encoding));
+                C<RadioButton>(frm, "radFinish").Checked = true;
+                DoubleClickRow(g, r => r == Row(g, encoding));
+                Assert.Equal(90202, goalTypeOf(Row(g, encoding).DataBoundItem));
+                Assert.Equal(90202, Goal(stu, encoding));
+                C<RadioButton>(frm, "radDel").Checked = true;
+                DoubleClickRow(g, r => r == Row(g, encoding));
+                Assert.Equal(-1, goalTypeOf(Row(g, encoding).DataBoundItem));
+                Assert.Equal(-1, Goal(stu, encoding));
+            });
+        }
+
+        [Fact]
+        public void Pep3SetsAndDeletesAGoalOfADomain()
+        {
+            Assert.Equal(new[] { "请选择目标状态" }, StatusPage(() => new FrmPEP3(), "PEP3窗童", "radrz", "dgvPEP3", "P3-RZ01", o => ((PEP3Target)o).GoalType));
+        }
+
+        [Fact]
+        public void LacIdSetsAndDeletesAGoalOfADomain()
+        {
+            Assert.Equal(new[] { "请选择目标状态" }, StatusPage(() => new FrmLacId(), "学能窗童", "radAll", "dgvPEP3", "LAC-CD01", o => ((LacId)o).GoalType));
+        }
+
+        [Fact]
+        public void LanguageLadderSetsAndDeletesAGoalOfAStage()
+        {
+            Assert.Equal(new[] { "请选择目标状态" }, StatusPage(() => new FrmLanguageLadder(), "阶梯窗童", "rad30", "dgvLangage", "YYJT-3001", o => ((LanguageLadder)o).GoalType));
+        }
+        [Fact]
+        public void ChildDevelopmentFiltersSetsImportsAndClearsAPlan()
+        {
+            int stu = FinanceTests.NewStudent("纲要窗童");
+            string dir = Path.Combine(Path.GetTempPath(), "jv-plan-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "纲要窗童_bad.xml"), "<plan type=\"Other\"><value>XXGY-RZ01</value></plan>");
+            File.WriteAllText(Path.Combine(dir, "别人_plan.xml"), "<plan type=\"PEP3_IEP_Plan\"><value> XXGY-DJ01,XXGY-SJ01 </value></plan>");
+            List<string> msgs = Run(() =>
+            {
+                FrmChildDevelopment frm = new FrmChildDevelopment();
+                frm.Show();
+                ChooseChild(frm, "btnAddStudent", "纲要窗童");
+                DataGridView g = C<DataGridView>(frm, "dgvChildDevelopment");
+                Assert.Equal(7, g.Rows.Count);
+                C<RadioButton>(frm, "rad3Year").Checked = true;
+                Assert.Equal(new[] { "XXGY-XJ01", "XXGY-ZL01" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TargetEncoding"].Value.ToString()).OrderBy(x => x));
+                C<RadioButton>(frm, "radxjr").Checked = true;
+                C<RadioButton>(frm, "radPause").Checked = true;
+                DoubleClickRow(g, r => true);
+                Assert.Equal(90204, ((ChildDevelopmentTarget)Row(g, "XXGY-XJ01").DataBoundItem).GoalType);
+                Assert.Equal(90204, Goal(stu, "XXGY-XJ01"));
+
+                ChooseFile(Path.Combine(dir, "纲要窗童_bad.xml"));
+                Click(frm, "btnImportTarget");
+                Reply = DialogResult.Yes;
+                ChooseFile(Path.Combine(dir, "别人_plan.xml"));
+                Click(frm, "btnImportTarget");
+                Assert.Equal(new[] { "XXGY-DJ01", "XXGY-SJ01" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TargetEncoding"].Value.ToString()));
+                Assert.False(C<GroupBox>(frm, "grpYears").Enabled);
+                Assert.Equal("更新目标", C<Button>(frm, "btnImportTarget").Text);
+
+                FrmChildDevelopment again = new FrmChildDevelopment();
+                again.Show();
+                ChooseChild(again, "btnAddStudent", "纲要窗童");
+                Assert.Equal(2, C<DataGridView>(again, "dgvChildDevelopment").Rows.Count);
+                Click(again, "btnClearTarget");
+                Assert.Equal(7, C<DataGridView>(again, "dgvChildDevelopment").Rows.Count);
+                Assert.False(C<Button>(again, "btnClearTarget").Enabled);
+            });
+            Assert.Equal(new[] { "数据格式不对！", "这个不是纲要窗童的计划文件，是否继续导入？", "导入目标已保存", "确定要清空已导入目标吗？", "已清空导入目标" }, msgs);
+            Assert.Null(new ChildDevelopmentManager().GetImportedTarget(stu, "PEP3_IEP_Plan"));
+        }
+    }
+}
