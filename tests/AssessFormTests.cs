@@ -161,5 +161,85 @@ namespace Tests
             Assert.Equal(new[] { "数据格式不对！", "这个不是纲要窗童的计划文件，是否继续导入？", "导入目标已保存", "确定要清空已导入目标吗？", "已清空导入目标" }, msgs);
             Assert.Null(new ChildDevelopmentManager().GetImportedTarget(stu, "PEP3_IEP_Plan"));
         }
+        static void Raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
+        }
+
+        [Fact]
+        public void AbllsrDrawsAHalfShowsAnItemAndSetsItsState()
+        {
+            int stu = FinanceTests.NewStudent("ABLLS窗童");
+            List<string> msgs = Run(() =>
+            {
+                FrmAbllsr frm = new FrmAbllsr();
+                frm.Show();
+                ChooseChild(frm, "btnAddStudent", "ABLLS窗童");
+                C<RadioButton>(frm, "rad1").Checked = true;
+                Click(frm, "btnShow");
+                Panel pnl = C<Panel>(frm, "pnlMain");
+                Func<int, Label> a1 = score => pnl.Controls.OfType<Label>().First(l => (l.Tag as AbllsrTarget)?.ValueNumber == "A1" && ((AbllsrTarget)l.Tag).Score == score);
+                Assert.Equal("", a1(2).Text);
+                C<CheckBox>(frm, "ckb2").Checked = true;
+                Assert.Equal("A1", a1(2).Text);
+                Raise(a1(2), "OnClick", EventArgs.Empty);
+                Assert.StartsWith("【任务名称】\r\n(A1)接受强化物", C<RichTextBox>(frm, "rTxtShow").Text);
+                C<RadioButton>(frm, "radStart").Checked = false;
+                Raise(a1(1), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                C<RadioButton>(frm, "radFinish").Checked = true;
+                Raise(a1(1), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.Equal(C<Label>(frm, "lblFinish").BackColor, a1(1).BackColor);
+                Assert.Equal(90202, Goal(stu, "ABSR-A1"));
+                Click(frm, "btnShow");
+                Assert.Equal(C<Label>(frm, "lblFinish").BackColor, a1(2).BackColor);
+                C<RadioButton>(frm, "radDel").Checked = true;
+                Raise(a1(2), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.Equal(System.Drawing.Color.White, a1(2).BackColor);
+                Assert.Equal(-1, Goal(stu, "ABSR-A1"));
+                C<RadioButton>(frm, "rad2").Checked = true;
+                Click(frm, "btnShow");
+                Assert.Equal(new[] { "N1", "Z2" }, pnl.Controls.OfType<Label>().Where(l => l.Tag != null).Select(l => l.Text));
+            });
+            Assert.Equal(new[] { "请选择目标状态" }, msgs);
+        }
+
+        [Fact]
+        public void SiListsTintsSetsGoalsAndManagesDiagnoses()
+        {
+            int stu = FinanceTests.NewStudent("感统窗童");
+            List<string> msgs = Run(() =>
+            {
+                FrmSi frm = new FrmSi();
+                frm.Show();
+                ChooseChild(frm, "btnAddStudent", "感统窗童");
+                DataGridView g = C<DataGridView>(frm, "dgvSi");
+                C<RadioButton>(frm, "radDjxd").Checked = true;
+                Assert.Equal(System.Drawing.Color.LightGreen, Row(g, "GCA").DefaultCellStyle.BackColor);
+                Assert.Equal(System.Drawing.Color.White, Row(g, "GBB").DefaultCellStyle.BackColor);
+                C<RadioButton>(frm, "radStart").Checked = false;
+                DoubleClickRow(g, r => r == Row(g, "GCA"));
+                C<RadioButton>(frm, "radPause").Checked = true;
+                DoubleClickRow(g, r => r == Row(g, "GCA"));
+                Assert.Equal(90204, ((TargetLibrary)Row(g, "GCA").DataBoundItem).GoalType);
+                Assert.Equal(90204, Goal(stu, "GCA", 90102));
+
+                OnDialog<FrmSiCd>(cd =>
+                {
+                    DataGridView d = C<DataGridView>(cd, "dgvSicd");
+                    foreach (string code in new[] { "SICD01", "SICD02", "SICD03" })
+                        DoubleClickRow(d, r => r == Row(d, code));
+                    C<RadioButton>(cd, "radFinish").Checked = true;
+                    DoubleClickRow(d, r => r == Row(d, "SICD01"));
+                    C<RadioButton>(cd, "radDel").Checked = true;
+                    DoubleClickRow(d, r => r == Row(d, "SICD03"));
+                    Assert.Equal(new[] { "完成", "训练中", "" }, new[] { "SICD01", "SICD02", "SICD03" }.Select(c => Row(d, c).Cells["SiCDTypeName"].Value.ToString()));
+                    cd.Close();
+                });
+                Click(frm, "btnShowSiCd");
+                Assert.Equal("触觉统合", C<DataGridView>(frm, "dgvSiCD").Rows.Cast<DataGridViewRow>().Single().Cells["SiCDdatabaseName"].Value);
+            });
+            Assert.Equal(new[] { "请选择目标状态" }, msgs);
+            Assert.Equal(new[] { "完成", "训练中" }, new SiCdManager().GetAllSiCDManagement(stu).Where(c => c.SiCDTypeName != "").Select(c => c.SiCDTypeName));
+        }
     }
 }
