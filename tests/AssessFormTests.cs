@@ -241,5 +241,79 @@ namespace Tests
             Assert.Equal(new[] { "请选择目标状态" }, msgs);
             Assert.Equal(new[] { "完成", "训练中" }, new SiCdManager().GetAllSiCDManagement(stu).Where(c => c.SiCDTypeName != "").Select(c => c.SiCDTypeName));
         }
+        static string Teacher(string name)
+        {
+            SQLHelper.Update("insert into TeacherInfo(ClassId,TeacherName,Birthday,BeginDate,HistoryTeacher,Education,Diploma,PostType,PositionType,Professionallevel,GoalType) values (1,@Name,'1990-01-01','2020-01-01',1,20301,20401,20501,20601,20705,0)",
+                new SqlParameter[] { new SqlParameter("@Name", name) });
+            return name;
+        }
+
+        static void Select(ComboBox cbo, string text)
+        {
+            cbo.SelectedIndex = cbo.FindStringExact(text);
+        }
+
+        [Fact]
+        public void GoalManagementAssignsListsEditsFinishesAndDeletesGoals()
+        {
+            int stu = FinanceTests.NewStudent("目标窗童");
+            string teacher = Teacher("目标窗师");
+            List<string> msgs = Run(() =>
+            {
+                FrmGoalManagement frm = new FrmGoalManagement();
+                frm.Show();
+                Click(frm, "btnResourceAdd");
+                ChooseChild(frm, "btnAddStudent", "目标窗童");
+                Click(frm, "btnResourceAdd");
+                OnDialog<FrmGoalList>(list =>
+                {
+                    Select(C<ComboBox>(list, "cboSystem"), "语言阶梯");
+                    Click(list, "btnFind");
+                    TreeView tv = C<TreeView>(list, "tvTarget");
+                    TreeNode leaf = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == "语言理解");
+                    typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tv, new object[] { new TreeNodeMouseClickEventArgs(leaf, MouseButtons.Left, 1, 0, 0) });
+                    DataGridView g = C<DataGridView>(list, "dgvTarget");
+                    Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => r.Cells["TargetEncoding"].Value.ToString() == "YY0010");
+                    Click(list, "btnFindGoal");
+                    C<TextBox>(list, "txtFindGoal").Text = "名字会转头";
+                    Click(list, "btnFindGoal");
+                    DoubleClickRow(g, r => r.Cells["TargetEncoding"].Value.ToString() == "YYJT-1201", true);
+                });
+                Click(frm, "btnAddGoal");
+                Assert.Equal("听到名字会转头", C<TextBox>(frm, "txtTargetName").Text);
+                Click(frm, "btnResourceAdd");
+                Click(frm, "btnResourceAdd");
+
+                ChooseChild(frm, "btnFindStudent", "目标窗童");
+                Click(frm, "btnFind2");
+                DataGridView grid = C<DataGridView>(frm, "dgvGoal");
+                Assert.Equal("启动", grid.Rows.Cast<DataGridViewRow>().Single().Cells["GoalName"].Value);
+                new GoalManagementManager().InsertGoalManagement(new GoalManagement { ClassId = 1, LessonId = 90101, StudentId = stu, StudentName = "目标窗童", TargetEncoding = "YYJT-1801", CreateName = "系统管理员", GoalType = 90202 });
+                Select(C<ComboBox>(frm, "cboFindGoalType"), "所有");
+                Click(frm, "btnFind");
+                Assert.Equal(2, grid.Rows.Count);
+                Func<string, GoalManagement> goal = code => new GoalManagementManager().GetAllGoalManagement(stu, 90101, 0).Single(g => g.TargetEncoding == code);
+
+                DoubleClickRow(grid, r => r.Cells["TargetName"].Value.ToString() == "听到名字会转头");
+                Click(frm, "btnResourceEdit");
+                Select(C<ComboBox>(frm, "cboGoalType"), "完成");
+                Select(C<ComboBox>(frm, "cboTeahcher"), teacher);
+                Click(frm, "btnResourceEdit");
+                Assert.Equal(new object[] { 90202, teacher }, new object[] { goal("YYJT-1201").GoalType, goal("YYJT-1201").FinishName });
+
+                Click(frm, "btnEditFinish");
+                Select(C<ComboBox>(frm, "cboFinishName"), teacher);
+                Click(frm, "btnEditFinish");
+                Assert.Equal(teacher, goal("YYJT-1801").FinishName);
+                Click(frm, "btnEditFinish");
+
+                DoubleClickRow(grid, r => r.Cells["TargetName"].Value.ToString() == "听到名字会转头");
+                Click(frm, "btnResourceDel");
+                Assert.Equal(1, grid.Rows.Count);
+            });
+            Assert.Equal(new[] { "请选择儿童", "请选择目标", "请输入查询的内容", "添加目标成功", "未能添加，目标已经存在", "目标状态没有变化，不能修改", "目标状态修改成功",
+                "请选择教师", "批量添加成功", "没有目标需要添加完成人", "确认删除当前目标吗？", "目标状态删除成功" }, msgs);
+            Assert.Equal("YYJT-1801", new GoalManagementManager().GetAllGoalManagement(stu, 90101, 0).Single().TargetEncoding);
+        }
     }
 }

@@ -253,8 +253,8 @@ INSERT INTO RoleRights (RoleId, RightId) VALUES
 (1, 91), (1, 92), (1, 93), (1, 94), (1, 95)
 GO
 INSERT INTO TargetLibraryType (NodeName, NodeType, ParentId, SortOrder) VALUES
-(N'语言理解', 60103, 0, 1),
-(N'前庭觉', 60107, 0, 1)
+(N'语言理解', 60103, 1, 1),
+(N'前庭觉', 60107, 1, 1)
 GO
 INSERT INTO TargetLibrary (NodeId, TargetEncoding, TargetLibraryName, BeginMonthAge, EndMonthAge, TargetStage, TargetGrade) VALUES
 (1, N'YY0010', N'听到自己的名字有反应', 12, 24, 1, 1),

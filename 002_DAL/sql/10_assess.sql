@@ -149,11 +149,11 @@ INSERT INTO VbMappPoint (TargetEncoding, TargetStage, VbMappText, PointLeft, Poi
 (N'VB-M11', 3, N'提要求11', 10, 100)
 GO
 INSERT INTO TargetLibraryType (NodeName, NodeType, ParentId, SortOrder) VALUES
-(N'PEP3', 60101, 0, 1),
-(N'VB-MAPP', 60102, 0, 1),
-(N'ABLLS-R', 60104, 0, 1),
-(N'智障学能', 60106, 0, 1),
-(N'儿童学习纲要', 60110, 0, 1)
+(N'PEP3', 60101, 1, 1),
+(N'VB-MAPP', 60102, 1, 1),
+(N'ABLLS-R', 60104, 1, 1),
+(N'智障学能', 60106, 1, 1),
+(N'儿童学习纲要', 60110, 1, 1)
 GO
 INSERT INTO TargetLibrary (NodeId, TargetEncoding, TargetLibraryName, BeginMonthAge, EndMonthAge, TargetStage, TargetGrade) VALUES
 (3, N'P3-RZ01', N'能将相同的两张图片配对', 24, 36, 1, 1),
