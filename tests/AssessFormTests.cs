@@ -154,11 +154,15 @@ namespace Tests
                 again.Show();
                 ChooseChild(again, "btnAddStudent", "纲要窗童");
                 Assert.Equal(2, C<DataGridView>(again, "dgvChildDevelopment").Rows.Count);
+                File.WriteAllText(Path.Combine(dir, "纲要窗童_plan.xml"), "<plan type=\"PEP3_IEP_Plan\"><value>XXGY-RZ01</value></plan>");
+                ChooseFile(Path.Combine(dir, "纲要窗童_plan.xml"));
+                Click(again, "btnImportTarget");
+                Assert.Equal("XXGY-RZ01", new ChildDevelopmentManager().GetImportedTarget(stu, "PEP3_IEP_Plan").TargetValue);
                 Click(again, "btnClearTarget");
                 Assert.Equal(7, C<DataGridView>(again, "dgvChildDevelopment").Rows.Count);
                 Assert.False(C<Button>(again, "btnClearTarget").Enabled);
             });
-            Assert.Equal(new[] { "数据格式不对！", "这个不是纲要窗童的计划文件，是否继续导入？", "导入目标已保存", "确定要清空已导入目标吗？", "已清空导入目标" }, msgs);
+            Assert.Equal(new[] { "数据格式不对！", "这个不是纲要窗童的计划文件，是否继续导入？", "导入目标已保存", "导入目标已保存", "确定要清空已导入目标吗？", "已清空导入目标" }, msgs);
             Assert.Null(new ChildDevelopmentManager().GetImportedTarget(stu, "PEP3_IEP_Plan"));
         }
         static void Raise(Control c, string method, EventArgs e)
@@ -314,6 +318,61 @@ namespace Tests
             Assert.Equal(new[] { "请选择儿童", "请选择目标", "请输入查询的内容", "添加目标成功", "未能添加，目标已经存在", "目标状态没有变化，不能修改", "目标状态修改成功",
                 "请选择教师", "批量添加成功", "没有目标需要添加完成人", "确认删除当前目标吗？", "目标状态删除成功" }, msgs);
             Assert.Equal("YYJT-1801", new GoalManagementManager().GetAllGoalManagement(stu, 90101, 0).Single().TargetEncoding);
+        }
+        [Fact]
+        public void CheckManagerAddsFindsEditsAndDeletesALessonCheck()
+        {
+            int stu = FinanceTests.NewStudent("听课窗童");
+            string teacher = Teacher("听课窗师");
+            new GoalManagementManager().InsertGoalManagement(new GoalManagement { ClassId = 1, LessonId = 90101, StudentId = stu, StudentName = "听课窗童", TargetEncoding = "YYJT-1201", CreateName = "系统管理员", GoalType = 90203 });
+            List<string> msgs = Run(() =>
+            {
+                FrmCheckManager frm = new FrmCheckManager();
+                frm.Show();
+                OnDialog<FrmGoalCheck>(dlg =>
+                {
+                    Click(dlg, "btnQueryStudent");
+                    C<TextBox>(dlg, "txtQueryName").Text = "无此听课童";
+                    Click(dlg, "btnQueryStudent");
+                    C<TextBox>(dlg, "txtQueryName").Text = "听课窗童";
+                    Click(dlg, "btnQueryStudent");
+                    DoubleClickRow(C<DataGridView>(dlg, "dgvStudentList"), r => true);
+                    Assert.Equal("听到名字会转头", C<DataGridView>(dlg, "dgvGoal").Rows.Cast<DataGridViewRow>().Single().Cells["TargetName"].Value);
+                    Click(dlg, "btnAdd");
+                    C<RichTextBox>(dlg, "rtxCheckOpinions").Text = "目标清晰";
+                    Select(C<ComboBox>(dlg, "cboTeacher"), teacher);
+                    Click(dlg, "btnAdd");
+                    Click(dlg, "btnClose");
+                });
+                Click(frm, "btnAdd");
+                DataGridView grid = C<DataGridView>(frm, "dgvCheck");
+                Click(frm, "btnQueryStudent");
+                C<TextBox>(frm, "txtFindName").Text = "听课窗童";
+                Click(frm, "btnQueryStudent");
+                Assert.Equal(teacher, grid.Rows.Cast<DataGridViewRow>().Single().Cells["TeacherName"].Value);
+                Click(frm, "btnFindMonth");
+                C<ComboBox>(frm, "cboMonth").SelectedIndex = 0;
+                Click(frm, "btnFindMonth");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["StudentName"].Value.ToString() == "听课窗童");
+                Select(C<ComboBox>(frm, "cboTeacher"), teacher);
+                Click(frm, "btnFindTeacher");
+                Assert.Equal("听课窗童", grid.Rows.Cast<DataGridViewRow>().Single().Cells["StudentName"].Value);
+                ChooseChild(frm, "btnFindStudent", "听课窗童");
+                Assert.Equal("目标清晰", grid.Rows.Cast<DataGridViewRow>().Single().Cells["CheckOpinions"].Value);
+
+                grid.CurrentCell = grid.Rows[0].Cells["TeacherName"];
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                C<RichTextBox>(frm, "rtxCheckOpinions").Text = "";
+                Click(frm, "btnEdit");
+                C<RichTextBox>(frm, "rtxCheckOpinions").Text = "强化物不足";
+                Click(frm, "btnEdit");
+                Assert.Equal("强化物不足", new GoalCheckListManager().GetAllGoalCheckList(stu).Single().CheckOpinions);
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                Click(frm, "btnDel");
+                Assert.Equal(0, grid.Rows.Count);
+            });
+            Assert.Equal(new[] { "姓名不能为空", " 没有查到此学生", "不能添加空内容", "添加成功！", "儿童姓名不能为空！", "请选择月份！", "检查内容不能为空！", "修改成功！", "确认删除当前检查记录吗？" }, msgs);
+            Assert.Empty(new GoalCheckListManager().GetAllGoalCheckList(stu));
         }
     }
 }
