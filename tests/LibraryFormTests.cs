@@ -27,7 +27,7 @@ namespace Tests
         [Fact]
         public void FamilyTemplatesAreAddedEditedFoundPickedAndDeleted()
         {
-            LessonsTests.NewTeacher(1, "模版页教师" + Tag);
+            DatabaseTests.NewTeacher("模版页教师" + Tag);
             string title = "入睡" + Tag, picked = null;
             List<string> msgs = Run(() =>
             {
@@ -72,7 +72,7 @@ namespace Tests
         [Fact]
         public void SubmittedSiPlanIsApprovedIntoTheLibraryAndPlansAreDeleted()
         {
-            int teacherId = LessonsTests.NewTeacher(1, "感统页教师" + Tag);
+            int teacherId = DatabaseTests.NewTeacher("感统页教师" + Tag).TeacherID;
             int nodeId = new ResourceTypeManager().GetAllResourceType(80108)[0].NodeId;
             SiResourceManager plans = new SiResourceManager();
             foreach (string key in new[] { "走平衡木" + Tag, "荡秋千" + Tag })
@@ -115,7 +115,7 @@ namespace Tests
         {
             GroupLessonDb passed = LessonsTests.NewPlan("颜色页教案" + Tag), used = LessonsTests.NewPlan("形状页教案" + Tag);
             new IndividualGroupLessonManager().InsertIndividualGroupLesson(new List<IndividualGroupLesson> {
-                new IndividualGroupLesson { GroupLessonDbId = used.GroupLessonDbId, TeacherID = LessonsTests.NewTeacher(1, "教案页教师" + Tag), UserDate = DateTime.Today, PlanSorting = 1 } });
+                new IndividualGroupLesson { GroupLessonDbId = used.GroupLessonDbId, TeacherID = DatabaseTests.NewTeacher("教案页教师" + Tag).TeacherID, UserDate = DateTime.Today, PlanSorting = 1 } });
             Func<object, bool> Is(GroupLessonDb plan) => o => ((GroupLessonDb)o).GroupLessonDbId == plan.GroupLessonDbId;
             List<string> msgs = Run(() =>
             {
