@@ -58,6 +58,7 @@ namespace Tests
         {
             int stu = FinanceTests.NewStudent("充值窗童");
             FinanceTests.NewLesson("FF计次课", 20103);
+            FinanceTests.NewLesson("FF充值包月课", 20102);
             PaymentList pay = FinanceTests.Pay(stu, "FF-2001", 400m, DateTime.Now);
             List<string> msgs = Run(() =>
             {

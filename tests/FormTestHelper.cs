@@ -14,12 +14,16 @@ namespace Tests
     /// <summary>驱动窗体的测试共用：登录、STA线程、自动关闭消息框、按名称找控件</summary>
     public static class FormTest
     {
+        static readonly string EmptyFolder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jv-dialogs-" + Guid.NewGuid().ToString("N"))).FullName;
+
         /// <summary>消息框的回答，默认“确定”；要回答“是”的询问框时先设为 Yes，Run 结束后恢复</summary>
         public static DialogResult Reply = DialogResult.OK;
 
         /// <summary>在STA线程中以管理员身份运行，自动按“确定”关闭消息框，返回显示过的消息</summary>
         public static List<string> Run(Action act)
         {
+            // Mono 的文件对话框在后台线程为文件夹里的图片做缩略图，对话框关了还回调界面会让整个进程崩溃：让对话框从一个空文件夹打开
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", EmptyFolder });
             SysAdmin admin = new SysAdminManager().AdminLogin(new SysAdmin { LoginId = "admin", LoginPwd = StringSecurity.StringToSHA1Hash("123456") });
             admin.CurrentClassId = 1;
             Program.objCurrentAdmin = admin;
