@@ -43,16 +43,6 @@ namespace Tests
             t.Start();
         }
 
-        /// <summary>在下一个“另存为”对话框中填入 path 并保存</summary>
-        static void SaveAs(string path)
-        {
-            When("DialogForm", d =>
-            {
-                d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                d.AcceptButton.PerformClick();
-            });
-        }
-
         static string Xlsx(string path, int row)
         {
             using (FileStream fs = File.OpenRead(path))
@@ -132,8 +122,8 @@ namespace Tests
                 pay.DataSource = null;
                 Click(frm, "btnExprot");
                 Click(frm, "btnQueryStudent");
-                SaveAs(file);
-                Click(frm, "btnExprot");
+                using (LogAndCallFormTests.AnswerFile(file))
+                    Click(frm, "btnExprot");
             });
             Assert.Equal(new[] { "查询姓名不能为空，至少输入1个字", "开始日期必须小于结束日期，请重新选择", "没有数据可以导出", "数据导出成功!" }, msgs);
             Assert.Contains("PM-1002", Xlsx(file, 1) + Xlsx(file, 2));
@@ -311,8 +301,8 @@ namespace Tests
                 Click(frm, "btnCopy");
                 Assert.Contains(manager.GetAllSalary(1, Convert.ToInt32(now)), s => s.TeacherName == "工资管理师");
                 C<CheckBox>(frm, "ckbBaseWork").Checked = true;
-                SaveAs(file);
-                Click(frm, "btnExprot");
+                using (LogAndCallFormTests.AnswerFile(file))
+                    Click(frm, "btnExprot");
                 When("FrmSalaryEdit", f => Click(f, "btnDel"));
                 Grid(g, "OnCellDoubleClick", Row<Salary>(g, s => s.TeacherName == "工资管理师"));
             });
