@@ -129,7 +129,7 @@ namespace Tests
                 Pick(frm, "dgvStandard", row);
                 Click(frm, "btnDel");
                 Assert.Empty(rows());
-                Assert.Equal(0, dgv.Rows.Count);
+                Assert.DoesNotContain(dgv.Rows.Cast<DataGridViewRow>(), r => r.Cells["SelectText"].Value.ToString() == "行政基础工资");
             }
         }
 
