@@ -14,7 +14,7 @@ namespace Tests
     public class AIFormTests
     {
         /// <summary>在 act 所在的界面线程上等待 T 类型的对话框出现，满足 ready 后交给 handle 处理</summary>
-        static System.Windows.Forms.Timer OnDialog<T>(Func<T, bool> ready, Action<T> handle) where T : Form
+        internal static System.Windows.Forms.Timer OnDialog<T>(Func<T, bool> ready, Action<T> handle) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>

@@ -24,7 +24,7 @@ namespace Tests
             return model;
         }
 
-        static int NewTeacher(int classId, string name)
+        internal static int NewTeacher(int classId, string name)
         {
             var t = Filled(new TeacherInfo());
             t.ClassId = classId; t.TeacherName = name; t.Birthday = "1990-01-01"; t.BeginDate = "2024-01-01"; t.HistoryTeacher = "1";

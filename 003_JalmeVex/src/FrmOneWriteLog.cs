@@ -158,7 +158,7 @@ namespace JalmeVex
             // RemoveAll changes model.LogSectionList itself. It runs so the summary never lands in
             // a numbered section box.
             logSectionList.RemoveAll(b => b.ContentName == "总结与家庭指导");
-            for (int i = 0; i < logSectionList.Count - 1; i++)
+            for (int i = 0; i < logSectionList.Count; i++)
             {
                 // Only four section box pairs exist, so any sections beyond the fourth are not
                 // shown.

@@ -1,0 +1,174 @@
+using BLL;
+using JalmeVex;
+using Models;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using static Tests.FormTest;
+
+namespace Tests
+{
+    public class LogFormTests
+    {
+        static readonly DateTime Month = new DateTime(DateTime.Now.AddMonths(-1).Year, DateTime.Now.AddMonths(-1).Month, 1);
+
+        /// <summary>写一篇已审核的个训日志（目标YY0010，一个训练内容和总结）</summary>
+        internal static RehabilitationLog Log(int stu, string name, int day, int lessonId = 90101)
+        {
+            RehabilitationLog log = new RehabilitationLog { ClassId = 1, LessonId = lessonId, StudentId = stu, StudentName = name, LoggingDate = Month.AddDays(day - 1), LoggingName = "系统管理员", LogCheckName = "系统管理员", LogCheckDate = Month.AddDays(day - 1) };
+            log.LogTargetList.Add(new LogTarget { TargetEncoding = "YY0010" });
+            log.LogSectionList.Add(new LogSection { ContentName = "命名训练", LogData = "正确8次" });
+            log.LogSectionList.Add(new LogSection { ContentName = "总结与家庭指导", LogData = "在家多练习命名" });
+            Assert.True(new RehabilitationLogManager().insertAndCheckRehabilitationLog(log));
+            return log;
+        }
+
+        static List<RehabilitationLog> Logs(int stu) => new RehabilitationLogManager().getRehabilitationLogList(stu.ToString(), 1, "-1", -1, -1, Month, Month.AddMonths(1));
+
+        /// <summary>回答下一个“保存文件”或“选择文件夹”对话框</summary>
+        internal static Timer Answer(string path)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
+                if (f == null) return;
+                timer.Stop();
+                object d = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                if (d is FolderBrowserDialog fb) { fb.SelectedPath = path; f.DialogResult = DialogResult.OK; return; }
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)).PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        internal static void DoubleClick(DataGridView g, int row, int col = 1)
+        {
+            g.CurrentCell = g.Rows[row].Cells[col];
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(col, row) });
+        }
+
+        /// <summary>读出PDF每页文字，检查页数、每页的中文和页脚（学校抬头）</summary>
+        internal static string[] Pdf(string file, int pages, string text)
+        {
+            System.Diagnostics.Process.Start("pdftotext", "\"" + file + "\" out.txt").WaitForExit();
+            string[] texts = File.ReadAllText("out.txt").Split('\f');
+            texts = texts.Take(texts.Length - 1).ToArray();
+            Assert.Equal(pages, texts.Length);
+            Assert.All(texts, t => { Assert.Contains(text, t); Assert.Contains("示例儿童康复学校", t); });
+            return texts;
+        }
+
+        static string Tmp(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "jvlog" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(dir);
+            return Path.Combine(dir, name);
+        }
+
+        [Fact]
+        public void LogManagerFindsPreviewsReviewsExportsAndDeletes()
+        {
+            int stu = FinanceTests.NewStudent("日志管理童");
+            Log(stu, "日志管理童", 3);
+            Log(stu, "日志管理童", 5);
+            string pdf = Tmp("two.pdf");
+            List<string> msgs = Run(() =>
+            {
+                FrmLogManager frm = new FrmLogManager();
+                frm.Show();
+                Click(frm, "btnFindTeacher");
+                Click(frm, "btnFindStudent");
+                C<MonthCalendar>(frm, "monthCalendar").SelectionRange = new SelectionRange(Month, Month.AddMonths(1).AddDays(-1));
+                C<TextBox>(frm, "txtStudentId").Text = stu.ToString();
+                Click(frm, "btnFindStudent");
+                DataGridView grid = C<DataGridView>(frm, "dgvLogList");
+                Assert.Equal(2, grid.Rows.Count);
+                DoubleClick(grid, 0);
+                Assert.Contains("在家多练习命名", C<RichTextBox>(frm, "richTextBox1").Text);
+                Click(frm, "btnEdit2");
+                Assert.Equal(2, Logs(stu).Single(l => l.LoggingDate.Value.Day == 5).LogType);
+                Click(frm, "btnSetType");
+                Assert.All(Logs(stu), l => Assert.Equal(1, l.LogType));
+                Answer(pdf);
+                Click(frm, "btnExportAll");
+                Click(frm, "btnDel");
+                Assert.Single(Logs(stu));
+            });
+            Assert.Equal(new[] { "请选择教师！", "请先添加儿童！", "批量审核成功", "PDF文件导出成功！", "确认删除当前日志吗？" }, msgs);
+            Pdf(pdf, 2, "听到自己的名字有反应");
+        }
+
+        [Fact]
+        public void LogManagerWritesSiLogCopiesLogAndShowsGoalsAndContents()
+        {
+            LessonsTests.NewTeacher(1, "日志康复师");
+            int stu = FinanceTests.NewStudent("写日志童");
+            foreach (var g in new[] { new { L = 90102, T = "SI0010" }, new { L = 90101, T = "YY0020" } })
+                new GoalManagementManager().InsertGoalManagement(new GoalManagement { ClassId = 1, LessonId = g.L, StudentId = stu, TargetEncoding = g.T, StudentName = "写日志童", CreateName = "系统管理员", GoalType = 90203 });
+            DAL.SQLHelper.Update("insert into ResourceType(NodeType,NodeName,ParentId,SortOrder) values (80108,N'能在平衡板上站立10秒',0,9);insert into TeachingResource(NodeId,ResourceEncoding,ResourceKey) values (SCOPE_IDENTITY(),N'QTP09',N'平衡板站立')", new System.Data.SqlClient.SqlParameter[0]);
+            Log(stu, "写日志童", 3);
+            List<string> msgs = Run(() =>
+            {
+                FrmLogManager frm = new FrmLogManager();
+                frm.Show();
+                C<MonthCalendar>(frm, "monthCalendar").SelectionRange = new SelectionRange(Month, Month.AddDays(20));
+                C<TextBox>(frm, "txtStudentId").Text = stu.ToString();
+                C<TextBox>(frm, "txtStudentName").Text = "写日志童";
+                Click(frm, "btnFindStudent");
+                DoubleClick(C<DataGridView>(frm, "dgvLogList"), 0);
+                AIFormTests.OnDialog<FrmOneWriteLog>(d => d.Visible, d =>
+                {
+                    Assert.Equal(new[] { "YY0010", "YY0020" }, C<DataGridView>(d, "dgvGoal").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TargetEncoding"].Value.ToString()));
+                    Assert.Equal("命名训练", C<TextBox>(d, "txtContent1").Text);
+                    C<TextBox>(d, "txtLogData1").Text = "正确9次";
+                    C<DateTimePicker>(d, "dtpLoggingDate").Value = Month.AddDays(9);
+                    C<ComboBox>(d, "cboLoggingName").SelectedIndex = -1;
+                    Click(d, "btnAdd");
+                    C<ComboBox>(d, "cboLoggingName").Text = "日志康复师";
+                    Click(d, "btnAdd");
+                });
+                Click(frm, "btnCopy");
+                AIFormTests.OnDialog<FrmSiGoal>(d => d.Visible, d =>
+                {
+                    C<TextBox>(d, "txtFindStudent").Text = "写日志童";
+                    Click(d, "btnFindStudent");
+                    DataGridView kids = C<DataGridView>(d, "dgvStudent");
+                    kids.CurrentCell = kids.Rows[0].Cells[1];
+                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kids, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                    Assert.Equal("SI0010", C<ComboBox>(d, "cboGoal").SelectedValue);
+                    DataGridViewRow res = C<DataGridView>(d, "dgvResource").Rows[0];
+                    string text = "[" + res.Cells["ResourceEncoding"].Value + "]" + res.Cells["ResourceKey"].Value;
+                    typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C<TextBox>(d, "txtContent1"), new object[] { new DragEventArgs(new DataObject(DataFormats.Text, text), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                    Click(d, "btnAdd");
+                    C<NumericUpDown>(d, "nudTime1").Value = 20;
+                    foreach (string r in new[] { "radDegree11", "radAssist11", "radFinsh12" }) C<RadioButton>(d, r).Checked = true;
+                    C<ComboBox>(d, "cboLoggingName").Text = "日志康复师";
+                    C<DateTimePicker>(d, "dtpLoggingDate").Value = Month.AddDays(10);
+                    Click(d, "btnAdd");
+                });
+                Click(frm, "btnWriteLog2");
+                Assert.Equal(3, C<DataGridView>(frm, "dgvLogList").Rows.Count);
+                AIFormTests.OnDialog<FrmGoalManagement>(d => d.Visible, d => { Assert.Equal("YY0020", ((GoalManagement)C<DataGridView>(d, "dgvGoal").Rows.Cast<DataGridViewRow>().Single().DataBoundItem).TargetEncoding); d.Close(); });
+                Click(frm, "btnFindGoal");
+                AIFormTests.OnDialog<FrmContentName>(d => d.Visible, d =>
+                {
+                    DataGridView names = C<DataGridView>(d, "dgvContentName");
+                    DoubleClick(names, names.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ContentName"].Value.ToString() == "命名训练").Index, 0);
+                    Assert.Equal(2, C<DataGridView>(d, "dgvContentData").Rows.Count);
+                    d.Close();
+                });
+                Click(frm, "btnFindContent");
+            });
+            Assert.Equal(new[] { "请选择记录入!", "添加日志成功！", "环节1 配合程序必须选择一个", "添加感统日志成功！" }, msgs);
+            RehabilitationLog si = Logs(stu).Single(l => l.LessonId == 90102);
+            Assert.Equal("SI0010", si.LogTargetList.Single().TargetEncoding);
+            Assert.StartsWith("训练时间：【20】分钟", si.LogSectionList[0].LogData);
+        }
+    }
+}
