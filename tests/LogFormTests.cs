@@ -170,5 +170,76 @@ namespace Tests
             Assert.Equal("SI0010", si.LogTargetList.Single().TargetEncoding);
             Assert.StartsWith("训练时间：【20】分钟", si.LogSectionList[0].LogData);
         }
+
+        /// <summary>在月导出对话框里只勾选这个儿童，选好文件夹后导出，返回导出的文件</summary>
+        static string MonthExport(Form d, int stu)
+        {
+            C<CheckBox>(d, "ckbAll").Checked = true;
+            C<CheckBox>(d, "ckbAll").Checked = false;
+            Click(d, "btnMonthExprot");
+            DataGridView g = C<DataGridView>(d, "dgvStuList");
+            Assert.Equal(3, g.Rows.Cast<DataGridViewRow>().Select(r => (StudentInfo)r.DataBoundItem).Single(x => x.StudentId == stu).LogCount);
+            ((StudentInfo)g.Rows.Cast<DataGridViewRow>().Single(r => ((StudentInfo)r.DataBoundItem).StudentId == stu).DataBoundItem).SelectID = true;
+            string dir = Tmp("");
+            Answer(dir);
+            Click(d, "btnMonthExprot");
+            d.Close();
+            return Directory.GetFiles(dir, "*.pdf", SearchOption.AllDirectories).Single();
+        }
+
+        [Fact]
+        public void MonthOneExportWritesOnePdfPerTickedChild()
+        {
+            int stu = FinanceTests.NewStudent("月导出童");
+            foreach (int day in new[] { 2, 4, 6 }) Log(stu, "月导出童", day);
+            string file = null;
+            List<string> msgs = Run(() =>
+            {
+                FrmLogManager frm = new FrmLogManager();
+                frm.Show();
+                AIFormTests.OnDialog<FrmMonthOneExprot>(d => d.Visible, d => file = MonthExport(d, stu));
+                Click(frm, "btnMonthExprot");
+            });
+            Assert.Equal(new[] { "没有选择学生", "PDF文件导出成功！" }, msgs);
+            Assert.EndsWith("[语言训练]康复日志/月导出童[语言训练康复日志]" + Month.ToString("yyyy年MM月") + "(3篇）.pdf", file);
+            Pdf(file, 3, "个训康复训练日志");
+        }
+
+        [Fact]
+        public void GroupLogFindsPreviewsAndExportsByChildAndByMonth()
+        {
+            int stu = FinanceTests.NewStudent("集体日志童");
+            Log(stu, "集体日志童", 4, 90102);
+            Log(stu, "集体日志童", 4, 90103);
+            Log(stu, "集体日志童", 6, 90103);
+            Log(stu, "集体日志童", 8, 90102);
+            string pdf = Tmp("group.pdf"), month = null;
+            List<string> msgs = Run(() =>
+            {
+                FrmGroupLog frm = new FrmGroupLog();
+                frm.Show();
+                C<TextBox>(frm, "txtStudentId").Text = stu.ToString();
+                C<MonthCalendar>(frm, "monthCalendar").SelectionRange = new SelectionRange(Month, Month.AddDays(6));
+                Click(frm, "btnFindStudent");
+                DataGridView grid = C<DataGridView>(frm, "dgvLogList");
+                Assert.Equal(2, grid.Rows.Count);
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                typeof(DataGridView).GetMethod("OnCellContentDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                Assert.Contains("《感觉统合课》 训练项目：命名训练", C<RichTextBox>(frm, "richTextBox1").Text);
+                Assert.Contains("命名训练：正确8次", C<RichTextBox>(frm, "richTextBox1").Text);
+                C<CheckBox>(frm, "ckbSelectAll").Checked = true;
+                C<CheckBox>(frm, "ckbSelectAll").Checked = false;
+                Click(frm, "btnExportAll");
+                C<CheckBox>(frm, "ckbSelectAll").Checked = true;
+                Answer(pdf);
+                Click(frm, "btnExportAll");
+                AIFormTests.OnDialog<FrmMonthGroupExprot>(d => d.Visible, d => month = MonthExport(d, stu));
+                Click(frm, "btnMonthExport");
+            });
+            Assert.Equal(new[] { "没有要导出的日志", "PDF文件导出成功！", "没有选择学生", "PDF文件导出成功！" }, msgs);
+            Assert.Contains("共计2天", string.Concat(Pdf(pdf, 1, "集体课康复日志")));
+            Assert.EndsWith("[集体课]康复日志/集体日志童[集体课康复日志]" + Month.ToString("yyyy年MM月") + "(3篇）.pdf", month);
+            Pdf(month, 1, "集体课康复日志");
+        }
     }
 }
