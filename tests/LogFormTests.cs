@@ -134,8 +134,10 @@ namespace Tests
                     Click(d, "btnAdd");
                 });
                 Click(frm, "btnCopy");
+                FrmSiGoal si = null;
                 AIFormTests.OnDialog<FrmSiGoal>(d => d.Visible, d =>
                 {
+                    si = d;
                     C<TextBox>(d, "txtFindStudent").Text = "写日志童";
                     Click(d, "btnFindStudent");
                     DataGridView kids = C<DataGridView>(d, "dgvStudent");
@@ -153,6 +155,7 @@ namespace Tests
                     Click(d, "btnAdd");
                 });
                 Click(frm, "btnWriteLog2");
+                si.Dispose(); // 不释放时Mono在卸载测试域时终结这个窗体会出错
                 Assert.Equal(3, C<DataGridView>(frm, "dgvLogList").Rows.Count);
                 AIFormTests.OnDialog<FrmGoalManagement>(d => d.Visible, d => { Assert.Equal("YY0020", ((GoalManagement)C<DataGridView>(d, "dgvGoal").Rows.Cast<DataGridViewRow>().Single().DataBoundItem).TargetEncoding); d.Close(); });
                 Click(frm, "btnFindGoal");
@@ -240,6 +243,36 @@ namespace Tests
             Assert.Contains("共计2天", string.Concat(Pdf(pdf, 1, "集体课康复日志")));
             Assert.EndsWith("[集体课]康复日志/集体日志童[集体课康复日志]" + Month.ToString("yyyy年MM月") + "(3篇）.pdf", month);
             Pdf(month, 1, "集体课康复日志");
+        }
+
+        [Fact]
+        public void MonthLogListComparesLogsWithLessonsAndDeletesADaysLog()
+        {
+            int stu = FinanceTests.NewStudent("月统计童");
+            Log(stu, "月统计童", 3);
+            Log(stu, "月统计童", 3, 90102);
+            int lesson = FinanceTests.NewLesson("月统计课", 20103);
+            DAL.SQLHelper.Update("insert into TeacherCallList(ClassId,LessonId,LessonType,LessonName,DeductNum,DeductPeriod,ActualSchoolNum,TeacherId1,LPProportion1,Period1,TeacherId2,Period2,LPProportion2,CallListType,TeacherCallDate,LessonTableId) values (1,@L,20103,N'月统计课',1,1,1,0,0,0,0,0,0,0,@D,0);insert into GoToClassList(TeacherCallId,StudentId,StuName,LessonNum,LessonCost) values (SCOPE_IDENTITY(),@S,N'月统计童',1,0)",
+                new[] { new System.Data.SqlClient.SqlParameter("@L", lesson), new System.Data.SqlClient.SqlParameter("@D", Month.AddDays(4)), new System.Data.SqlClient.SqlParameter("@S", stu) });
+            List<string> msgs = Run(() =>
+            {
+                FrmMonthLogList frm = new FrmMonthLogList();
+                frm.Show();
+                Click(frm, "btnQueryStudent");
+                C<TextBox>(frm, "txtQueryName").Text = "无此儿童";
+                Click(frm, "btnQueryStudent");
+                C<TextBox>(frm, "txtQueryName").Text = "月统计童";
+                Click(frm, "btnQueryStudent");
+                DataGridView kids = C<DataGridView>(frm, "dgvStuList");
+                kids.CurrentCell = kids.Rows[0].Cells[1];
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kids, new object[] { new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                DataGridView grid = C<DataGridView>(frm, "dgvLogAndCall");
+                Assert.Equal(new[] { "1|1|", "||月统计课1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["LanLog"].Value + "|" + r.Cells["SiLog"].Value + "|" + r.Cells["LessonCount"].Value));
+                DoubleClick(grid, 0, 1);
+                Assert.Equal("0", grid.Rows[0].Cells["LanLog"].Value.ToString());
+            });
+            Assert.Equal(new[] { "请输入要查找的儿童姓名", "没有查找的儿童姓名" }, msgs);
+            Assert.Equal(90102, Logs(stu).Single().LessonId);
         }
     }
 }
