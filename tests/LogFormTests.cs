@@ -169,9 +169,9 @@ namespace Tests
                 Click(frm, "btnFindContent");
             });
             Assert.Equal(new[] { "请选择记录入!", "添加日志成功！", "环节1 配合程序必须选择一个", "添加感统日志成功！" }, msgs);
-            RehabilitationLog si = Logs(stu).Single(l => l.LessonId == 90102);
-            Assert.Equal("SI0010", si.LogTargetList.Single().TargetEncoding);
-            Assert.StartsWith("训练时间：【20】分钟", si.LogSectionList[0].LogData);
+            RehabilitationLog siLog = Logs(stu).Single(l => l.LessonId == 90102);
+            Assert.Equal("SI0010", siLog.LogTargetList.Single().TargetEncoding);
+            Assert.StartsWith("训练时间：【20】分钟", siLog.LogSectionList[0].LogData);
         }
 
         /// <summary>在月导出对话框里只勾选这个儿童，选好文件夹后导出，返回导出的文件</summary>
@@ -273,6 +273,47 @@ namespace Tests
             });
             Assert.Equal(new[] { "请输入要查找的儿童姓名", "没有查找的儿童姓名" }, msgs);
             Assert.Equal(90102, Logs(stu).Single().LessonId);
+        }
+
+        [Fact]
+        public void MonthlyRecordsAreFoundPreviewedApprovedExportedAndDeleted()
+        {
+            int teacher = LessonsTests.NewTeacher(1, "月记录师");
+            int stu = FinanceTests.NewStudent("月记录童");
+            for (int type = 0; type < 2; type++)
+                new MonthlyRecordManager().InsertMonthlyRecord(new MonthlyRecord { ClassId = 1, TeacherId = teacher, StudentId = stu, MonthlyRecordType = type, MonthlyRecordDate = Month.AddDays(type), MonthlyGoal = "提高命名能力", MonthlyPlan = "每天命名练习", MonthlySummary = "进步明显", OneWeekRecord = "第一周记录", TwoWeekRecord = "", ThreeWeekRecord = "", FourWeekRecord = "", OneFamilyGuidance = "家庭指导一", TwoFamilyGuidance = "", Targets = new List<MonthTarget> { new MonthTarget { TargetEncoding = "YY0010" } } });
+            string pdf = Tmp("month.pdf");
+            List<string> msgs = Run(() =>
+            {
+                FrmMonthlyRecordManager frm = new FrmMonthlyRecordManager();
+                frm.Show();
+                C<NumericUpDown>(frm, "npdYear").Value = Month.Year;
+                C<NumericUpDown>(frm, "npdMonth").Value = Month.Month;
+                Click(frm, "btnFindMonth");
+                DataGridView grid = C<DataGridView>(frm, "dgvMonthlyRecord");
+                Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => ((MonthlyRecord)r.DataBoundItem).StudentId == stu));
+                C<TextBox>(frm, "txtStudentId").Text = stu.ToString();
+                C<NumericUpDown>(frm, "npdYear2").Value = Month.Year;
+                Click(frm, "btnFindStuend");
+                Assert.Equal(2, grid.Rows.Count);
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                Assert.Contains("提高命名能力", C<RichTextBox>(frm, "rtxMonthlyRecord").Text);
+                C<CheckBox>(frm, "ckbSelectAll").Checked = true;
+                C<CheckBox>(frm, "ckbSelectAll").Checked = false;
+                Click(frm, "btnSetType");
+                Click(frm, "btnExportAll");
+                C<CheckBox>(frm, "ckbSelectAll").Checked = true;
+                Click(frm, "btnSetType");
+                Answer(pdf);
+                Click(frm, "btnExportAll");
+                Click(frm, "btnDel");
+                Assert.Equal(1, grid.Rows.Count);
+            });
+            Assert.Equal(new[] { "没有选择要审核的月记录", "没有要导出的月记录", "批量审核合格", "PDF文件导出成功！", "确认删除当前月记录吗？" }, msgs);
+            MonthlyRecord left = new MonthlyRecordManager().GetAllMonthlyRecord(1, -1, stu, Month.Year, -1).Single();
+            Assert.Equal(1, left.LogType);
+            Assert.Contains("提高命名能力", Pdf(pdf, 4, "月记录童")[0]);
         }
     }
 }
