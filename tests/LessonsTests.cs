@@ -41,7 +41,7 @@ namespace Tests
             return new StudentInfoManager().GetStudentByName("1", name).Single().StudentId;
         }
 
-        static GroupLessonDb NewPlan(string name)
+        internal static GroupLessonDb NewPlan(string name)
         {
             var manager = new GroupLessonDbManager();
             Assert.Equal(1, manager.InsertGroupLessonDb(new GroupLessonDb { GroupLessonDbName = name, GroupLessonDbType = 110202, Domain = 5, TrainingObjectives = "目标", TrainingProcess = "过程", TeacherID = 1 }));

@@ -47,6 +47,14 @@ namespace Tests
             return timer;
         }
 
+        /// <summary>Mono卸载测试域时终结未释放的窗体会出错，所以测试打开的对话框都记下来，结束前释放</summary>
+        static readonly List<Form> Dialogs = new List<Form>();
+
+        static void On<T>(Action<T> handle) where T : Form
+        {
+            AIFormTests.OnDialog<T>(d => d.Visible && !Dialogs.Contains(d), d => { Dialogs.Add(d); handle(d); });
+        }
+
         internal static void DoubleClick(DataGridView g, int row, int col = 1)
         {
             g.CurrentCell = g.Rows[row].Cells[col];
@@ -122,7 +130,7 @@ namespace Tests
                 C<TextBox>(frm, "txtStudentName").Text = "写日志童";
                 Click(frm, "btnFindStudent");
                 DoubleClick(C<DataGridView>(frm, "dgvLogList"), 0);
-                AIFormTests.OnDialog<FrmOneWriteLog>(d => d.Visible, d =>
+                On<FrmOneWriteLog>(d =>
                 {
                     Assert.Equal(new[] { "YY0010", "YY0020" }, C<DataGridView>(d, "dgvGoal").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TargetEncoding"].Value.ToString()));
                     Assert.Equal("命名训练", C<TextBox>(d, "txtContent1").Text);
@@ -134,10 +142,8 @@ namespace Tests
                     Click(d, "btnAdd");
                 });
                 Click(frm, "btnCopy");
-                FrmSiGoal si = null;
-                AIFormTests.OnDialog<FrmSiGoal>(d => d.Visible, d =>
+                On<FrmSiGoal>(d =>
                 {
-                    si = d;
                     C<TextBox>(d, "txtFindStudent").Text = "写日志童";
                     Click(d, "btnFindStudent");
                     DataGridView kids = C<DataGridView>(d, "dgvStudent");
@@ -155,11 +161,10 @@ namespace Tests
                     Click(d, "btnAdd");
                 });
                 Click(frm, "btnWriteLog2");
-                si.Dispose(); // 不释放时Mono在卸载测试域时终结这个窗体会出错
                 Assert.Equal(3, C<DataGridView>(frm, "dgvLogList").Rows.Count);
-                AIFormTests.OnDialog<FrmGoalManagement>(d => d.Visible, d => { Assert.Equal("YY0020", ((GoalManagement)C<DataGridView>(d, "dgvGoal").Rows.Cast<DataGridViewRow>().Single().DataBoundItem).TargetEncoding); d.Close(); });
+                On<FrmGoalManagement>(d => { Assert.Equal("YY0020", ((GoalManagement)C<DataGridView>(d, "dgvGoal").Rows.Cast<DataGridViewRow>().Single().DataBoundItem).TargetEncoding); d.Close(); });
                 Click(frm, "btnFindGoal");
-                AIFormTests.OnDialog<FrmContentName>(d => d.Visible, d =>
+                On<FrmContentName>(d =>
                 {
                     DataGridView names = C<DataGridView>(d, "dgvContentName");
                     DoubleClick(names, names.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ContentName"].Value.ToString() == "命名训练").Index, 0);
@@ -167,6 +172,7 @@ namespace Tests
                     d.Close();
                 });
                 Click(frm, "btnFindContent");
+                Dialogs.ForEach(d => d.Dispose());
             });
             Assert.Equal(new[] { "请选择记录入!", "添加日志成功！", "环节1 配合程序必须选择一个", "添加感统日志成功！" }, msgs);
             RehabilitationLog siLog = Logs(stu).Single(l => l.LessonId == 90102);
@@ -200,8 +206,9 @@ namespace Tests
             {
                 FrmLogManager frm = new FrmLogManager();
                 frm.Show();
-                AIFormTests.OnDialog<FrmMonthOneExprot>(d => d.Visible, d => file = MonthExport(d, stu));
+                On<FrmMonthOneExprot>(d => file = MonthExport(d, stu));
                 Click(frm, "btnMonthExprot");
+                Dialogs.ForEach(d => d.Dispose());
             });
             Assert.Equal(new[] { "没有选择学生", "PDF文件导出成功！" }, msgs);
             Assert.EndsWith("[语言训练]康复日志/月导出童[语言训练康复日志]" + Month.ToString("yyyy年MM月") + "(3篇）.pdf", file);
@@ -236,8 +243,9 @@ namespace Tests
                 C<CheckBox>(frm, "ckbSelectAll").Checked = true;
                 Answer(pdf);
                 Click(frm, "btnExportAll");
-                AIFormTests.OnDialog<FrmMonthGroupExprot>(d => d.Visible, d => month = MonthExport(d, stu));
+                On<FrmMonthGroupExprot>(d => month = MonthExport(d, stu));
                 Click(frm, "btnMonthExport");
+                Dialogs.ForEach(d => d.Dispose());
             });
             Assert.Equal(new[] { "没有要导出的日志", "PDF文件导出成功！", "没有选择学生", "PDF文件导出成功！" }, msgs);
             Assert.Contains("共计2天", string.Concat(Pdf(pdf, 1, "集体课康复日志")));
@@ -314,6 +322,40 @@ namespace Tests
             MonthlyRecord left = new MonthlyRecordManager().GetAllMonthlyRecord(1, -1, stu, Month.Year, -1).Single();
             Assert.Equal(1, left.LogType);
             Assert.Contains("提高命名能力", Pdf(pdf, 4, "月记录童")[0]);
+        }
+
+        [Fact]
+        public void IndividualGroupLessonsAreListedPreviewedPassedFailedAndExported()
+        {
+            int teacher = LessonsTests.NewTeacher(1, "集体教案师");
+            GroupLessonDb plan = LessonsTests.NewPlan("个别化集体教案");
+            new IndividualGroupLessonManager().InsertIndividualGroupLesson(new List<IndividualGroupLesson> { new IndividualGroupLesson { GroupLessonDbId = plan.GroupLessonDbId, TeacherID = teacher, UserDate = DateTime.Today, PlanSorting = 1 } });
+            string pdf = Tmp("lesson.pdf");
+            List<string> msgs = Run(() =>
+            {
+                FrmIndividualGroupLesson frm = new FrmIndividualGroupLesson();
+                frm.Show();
+                DataGridView grid = C<DataGridView>(frm, "dgvGroupLesson");
+                Action tick = () =>
+                {
+                    int row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((IndividualGroupLesson)r.DataBoundItem).TeacherID == teacher).Index;
+                    grid.CurrentCell = grid.Rows[row].Cells[1];
+                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, row) });
+                };
+                Click(frm, "btnQualified");
+                tick();
+                Assert.Contains("目标", C<RichTextBox>(frm, "rtxGroupLesson").Text);
+                Click(frm, "btnQualified");
+                C<RadioButton>(frm, "radQualified").Checked = true;
+                Click(frm, "btnFind");
+                tick();
+                Click(frm, "btnUnqualified");
+                Answer(pdf);
+                Click(frm, "btnBulkExport");
+            });
+            Assert.Equal(new[] { "没有选中的记录", "PDF文件导出成功！" }, msgs);
+            Assert.Equal(-1, new IndividualGroupLessonManager().GetClassIndividualGroupLesson(1, 2, DateTime.Today, DateTime.Today.AddDays(1)).Single(l => l.TeacherID == teacher).IndividualState);
+            Pdf(pdf, 1, "个别化集体教案");
         }
     }
 }

@@ -104,7 +104,7 @@ namespace JalmeVex
                         // A true edited value sets SelectId to 0 and leaves the detail box
                         // cleared. Otherwise SelectId becomes 1 and the manager writes that plan
                         // into the box, so the box shows only the plan most recently selected.
-                        if ((bool)ckbC.EditedFormattedValue)
+                        if (Convert.ToBoolean(ckbC.EditedFormattedValue))
                         {
                             individualGroupLesson.SelectId = 0;
                         }
