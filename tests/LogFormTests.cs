@@ -92,8 +92,10 @@ namespace Tests
                 frm.Show();
                 Click(frm, "btnFindTeacher");
                 Click(frm, "btnFindStudent");
-                C<MonthCalendar>(frm, "monthCalendar").SelectionRange = new SelectionRange(Month, Month.AddMonths(1).AddDays(-1));
                 C<TextBox>(frm, "txtStudentId").Text = stu.ToString();
+                C<MonthCalendar>(frm, "monthCalendar").SelectionRange = new SelectionRange(Month, Month);
+                Click(frm, "btnFindStudent");
+                C<MonthCalendar>(frm, "monthCalendar").SelectionRange = new SelectionRange(Month, Month.AddMonths(1).AddDays(-1));
                 Click(frm, "btnFindStudent");
                 DataGridView grid = C<DataGridView>(frm, "dgvLogList");
                 Assert.Equal(2, grid.Rows.Count);
@@ -108,7 +110,7 @@ namespace Tests
                 Click(frm, "btnDel");
                 Assert.Single(Logs(stu));
             });
-            Assert.Equal(new[] { "请选择教师！", "请先添加儿童！", "批量审核成功", "PDF文件导出成功！", "确认删除当前日志吗？" }, msgs);
+            Assert.Equal(new[] { "请选择教师！", "请先添加儿童！", "请选择一个时间范围！", "批量审核成功", "PDF文件导出成功！", "确认删除当前日志吗？" }, msgs);
             Pdf(pdf, 2, "听到自己的名字有反应");
         }
 
@@ -162,6 +164,10 @@ namespace Tests
                 });
                 Click(frm, "btnWriteLog2");
                 Assert.Equal(3, C<DataGridView>(frm, "dgvLogList").Rows.Count);
+                Click(frm, "btnFindStudent");
+                DataGridView grid = C<DataGridView>(frm, "dgvLogList");
+                DoubleClick(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => ((RehabilitationLog)r.DataBoundItem).LessonId == 90102).Index);
+                Click(frm, "btnCopy");
                 On<FrmGoalManagement>(d => { Assert.Equal("YY0020", ((GoalManagement)C<DataGridView>(d, "dgvGoal").Rows.Cast<DataGridViewRow>().Single().DataBoundItem).TargetEncoding); d.Close(); });
                 Click(frm, "btnFindGoal");
                 On<FrmContentName>(d =>
@@ -174,7 +180,7 @@ namespace Tests
                 Click(frm, "btnFindContent");
                 Dialogs.ForEach(d => d.Dispose());
             });
-            Assert.Equal(new[] { "请选择记录入!", "添加日志成功！", "环节1 配合程序必须选择一个", "添加感统日志成功！" }, msgs);
+            Assert.Equal(new[] { "请选择记录入!", "添加日志成功！", "环节1 配合程序必须选择一个", "添加感统日志成功！", "请选择沟通认知日志复制！" }, msgs);
             RehabilitationLog siLog = Logs(stu).Single(l => l.LessonId == 90102);
             Assert.Equal("SI0010", siLog.LogTargetList.Single().TargetEncoding);
             Assert.StartsWith("训练时间：【20】分钟", siLog.LogSectionList[0].LogData);
