@@ -144,7 +144,7 @@ namespace Tests
         }
 
         /// <summary>启用指向 endpoint 的 AI 配置和阶段总结提示词，并给校区充值</summary>
-        static AIProviderConfigManager PrepareGeneration(string endpoint)
+        internal static AIProviderConfigManager PrepareGeneration(string endpoint)
         {
             AIProviderConfigManager configs = new AIProviderConfigManager();
             configs.InsertConfig(new AIProviderConfig { ProviderName = "本机AI", APIEndpoint = endpoint, APIKey = "sk-mock-key",

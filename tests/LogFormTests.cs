@@ -29,8 +29,8 @@ namespace Tests
 
         static List<RehabilitationLog> Logs(int stu) => new RehabilitationLogManager().getRehabilitationLogList(stu.ToString(), 1, "-1", -1, -1, Month, Month.AddMonths(1));
 
-        /// <summary>回答下一个“保存文件”或“选择文件夹”对话框</summary>
-        internal static Timer Answer(string path)
+        /// <summary>把下一个“选择文件夹”对话框答成 path</summary>
+        internal static Timer AnswerFolder(string path)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -38,21 +38,19 @@ namespace Tests
                 Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
                 if (f == null) return;
                 timer.Stop();
-                object d = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                if (d is FolderBrowserDialog fb) { fb.SelectedPath = path; f.DialogResult = DialogResult.OK; return; }
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)).PerformClick();
+                ((FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).SelectedPath = path;
+                f.DialogResult = DialogResult.OK;
             };
             timer.Start();
             return timer;
         }
 
-        /// <summary>Mono卸载测试域时终结未释放的窗体会出错，所以测试打开的对话框都记下来，结束前释放</summary>
+        /// <summary>只处理本测试弹出的模式对话框；Mono卸载测试域时终结未释放的窗体会出错，所以记下来，结束前释放</summary>
         static readonly List<Form> Dialogs = new List<Form>();
 
         static void On<T>(Action<T> handle) where T : Form
         {
-            AIFormTests.OnDialog<T>(d => d.Visible && !Dialogs.Contains(d), d => { Dialogs.Add(d); handle(d); });
+            AIFormTests.OnDialog<T>(d => d.Modal && !Dialogs.Contains(d), d => { Dialogs.Add(d); handle(d); });
         }
 
         internal static void DoubleClick(DataGridView g, int row, int col = 1)
@@ -105,8 +103,7 @@ namespace Tests
                 Assert.Equal(2, Logs(stu).Single(l => l.LoggingDate.Value.Day == 5).LogType);
                 Click(frm, "btnSetType");
                 Assert.All(Logs(stu), l => Assert.Equal(1, l.LogType));
-                Answer(pdf);
-                Click(frm, "btnExportAll");
+                using (LogAndCallFormTests.AnswerFile(pdf)) Click(frm, "btnExportAll");
                 Click(frm, "btnDel");
                 Assert.Single(Logs(stu));
             });
@@ -196,7 +193,7 @@ namespace Tests
             Assert.Equal(3, g.Rows.Cast<DataGridViewRow>().Select(r => (StudentInfo)r.DataBoundItem).Single(x => x.StudentId == stu).LogCount);
             ((StudentInfo)g.Rows.Cast<DataGridViewRow>().Single(r => ((StudentInfo)r.DataBoundItem).StudentId == stu).DataBoundItem).SelectID = true;
             string dir = Tmp("");
-            Answer(dir);
+            AnswerFolder(dir);
             Click(d, "btnMonthExprot");
             d.Close();
             return Directory.GetFiles(dir, "*.pdf", SearchOption.AllDirectories).Single();
@@ -247,8 +244,7 @@ namespace Tests
                 C<CheckBox>(frm, "ckbSelectAll").Checked = false;
                 Click(frm, "btnExportAll");
                 C<CheckBox>(frm, "ckbSelectAll").Checked = true;
-                Answer(pdf);
-                Click(frm, "btnExportAll");
+                using (LogAndCallFormTests.AnswerFile(pdf)) Click(frm, "btnExportAll");
                 On<FrmMonthGroupExprot>(d => month = MonthExport(d, stu));
                 Click(frm, "btnMonthExport");
                 Dialogs.ForEach(d => d.Dispose());
@@ -319,8 +315,7 @@ namespace Tests
                 Click(frm, "btnExportAll");
                 C<CheckBox>(frm, "ckbSelectAll").Checked = true;
                 Click(frm, "btnSetType");
-                Answer(pdf);
-                Click(frm, "btnExportAll");
+                using (LogAndCallFormTests.AnswerFile(pdf)) Click(frm, "btnExportAll");
                 Click(frm, "btnDel");
                 Assert.Equal(1, grid.Rows.Count);
             });
@@ -356,8 +351,7 @@ namespace Tests
                 Click(frm, "btnFind");
                 tick();
                 Click(frm, "btnUnqualified");
-                Answer(pdf);
-                Click(frm, "btnBulkExport");
+                using (LogAndCallFormTests.AnswerFile(pdf)) Click(frm, "btnBulkExport");
             });
             Assert.Equal(new[] { "没有选中的记录", "PDF文件导出成功！" }, msgs);
             Assert.Equal(-1, new IndividualGroupLessonManager().GetClassIndividualGroupLesson(1, 2, DateTime.Today, DateTime.Today.AddDays(1)).Single(l => l.TeacherID == teacher).IndividualState);
