@@ -14,7 +14,7 @@ namespace Tests
 {
     public class AttendanceFormTests
     {
-        static int Teacher(string name)
+        internal static int Teacher(string name)
         {
             TeacherInfo t = new TeacherInfo { ClassId = 1, TeacherName = name, Birthday = "1990-01-01", BeginDate = "2020-01-01", HistoryTeacher = "1", Education = 20301, Diploma = 20401, PostType = 20501, PositionType = 20601, Professionallevel = 20705 };
             foreach (var p in typeof(TeacherInfo).GetProperties().Where(p => p.PropertyType == typeof(string) && p.GetValue(t) == null))
@@ -24,14 +24,14 @@ namespace Tests
         }
 
         /// <summary>课时课程（最多 4 人）</summary>
-        static LessonesInfo Lesson(string name)
+        internal static LessonesInfo Lesson(string name)
         {
             new LessonManager().InsertLessonesAndPeriod(new LessonesInfo { ClassId = 1, LessonName = name, LessonType = 20103, LessonNum = 4, LessonSort = 1, LessonEnable = 1 });
             return new LessonManager().GetAllLessonesInfo(1, "1").Single(l => l.LessonName == name);
         }
 
         /// <summary>儿童，可带该课程 hours 课时、total 元的计次充值</summary>
-        static StudentInfo Child(string name, LessonesInfo lesson = null, int hours = 0, decimal total = 0)
+        internal static StudentInfo Child(string name, LessonesInfo lesson = null, int hours = 0, decimal total = 0)
         {
             int id = FinanceTests.NewStudent(name);
             if (lesson != null)
@@ -40,7 +40,7 @@ namespace Tests
         }
 
         /// <summary>周课表课程：每次扣除 2 课时，扣除费用自动计算</summary>
-        static void Table(int teacher, int slot, LessonesInfo lesson, params StudentInfo[] kids)
+        internal static void Table(int teacher, int slot, LessonesInfo lesson, params StudentInfo[] kids)
         {
             new LessonTableManager().InsertLessonTableTeacherM(new LessonTableTeacher { ClassId = 1, TimeTableID = slot, LTClassName = lesson.LessonName + "班", TeacherId1 = teacher, TeacherId2 = 0, LPProportion1 = 100, LPProportion2 = 0, LessonId = lesson.LessonId, LessonNum = 2, PlanSchoolNum = 4, ActualSchoolNum = kids.Length, LessonPeriod = 0, WeekOrDay = 255, StudendList = kids.Select(k => new LessonTableStudent { StuId = k.StudentId, StuName = k.StudentName }).ToList() });
         }
