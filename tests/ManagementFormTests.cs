@@ -19,13 +19,13 @@ namespace Tests
 {
     public class ManagementFormTests
     {
-        /// <summary>对话框出现后交给 act 处理一次</summary>
+        /// <summary>模态对话框出现后交给 act 处理一次（其他测试 Show 过的窗体不算）</summary>
         static void OnDialog(Func<Form, bool> match, Action<Form> act)
         {
             Timer t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
-                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && match(f));
                 if (d == null) return;
                 t.Dispose();
                 act(d);
@@ -33,10 +33,11 @@ namespace Tests
             t.Start();
         }
 
-        /// <summary>在打开文件对话框中输入文件名并确定</summary>
+        /// <summary>在打开文件对话框中输入文件名并确定（等目录列出之后，否则 Mono 的列目录线程会因窗口已关而出错）</summary>
         static void ChooseFile(string path)
         {
-            OnDialog(f => f.GetType().Name == "DialogForm", d =>
+            int ticks = 0;
+            OnDialog(f => f.GetType().Name == "DialogForm" && (f.Controls.OfType<ListView>().Any(v => v.Items.Count > 0) || ++ticks > 20), d =>
             {
                 d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 ((Button)d.AcceptButton).PerformClick();
@@ -70,7 +71,7 @@ namespace Tests
             LessonesInfo lesson = AttendanceFormTests.Lesson("门禁课");
             StudentInfo child = AttendanceFormTests.Child("门禁童");
             AttendanceFormTests.Table(AttendanceFormTests.Teacher("门禁师"), 1, lesson, child);
-            string xml = Path.GetTempFileName();
+            string xml = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             File.WriteAllText(xml, "<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\"><Worksheet><Table>" + Row("表头", "") + Row("", "") + Row("", "")
                 + Row("门禁童", "2024-03-04 08:00:00") + Row("门禁童", "2024-03-05 09:31:10") + Row("门禁童", "2024-03-05 08:00:30")
                 + Row("门禁访客", "2024-03-05 10:00:00") + Row("门禁访客", "2024-03-05 10:20:00") + "</Table></Worksheet></Workbook>");
@@ -206,6 +207,229 @@ namespace Tests
                 Assert.Null(cell(added.LessonTableId + "M"));
             });
             Assert.Equal(new[] { "请输入学生姓名", "学生已经在课表中", "保存成功", "保存成功", "确认要删除当前课程吗？" }, msgs);
+        }
+
+        /// <summary>选中第一条符合的记录并触发单击或双击</summary>
+        static void Pick(DataGridView g, Func<DataGridViewRow, bool> match, string ev = "OnCellClick")
+        {
+            DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(match);
+            g.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Raise(g, ev, new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, row.Index));
+        }
+
+        [Fact]
+        public void LessonsAreAddedEditedResetPricedAndDeleted()
+        {
+            LessonManager manager = new LessonManager();
+            Func<LessonesInfo> saved = () => manager.GetAllLessonesInfo(2, "1").SingleOrDefault(l => l.LessonName.StartsWith("设置课"));
+            List<string> msgs = Run(() =>
+            {
+                FrmLesson frm = new FrmLesson();
+                frm.Show();
+                DataGridView grid = C<DataGridView>(frm, "dgvLesson"), prices = C<DataGridView>(frm, "dgvPreiod");
+                Func<DataGridViewRow, bool> mine = r => r.Cells["LessonName"].Value.ToString().StartsWith("设置课");
+                Click(frm, "btnAdd");
+                C<TextBox>(frm, "txtLessonName").Text = "设置课";
+                C<TextBox>(frm, "txtSort").Text = "9";
+                C<ComboBox>(frm, "cboLessonType").SelectedValue = 20103;
+                C<TextBox>(frm, "txtLessonNum").Text = "3";
+                Click(frm, "btnAdd");
+                Pick(grid, mine);
+                C<TextBox>(frm, "txtLessonName").Text = "设置课二";
+                Click(frm, "btnEdit");
+                Assert.Equal(new object[] { "设置课二", 20103, 3 }, new object[] { saved().LessonName, saved().LessonType, saved().LessonNum });
+
+                Pick(grid, mine);
+                Assert.Equal(3, prices.Rows.Count);
+                Pick(prices, r => (int)r.Cells["LessonNumBer"].Value == 2);
+                C<TextBox>(frm, "txtPirceA").Text = "abc";
+                Click(frm, "btnModifyPeriod");
+                C<TextBox>(frm, "txtPirceA").Text = "120.5";
+                C<TextBox>(frm, "txtPriceB").Text = "100";
+                C<TextBox>(frm, "txtPriceC").Text = "80";
+                Click(frm, "btnModifyPeriod");
+                LessonPeriod two = manager.GetAllLessonPeriod(saved().LessonId.ToString()).Single(p => p.LessonNumBer == 2);
+                Assert.Equal(new[] { 120.5m, 100m, 80m }, new[] { two.PriceA, two.PriceB, two.PriceC });
+
+                Pick(grid, mine);
+                C<TextBox>(frm, "txtModifyStuNum").Text = "3";
+                Click(frm, "btnEditNum");
+                C<TextBox>(frm, "txtModifyStuNum").Text = "5";
+                Click(frm, "btnEditNum");
+                Assert.Equal(5, saved().LessonNum);
+                Assert.Equal(new[] { 1, 2, 3, 4, 5 }, manager.GetAllLessonPeriod(saved().LessonId.ToString()).Select(p => p.LessonNumBer).OrderBy(n => n));
+
+                Pick(grid, mine);
+                Click(frm, "btnDel");
+                Assert.Null(saved());
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => mine(r));
+            });
+            Assert.Equal(new[] { "请输入课程名称", "添加成功", "修改成功", "A级课时费只能是一位小数的正实数，如：3.5", "课时费修改成功", "重置的学生数的原来学生数一样", "重置成功！", "确认要删除当前课程吗？" }, msgs);
+        }
+
+        [Fact]
+        public void RightManagerKeepsRolesRightsAndAdmins()
+        {
+            RightMananer rights = new RightMananer();
+            SysAdminManager admins = new SysAdminManager();
+            List<string> msgs = Run(() =>
+            {
+                FrmRightManager frm = new FrmRightManager();
+                frm.Show();
+                ComboBox roles = C<ComboBox>(frm, "cboRoleList");
+                TabControl tabs = C<TabControl>(frm, "tabControl1");
+                tabs.SelectedIndex = 1;
+                Click(frm, "btnClear");
+                C<TextBox>(frm, "txtNewRole").Text = "权限测试角色";
+                Click(frm, "bthAddRole");
+                C<TextBox>(frm, "txtNewRole").Text = "权限测试角色";
+                C<TextBox>(frm, "txtRoleDesc").Text = "测试";
+                Click(frm, "bthAddRole");
+                AdminRoles role = rights.GetAllAdminRoles(1).Single(r => r.RoleName == "权限测试角色");
+                roles.SelectedValue = role.RoleId;
+                Assert.Equal(role.RoleId.ToString(), C<TextBox>(frm, "txtRoleId").Text);
+
+                // 授予一项权限，重复授予被拒绝，再移除
+                TreeView all = C<TreeView>(frm, "tvAllRightList"), granted = C<TreeView>(frm, "tvRightList");
+                all.SelectedNode = all.Nodes[0].Nodes[0].Nodes[0];
+                Click(frm, "btnAdd");
+                Click(frm, "btnAdd");
+                Assert.Equal(1, rights.IsRightExisted(role.RoleId.ToString(), all.SelectedNode.Name));
+                Assert.Equal(all.SelectedNode.Name, granted.Nodes[0].Nodes[0].Nodes[0].Name);
+                granted.SelectedNode = granted.Nodes[0].Nodes[0].Nodes[0];
+                Click(frm, "btnDel");
+                Assert.Equal(0, rights.IsRightExisted(role.RoleId.ToString(), all.SelectedNode.Name));
+                Assert.Empty(granted.Nodes);
+
+                // 管理员：添加、修改、重置密码、删除
+                tabs.SelectedIndex = 0;
+                C<TextBox>(frm, "txtLoginId").Text = "rightstest";
+                C<TextBox>(frm, "txtLoginPwd").Text = "abcdef";
+                Click(frm, "btnAddAdmin");
+                C<TextBox>(frm, "txtAdminName").Text = "权限测试员";
+                C<ComboBox>(frm, "cboAdminRole").SelectedValue = role.RoleId;
+                Click(frm, "btnAddRolse");
+                C<ComboBox>(frm, "cboClass").SelectedValue = 2;
+                Click(frm, "btnAddClass");
+                Click(frm, "btnAddAdmin");
+                DataGridView grid = C<DataGridView>(frm, "dgvAdmin");
+                Func<DataGridViewRow, bool> mine = r => r.Cells["LoginId"].Value.ToString() == "rightstest";
+                Pick(grid, mine, "OnCellDoubleClick");
+                C<TextBox>(frm, "txtAdminName").Text = "权限测试员二";
+                Click(frm, "btnEditAdmin");
+                SysAdmin added = admins.GetAllSysAdmins(1).Single(a => a.LoginId == "rightstest");
+                Assert.Equal(new object[] { "权限测试员二", 3, new[] { 2 } }, new object[] { added.AdminName, added.RoleType, admins.GetAdminClass(added).AdminClasses.Select(c => c.Classid) });
+                Pick(grid, mine, "OnCellDoubleClick");
+                C<TextBox>(frm, "txtLoginPwd").Text = "654321";
+                Click(frm, "btnResetAdmin");
+                Assert.Equal(added.AdminId, admins.AdminLogin(new SysAdmin { LoginId = "rightstest", LoginPwd = Common.StringSecurity.StringToSHA1Hash("654321") }).AdminId);
+                Pick(grid, mine, "OnCellDoubleClick");
+                Click(frm, "btnDelAdmin");
+                Assert.DoesNotContain(admins.GetAllSysAdmins(1), a => a.LoginId == "rightstest");
+
+                tabs.SelectedIndex = 1;
+                roles.SelectedValue = role.RoleId;
+                C<TextBox>(frm, "txtRoleDesc").Text = "测试二";
+                Click(frm, "btnEditRoleName");
+                Assert.Equal("测试二", rights.GetAllAdminRoles(1).Single(r => r.RoleId == role.RoleId).RoleDesc);
+                roles.SelectedValue = role.RoleId;
+                Click(frm, "bthDelRole");
+                Assert.DoesNotContain(rights.GetAllAdminRoles(1), r => r.RoleId == role.RoleId);
+            });
+            Assert.Equal("请填写角色描述！", msgs[0]);
+            Assert.EndsWith("权限在[ 权限测试角色 ]已经存在！", msgs[1]);
+            Assert.Equal(new[] { "确认删除吗？", "姓名不能为空，或者长度不能小于2位", "添加成功！", "修改成功！", "密码修改成功！", "确认要删除吗？", "删除成功！", "确认要删除吗？" }, msgs.Skip(2));
+        }
+
+        static T Field<T>(Form f, string name)
+        {
+            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        [Fact]
+        public void MainWindowRebuildsThePageOnDepartmentSwitchComparesVersionsAndExits()
+        {
+            List<string> msgs = Run(() =>
+            {
+                FrmMain main = new FrmMain();
+                main.Show();
+                Field<ToolStripMenuItem>(main, "tsmiLessonTableW").PerformClick();
+                Form page = main.ActiveMdiChild;
+                Assert.IsType<FrmUiTabelM>(page);
+                Field<ToolStripComboBox>(main, "tscboClass").SelectedIndex = 1;
+                Assert.Equal(2, Program.objCurrentAdmin.CurrentClassId);
+                Assert.IsType<FrmUiTabelM>(main.ActiveMdiChild);
+                Assert.True(page.IsDisposed);
+                Assert.NotSame(page, main.ActiveMdiChild);
+
+                ToolStripMenuItem update = Field<ToolStripMenuItem>(main, "tsmiUpdate");
+                update.PerformClick();
+                SQLHelper.Update("update UpdateSystem set LastVesion=@V where SystemName=@N", new[] { new SqlParameter("@V", "9.9.9.9"), new SqlParameter("@N", "数字化康复系统管理端") });
+                try { update.PerformClick(); }
+                finally { SQLHelper.Update("update UpdateSystem set LastVesion=@V where SystemName=@N", new[] { new SqlParameter("@V", "1.0.0.0"), new SqlParameter("@N", "数字化康复系统管理端") }); }
+                Field<ToolStripMenuItem>(main, "tsmiExit").PerformClick();
+                Assert.True(main.IsDisposed);
+            });
+            Assert.Equal(new[] { "当前软件已是最新版本，不需要更新！", "软件有的新版本可用，你想下载吗?" }, msgs);
+        }
+
+        [Fact]
+        public void UpdateDownloadsThePackageFromItsUrlAndUnpacksIt()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()), pkg = Path.Combine(dir, "pkg");
+            Directory.CreateDirectory(pkg);
+            File.WriteAllText(Path.Combine(pkg, "readme.txt"), "新版本说明");
+            ZipFile.CreateFromDirectory(pkg, Path.Combine(dir, "pkg.zip"));
+            System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            Process server = Process.Start(new ProcessStartInfo("python3", "-m http.server " + port + " --bind 127.0.0.1 --directory " + dir) { UseShellExecute = false });
+            try
+            {
+                string unpacked = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Telmelin", "JalmeVex", "Update", "update", "readme.txt");
+                File.Delete(unpacked);
+                for (int i = 0; i < 50 && !Listening(port); i++) System.Threading.Thread.Sleep(100);
+                List<string> msgs = Run(() =>
+                {
+                    FrmUpdate frm = new FrmUpdate("http://127.0.0.1:" + port + "/pkg.zip");
+                    frm.Show();
+                    Posts posts = new Posts();
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(posts);
+                    Click(frm, "btnUpdate");
+                    Label progress = C<Label>(frm, "lblProgress");
+                    for (int i = 0; i < 200 && !progress.Text.StartsWith("下载完成"); i++)
+                    {
+                        while (posts.Queue.TryDequeue(out Action a)) a();
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    Assert.Equal("下载完成", progress.Text);
+                });
+                Assert.Equal("新版本说明", File.ReadAllText(unpacked));
+                Assert.Equal(new[] { "更新包中未找到 setup.exe" }, msgs);
+            }
+            finally
+            {
+                server.Kill();
+            }
+        }
+
+        /// <summary>Mono 的 WindowsFormsSynchronizationContext 把回调都投递到最先建控件的线程（可能是已结束的其他测试线程），这里在本线程执行下载回调</summary>
+        class Posts : System.Threading.SynchronizationContext
+        {
+            public readonly System.Collections.Concurrent.ConcurrentQueue<Action> Queue = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state)
+            {
+                Queue.Enqueue(() => d(state));
+            }
+        }
+
+        static bool Listening(int port)
+        {
+            try { using (new System.Net.Sockets.TcpClient("127.0.0.1", port)) return true; }
+            catch (System.Net.Sockets.SocketException) { return false; }
         }
     }
 }

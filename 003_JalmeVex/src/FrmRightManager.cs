@@ -36,8 +36,8 @@ namespace JalmeVex
             lstRoles.ValueMember = "RoleId";
             lstRoles.DisplayMember = "RoleName";
 
-            cboRoleList.DisplayMember = "RoleName";
             cboRoleList.ValueMember = "RoleId";
+            cboRoleList.DisplayMember = "RoleName";
 
             cboAdminRole.DisplayMember = "RoleName";
             cboAdminRole.ValueMember = "RoleId";
