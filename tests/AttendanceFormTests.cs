@@ -24,14 +24,14 @@ namespace Tests
         }
 
         /// <summary>课时课程（最多 4 人）</summary>
-        static LessonesInfo Lesson(string name)
+        internal static LessonesInfo Lesson(string name)
         {
             new LessonManager().InsertLessonesAndPeriod(new LessonesInfo { ClassId = 1, LessonName = name, LessonType = 20103, LessonNum = 4, LessonSort = 1, LessonEnable = 1 });
             return new LessonManager().GetAllLessonesInfo(1, "1").Single(l => l.LessonName == name);
         }
 
         /// <summary>儿童，可带该课程 hours 课时、total 元的计次充值</summary>
-        static StudentInfo Child(string name, LessonesInfo lesson = null, int hours = 0, decimal total = 0)
+        internal static StudentInfo Child(string name, LessonesInfo lesson = null, int hours = 0, decimal total = 0)
         {
             int id = FinanceTests.NewStudent(name);
             if (lesson != null)
