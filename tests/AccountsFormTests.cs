@@ -29,20 +29,6 @@ namespace Tests
             return g.Rows.Cast<DataGridViewRow>().First(r => match((T)r.DataBoundItem)).Index;
         }
 
-        /// <summary>某类窗体（模态对话框）打开后对它执行一次 act</summary>
-        static void When(string type, Action<Form> act)
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.GetType().Name == type);
-                if (f == null) return;
-                t.Dispose();
-                act(f);
-            };
-            t.Start();
-        }
-
         static string Xlsx(string path, int row)
         {
             using (FileStream fs = File.OpenRead(path))
@@ -245,7 +231,7 @@ namespace Tests
                 Assert.Equal((3500 + seniority).ToString(), C<TextBox>(frm, "txtBaseSum").Text);
                 Click(frm, "btnLessonNum");
                 Assert.Equal("120", C<TextBox>(frm, "txtLessonOtherNum").Text);
-                When("FrmMarketing", f => { items = C<DataGridView>(f, "dgvMark").Rows.Count; f.Close(); });
+                OnDialog(x => x.GetType().Name == "FrmMarketing", f => { items = C<DataGridView>(f, "dgvMark").Rows.Count; f.Close(); });
                 Click(frm, "btnLessonOtherNum");
                 C<TextBox>(frm, "txtSafeNum").Text = "安全";
                 Click(frm, "btnWokSum");
@@ -279,13 +265,13 @@ namespace Tests
                 FrmSalaryManager frm = new FrmSalaryManager();
                 frm.Show();
                 DataGridView g = C<DataGridView>(frm, "dgvSalary");
-                When("FrmSalaryEdit", f => { Fill(f, teacher); Click(f, "btnAdd"); });
+                OnDialog(x => x.GetType().Name == "FrmSalaryEdit", f => { Fill(f, teacher); Click(f, "btnAdd"); });
                 Click(frm, "btnAdd");
                 Click(frm, "btnSelectName");
                 C<TextBox>(frm, "txtName").Text = "工资管理师";
                 C<NumericUpDown>(frm, "npdSelectYear").Value = DateTime.Now.AddMonths(-1).Year;
                 Click(frm, "btnSelectName");
-                When("FrmSalaryEdit", f => { C<TextBox>(f, "txtWorkTotal").Text = "1"; Click(f, "btnEdit"); });
+                OnDialog(x => x.GetType().Name == "FrmSalaryEdit", f => { C<TextBox>(f, "txtWorkTotal").Text = "1"; Click(f, "btnEdit"); });
                 Grid(g, "OnCellDoubleClick", 0);
                 Assert.Equal(1, saved().WorkTotal);
                 Click(frm, "btnSelectName");
@@ -303,7 +289,7 @@ namespace Tests
                 C<CheckBox>(frm, "ckbBaseWork").Checked = true;
                 using (LogAndCallFormTests.AnswerFile(file))
                     Click(frm, "btnExprot");
-                When("FrmSalaryEdit", f => Click(f, "btnDel"));
+                OnDialog(x => x.GetType().Name == "FrmSalaryEdit", f => Click(f, "btnDel"));
                 Grid(g, "OnCellDoubleClick", Row<Salary>(g, s => s.TeacherName == "工资管理师"));
             });
             Assert.Equal(new[] { "添加成功!", "姓名不能为空!", "编辑工资表成功!", "批量锁定成功！", "批量公布成功！", "批量解锁成功！", "批量撤销公布成功！", "批量核定工资总额成功！",

@@ -20,15 +20,7 @@ namespace Tests
         /// <summary>等 T 类型的对话框打开后交给 handle 处理（只处理一次）</summary>
         static void OnDialog<T>(Action<T> handle) where T : Form
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null) return;
-                timer.Dispose();
-                handle(dialog);
-            };
-            timer.Start();
+            FormTest.OnDialog(f => f is T, f => handle((T)f));
         }
 
         /// <summary>选中符合的行并双击它</summary>

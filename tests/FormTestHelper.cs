@@ -62,5 +62,18 @@ namespace Tests
             C<Button>(f, name).PerformClick();
         }
 
+        /// <summary>模态对话框出现后交给 act 处理一次（其他测试 Show 过的窗体不算）</summary>
+        public static void OnDialog(Func<Form, bool> match, Action<Form> act)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && match(f));
+                if (d == null) return;
+                t.Dispose();
+                act(d);
+            };
+            t.Start();
+        }
     }
 }

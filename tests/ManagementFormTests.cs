@@ -19,20 +19,6 @@ namespace Tests
 {
     public class ManagementFormTests
     {
-        /// <summary>模态对话框出现后交给 act 处理一次（其他测试 Show 过的窗体不算）</summary>
-        static void OnDialog(Func<Form, bool> match, Action<Form> act)
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && match(f));
-                if (d == null) return;
-                t.Dispose();
-                act(d);
-            };
-            t.Start();
-        }
-
         /// <summary>在打开文件对话框中输入文件名并确定（等目录列出之后，否则 Mono 的列目录线程会因窗口已关而出错）</summary>
         static void ChooseFile(string path)
         {
