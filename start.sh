@@ -20,7 +20,7 @@ dotnet stubs/AIProvider/bin/Release/net10.0/AIProvider.dll --port 18080 > /dev/n
 for i in $(seq 1 60); do grep -q listening "$log" && break; sleep 1; done
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:98
-  Xvfb :98 -screen 0 1280x800x24 -nolisten tcp >/dev/null 2>&1 & pids+=($!)
+  Xvfb :98 -screen 0 1600x1000x24 -nolisten tcp >/dev/null 2>&1 & pids+=($!)
   sleep 1
 fi
 cd "$out" && mono JalmeVex.exe
