@@ -47,22 +47,6 @@ namespace Tests
             Click(frm, button);
         }
 
-        /// <summary>在打开的文件对话框里填入文件名并点“打开”</summary>
-        static void ChooseFile(string path)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
-                if (dlg == null) return;
-                timer.Dispose();
-                FileDialog owner = (FileDialog)dlg.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner)).PerformClick();
-            };
-            timer.Start();
-        }
-
         static int Goal(int stu, string encoding, int lessonId = 90101)
         {
             return new GoalManagementManager().GetAllGoalManagement(stu, lessonId, 0).Where(g => g.TargetEncoding == encoding).Select(g => g.GoalType).DefaultIfEmpty(-1).Single();

@@ -19,16 +19,6 @@ namespace Tests
 {
     public class ManagementFormTests
     {
-        /// <summary>在打开文件对话框中输入文件名并确定（等目录列出之后，否则 Mono 的列目录线程会因窗口已关而出错）</summary>
-        static void ChooseFile(string path)
-        {
-            int ticks = 0;
-            OnDialog(f => f.GetType().Name == "DialogForm" && (f.Controls.OfType<ListView>().Any(v => v.Items.Count > 0) || ++ticks > 20), d =>
-            {
-                d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                ((Button)d.AcceptButton).PerformClick();
-            });
-        }
 
         /// <summary>触发控件的鼠标、拖放事件（OnMouseDown、OnDragDrop…）</summary>
         static void Raise(Control c, string method, EventArgs e)
