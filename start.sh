@@ -5,7 +5,7 @@
 set -u
 cd "$(dirname "$0")"
 root=$(pwd)
-export MONO_IOMAP=all
+export MONO_IOMAP=all FONTCONFIG_FILE=$root/fonts.conf
 out=003_JalmeVex/bin/Release/net48
 [ -f "$out/JalmeVex.exe" ] || dotnet build JalmeVex.sln -c Release -nologo -v q || exit 1
 for s in SqlServer AIProvider; do

@@ -96,7 +96,7 @@ namespace JalmeVex
                 Label lblItem = new Label();
                 lblItem.BackColor = System.Drawing.Color.Azure;
                 lblItem.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-                lblItem.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+                lblItem.ForeColor = System.Drawing.SystemColors.ControlText;
                 lblItem.Location = new System.Drawing.Point(i * 115, 860);
                 i++;
                 lblItem.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -135,7 +135,7 @@ namespace JalmeVex
             // here.
             lbl.BackColor = this.keyValuePairs[item.GoalType];
             lbl.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            lbl.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            lbl.ForeColor = System.Drawing.SystemColors.ControlText;
             lbl.Location = new System.Drawing.Point(leftX, t);
             lbl.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             lbl.Size = new System.Drawing.Size(width, 13);
@@ -276,7 +276,7 @@ namespace JalmeVex
                             }
                             else
                             {
-                                lb.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+                                lb.ForeColor = System.Drawing.SystemColors.ControlText;
                                 // Score-1 parts keep their number on unhighlight, because
                                 // PaintAbllsr always shows it there.
                                 if (abllsrTarget.Score != 1)

@@ -259,7 +259,7 @@ namespace JalmeVex
                     Label lab = new Label();
                     lab.BackColor = Color.Azure;
                     lab.Font = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-                    lab.ForeColor = SystemColors.ActiveCaptionText;
+                    lab.ForeColor = SystemColors.ControlText;
                     // Time labels are 18 wide and 80 tall, so each row label assumes a row height
                     // of 80 pixels.
                     lab.Location = new Point(0, item.Top);
@@ -271,7 +271,7 @@ namespace JalmeVex
                     Label lab1 = new Label();
                     lab1.BackColor = Color.Azure;
                     lab1.Font = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-                    lab1.ForeColor = SystemColors.ActiveCaptionText;
+                    lab1.ForeColor = SystemColors.ControlText;
                     lab1.Location = new Point(teacherRightLable, item.Top);
                     lab1.TextAlign = ContentAlignment.MiddleCenter;
                     lab1.Size = new Size(18, 80);
@@ -288,7 +288,7 @@ namespace JalmeVex
                     Label lab = new Label();
                     lab.BackColor = Color.Azure;
                     lab.Font = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-                    lab.ForeColor = SystemColors.ActiveCaptionText;
+                    lab.ForeColor = SystemColors.ControlText;
                     lab.Location = new Point(item.Left, 2);
                     lab.TextAlign = ContentAlignment.MiddleCenter;
                     lab.Size = new Size(item.Width, 18);
@@ -298,7 +298,7 @@ namespace JalmeVex
                     Label lab1 = new Label();
                     lab1.BackColor = Color.Azure;
                     lab1.Font = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-                    lab1.ForeColor = SystemColors.ActiveCaptionText;
+                    lab1.ForeColor = SystemColors.ControlText;
                     lab1.Location = new Point(item.Left, teacherDownLable);
                     lab1.TextAlign = ContentAlignment.MiddleCenter;
                     lab1.Size = new Size(item.Width, 18);

@@ -234,7 +234,7 @@ namespace JalmeVex
                 Label label1 = new Label();
                 label1.BackColor = Color.Azure;
                 label1.Font = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
-                label1.ForeColor = SystemColors.ActiveCaptionText;
+                label1.ForeColor = SystemColors.ControlText;
                 // Each time row gets two 18×80 labels, one at x=0 with the slot name and one at
                 // maxleft with BeginDate, both tagged with TimeTableId.
                 label1.Location = new Point(0, uiTime.Top);
@@ -247,7 +247,7 @@ namespace JalmeVex
                 Label label2 = new Label();
                 label2.BackColor = Color.Azure;
                 label2.Font = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
-                label2.ForeColor = SystemColors.ActiveCaptionText;
+                label2.ForeColor = SystemColors.ControlText;
                 label2.Location = new Point(maxleft, uiTime.Top);
                 label2.TextAlign = ContentAlignment.MiddleCenter;
                 label2.Size = new Size(18, 80);
@@ -264,7 +264,7 @@ namespace JalmeVex
                 Label teacherLabel = new Label();
                 teacherLabel.BackColor = Color.Azure;
                 teacherLabel.Font = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
-                teacherLabel.ForeColor = SystemColors.ActiveCaptionText;
+                teacherLabel.ForeColor = SystemColors.ControlText;
                 // Teacher names sit at y=2 and day names at y=22, each 18 high, which leaves rows
                 // 2 to 40 for the two header lines.
                 teacherLabel.Location = new Point(uiTecher.Left, 2);
@@ -278,7 +278,7 @@ namespace JalmeVex
                     Label dayLabel = new Label();
                     dayLabel.BackColor = Color.Bisque;
                     dayLabel.Font = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
-                    dayLabel.ForeColor = SystemColors.ActiveCaptionText;
+                    dayLabel.ForeColor = SystemColors.ControlText;
                     dayLabel.Location = new Point(item.Left, 22);
                     dayLabel.TextAlign = ContentAlignment.MiddleCenter;
                     dayLabel.Size = new Size(item.Width, 18);
@@ -292,7 +292,7 @@ namespace JalmeVex
                 Label tfLabel = new Label();//表尾的老师
                 tfLabel.BackColor = Color.Azure;
                 tfLabel.Font = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
-                tfLabel.ForeColor = SystemColors.ActiveCaptionText;
+                tfLabel.ForeColor = SystemColors.ControlText;
                 tfLabel.Location = new Point(uiTecher.Left, fotter);
                 tfLabel.TextAlign = ContentAlignment.MiddleCenter;
                 tfLabel.Size = new Size(uiTecher.Width, 18);
