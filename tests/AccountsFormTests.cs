@@ -315,7 +315,7 @@ namespace Tests
                 Click(frm, "btnAdd");
                 C<TextBox>(frm, "txtFindStudent").Text = "收入窗童";
                 Click(frm, "btnFindStudent");
-                Grid(C<DataGridView>(frm, "dgvStuList"), "OnCellContentDoubleClick", 0, 1);
+                Grid(C<DataGridView>(frm, "dgvStuList"), "OnCellDoubleClick", 0, 1);
                 C<TextBox>(frm, "txtMarketingNum").Text = "两百";
                 Click(frm, "btnAdd");
                 C<TextBox>(frm, "txtMarketingNum").Text = "200";

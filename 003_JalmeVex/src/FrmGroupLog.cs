@@ -570,7 +570,7 @@ namespace JalmeVex
             this.dgvLogList.Size = new System.Drawing.Size(623, 551);
             this.dgvLogList.TabIndex = 15;
             this.dgvLogList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvLogList_CellContentClick);
-            this.dgvLogList.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvLogList_CellContentDoubleClick);
+            this.dgvLogList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvLogList_CellContentDoubleClick);
             // 
             // CheckId
             // 

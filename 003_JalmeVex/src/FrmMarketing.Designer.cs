@@ -410,7 +410,7 @@ namespace JalmeVex
             this.dgvStuList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvStuList.Size = new System.Drawing.Size(330, 338);
             this.dgvStuList.TabIndex = 63;
-            this.dgvStuList.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStuList_CellContentDoubleClick);
+            this.dgvStuList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStuList_CellContentDoubleClick);
             // 
             // StudentId
             // 

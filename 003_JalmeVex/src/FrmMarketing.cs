@@ -104,9 +104,8 @@ namespace JalmeVex
         }
 
         /// <summary>
-        /// CellContentDoubleClick fires only when the cell's text itself is double-clicked, not the
-        /// empty part of the cell. The student id goes into txtDemoId, which is disabled, so a
-        /// double-click like this is the only way a user can set it.
+        /// Hooked to CellDoubleClick (Mono raises no CellContentDoubleClick). The student id goes
+        /// into txtDemoId, which is disabled, so a double-click like this is the only way a user can set it.
         /// </summary>
         private void dgvStuList_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
