@@ -6,6 +6,8 @@ using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -56,11 +58,11 @@ namespace Tests
             return timer;
         }
 
-        /// <summary>写一个考勤表：表头“姓名、（空）、年龄”加三行</summary>
-        static string AttendanceBook(IWorkbook book, string file)
+        /// <summary>写一个考勤表：表头“姓名、（空）、年龄”加三行，第一行的姓名为 first</summary>
+        static string AttendanceBook(IWorkbook book, string file, string first = "甲")
         {
             ISheet sheet = book.CreateSheet("考勤");
-            string[][] rows = { new[] { "姓名", "", "年龄" }, new[] { "甲", "备注", "5" }, new[] { "乙", "", "6" }, new[] { "丙", "", "7" } };
+            string[][] rows = { new[] { "姓名", "", "年龄" }, new[] { first, "备注", "5" }, new[] { "乙", "", "6" }, new[] { "丙", "", "7" } };
             for (int i = 0; i < rows.Length; i++)
             {
                 IRow row = sheet.CreateRow(i);
@@ -74,18 +76,17 @@ namespace Tests
         }
 
         [Fact]
-        public void ExcelImportReadsTheWholeSheetOfAnXlsxAndAnXlsUntilMonoRefusesToReleaseCom()
+        public void ExcelImportReadsTheWholeSheetOfAnXlsxAndAnXls()
         {
             foreach (string path in new[] { AttendanceBook(new XSSFWorkbook(), "考勤.xlsx"), AttendanceBook(new HSSFWorkbook(), "考勤.xls") })
             {
                 Run(() =>
                 {
                     FrmExcelImport frm = new FrmExcelImport();
-                    TargetInvocationException ex = Assert.Throws<TargetInvocationException>(() =>
-                        typeof(FrmExcelImport).GetMethod("GetExcelToDt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { path }));
-                    // Mono 没有 COM：读完整张表、关闭工作簿之后，Marshal.ReleaseComObject 拒绝非 COM 对象
-                    Assert.IsType<ArgumentException>(ex.InnerException);
-                    Assert.Contains("ReleaseComObject", ex.InnerException.StackTrace);
+                    DataTable dt = (DataTable)typeof(FrmExcelImport).GetMethod("GetExcelToDt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { path });
+                    // 表头为空的列不读入，其余每个单元格按文本读入
+                    Assert.Equal(new[] { "姓名", "年龄" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                    Assert.Equal(new[] { "甲5", "乙6", "丙7" }, dt.Rows.Cast<DataRow>().Select(r => r[0] + "" + r[1]));
                     Assert.Equal("共4行数据，已导入4行", C<Button>(frm, "btnImportExcel").Text);
                 });
             }
@@ -94,10 +95,11 @@ namespace Tests
         [Fact]
         public void RollCallIsComparedWithLogsAndExportedToXlsx()
         {
-            string child = "点名页童" + Tag, sheet = AttendanceBook(new XSSFWorkbook(), "比对.xlsx"), export = Path.Combine(Dir, "点名.xlsx");
+            string child = "点名页童" + Tag, absent = "缺勤页童" + Tag, sheet = AttendanceBook(new XSSFWorkbook(), "比对.xlsx", child), export = Path.Combine(Dir, "点名.xlsx");
             int stu = FinanceTests.NewStudent(child);
-            new RehabilitationLogManager().insertRehabilitationLog(new RehabilitationLog { ClassId = 1, LessonId = 90101, StudentId = stu, StudentName = child, LoggingName = "老师",
-                LogSectionList = new List<LogSection> { new LogSection { ContentName = "发音", LogData = "完成" } }, LogTargetList = new List<LogTarget>() });
+            foreach (string name in new[] { child, absent })
+                new RehabilitationLogManager().insertRehabilitationLog(new RehabilitationLog { ClassId = 1, LessonId = 90101, StudentId = name == child ? stu : FinanceTests.NewStudent(name), StudentName = name, LoggingName = "老师",
+                    LogSectionList = new List<LogSection> { new LogSection { ContentName = "发音", LogData = "完成" } }, LogTargetList = new List<LogTarget>() });
             List<string> msgs = Run(() =>
             {
                 FrmLogAndCall frm = new FrmLogAndCall();
@@ -112,27 +114,29 @@ namespace Tests
                 using (OnDialog<FrmExcelImport>(d => d.Visible, d =>
                 {
                     Click(d, "btnImportExcel");
-                    Assert.False(C<Button>(d, "btnStudentName").Enabled);
-                    Click(d, "btnExit");
+                    C<ComboBox>(d, "comboBox").SelectedItem = "姓名";
+                    Click(d, "btnStudentName");
                 }))
                 {
                     Click(frm, "btnExcel");
                 }
+                // 表中有的儿童打勾，没有的整行标红
+                DataGridViewRow[] rows = new[] { child, absent }.Select(n => C<DataGridView>(frm, "dgvLogAndCall").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["儿童姓名"].Value.ToString() == n)).ToArray();
+                Assert.Equal(new object[] { true, null }, rows.Select(r => r.Cells["checkBoxColumn"].Value));
+                Assert.Equal(new[] { Color.Empty, Color.Red }, rows.Select(r => r.DefaultCellStyle.BackColor));
                 using (AnswerFile(export))
                 {
                     Click(frm, "btnExprot");
                 }
                 frm.Close();
             });
-            Assert.Equal("没有数据可以导出", msgs[0]);
-            Assert.StartsWith("导入数据发生错误：", msgs[1]);
-            Assert.Equal("数据导出成功!", msgs[2]);
+            Assert.Equal(new[] { "没有数据可以导出", "数据导出成功!" }, msgs);
             using (FileStream fs = File.OpenRead(export))
             {
                 ISheet saved = new XSSFWorkbook(fs).GetSheetAt(0);
                 Assert.Equal("考勤", saved.GetRow(0).GetCell(2).StringCellValue);
                 IRow row = Enumerable.Range(1, saved.LastRowNum).Select(saved.GetRow).Single(r => r.Cells.Any(c => c.StringCellValue == child));
-                Assert.Equal(new[] { stu.ToString(), child, "", "", "1", "0" }, row.Cells.Select(c => c.StringCellValue));
+                Assert.Equal(new[] { stu.ToString(), child, "True", "", "1", "0" }, row.Cells.Select(c => c.StringCellValue));
             }
         }
     }

@@ -147,10 +147,10 @@ namespace JalmeVex
             // the worksheet out to the application.
             workbook.Close();
             application.Quit();
-            // 释放 COM 对象
-            Marshal.ReleaseComObject(worksheet);
-            Marshal.ReleaseComObject(workbook);
-            Marshal.ReleaseComObject(application);
+            // 释放 COM 对象（只释放真正的 COM 对象）
+            if (Marshal.IsComObject(worksheet)) Marshal.ReleaseComObject(worksheet);
+            if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
+            if (Marshal.IsComObject(application)) Marshal.ReleaseComObject(application);
             return dataTable;
         }
 
