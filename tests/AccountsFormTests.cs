@@ -63,7 +63,7 @@ namespace Tests
                 C<TextBox>(frm, "txtCostDemo").Text = "介绍费";
                 Click(frm, "btnEdit");
                 Click(frm, "btnCheck");
-                Grid(g, "OnCellContentClick", row, 0);
+                ClickCell(g, row, 0);
                 Click(frm, "btnCheck");
                 Assert.Equal(1, saved().CheckState);
                 Click(frm, "btnUnCheck");
@@ -335,7 +335,7 @@ namespace Tests
                 Click(frm, "btnEdit");
                 Click(frm, "btnCheck");
                 Grid(g, "OnCellMouseDoubleClick", 0);
-                Grid(g, "OnCellContentClick", Row<MarketingExpenses>(g, m => m.MarketingNum == 300m), 0);
+                ClickCell(g, Row<MarketingExpenses>(g, m => m.MarketingNum == 300m), 0);
                 Click(frm, "btnUnCheck");
                 Click(frm, "btnTotalCheck");
                 Assert.Equal(300m, sum());

@@ -161,7 +161,8 @@ namespace Tests
                 FrmCallManager frm = Open(new FrmCallManager());
                 Call(frm, teacher, 3);
                 DataGridView stus = C<DataGridView>(frm, "dgvStudent");
-                stus.Rows[1].Cells["colSelect"].Value = 0;
+                ClickCell(stus, 1, 0);
+                Assert.Equal(new[] { true, false }, new[] { Ticked(stus, 0, 0), Ticked(stus, 1, 0) });
                 C<TextBox>(frm, "txtStuName").Text = "点名童丙";
                 Click(frm, "btnQueryStu");
                 Click(frm, "btnAddStu");

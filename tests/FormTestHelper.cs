@@ -4,6 +4,7 @@ using JalmeVex;
 using Models;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -60,6 +61,27 @@ namespace Tests
         public static void Click(Form f, string name)
         {
             C<Button>(f, name).PerformClick();
+        }
+
+        /// <summary>如同用户在单元格中央单击：鼠标按下、抬起消息交给表格处理（由它引发 CellClick、CellContentClick 等）</summary>
+        public static void ClickCell(DataGridView g, int row, int col)
+        {
+            Rectangle r = g.GetCellDisplayRectangle(col, row, false);
+            IntPtr at = (IntPtr)((r.Y + r.Height / 2) << 16 | (r.X + r.Width / 2));
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            wndProc.Invoke(g, new object[] { Message.Create(g.Handle, 0x201, (IntPtr)1, at) }); // WM_LBUTTONDOWN
+            wndProc.Invoke(g, new object[] { Message.Create(g.Handle, 0x202, IntPtr.Zero, at) }); // WM_LBUTTONUP
+        }
+
+        /// <summary>表格画出的勾选框是否打勾（框中央是勾的深色）</summary>
+        public static bool Ticked(DataGridView g, int row, int col)
+        {
+            Rectangle r = g.GetCellDisplayRectangle(col, row, false);
+            using (Bitmap b = new Bitmap(g.Width, g.Height))
+            {
+                g.DrawToBitmap(b, new Rectangle(Point.Empty, g.Size));
+                return b.GetPixel(r.X + r.Width / 2, r.Y + r.Height / 2).GetBrightness() < 0.5;
+            }
         }
 
         /// <summary>模态对话框出现后交给 act 处理一次（其他测试 Show 过的窗体不算）</summary>

@@ -330,31 +330,29 @@ namespace Tests
         {
             int teacher = LessonsTests.NewTeacher(1, "集体教案师");
             GroupLessonDb plan = LessonsTests.NewPlan("个别化集体教案");
-            new IndividualGroupLessonManager().InsertIndividualGroupLesson(new List<IndividualGroupLesson> { new IndividualGroupLesson { GroupLessonDbId = plan.GroupLessonDbId, TeacherID = teacher, UserDate = DateTime.Today, PlanSorting = 1 } });
+            IndividualGroupLessonManager manager = new IndividualGroupLessonManager();
+            manager.InsertIndividualGroupLesson(new[] { 1, 2, 3 }.Select(i => new IndividualGroupLesson { GroupLessonDbId = plan.GroupLessonDbId, TeacherID = teacher, UserDate = DateTime.Today, PlanSorting = i }).ToList());
             string pdf = Tmp("lesson.pdf");
             List<string> msgs = Run(() =>
             {
                 FrmIndividualGroupLesson frm = new FrmIndividualGroupLesson();
                 frm.Show();
                 DataGridView grid = C<DataGridView>(frm, "dgvGroupLesson");
-                Action tick = () =>
-                {
-                    int row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((IndividualGroupLesson)r.DataBoundItem).TeacherID == teacher).Index;
-                    grid.CurrentCell = grid.Rows[row].Cells[1];
-                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, row) });
-                };
+                // 依次勾选该康复师第 sorting 节的教案
+                Action<int> tick = sorting => ClickCell(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => ((IndividualGroupLesson)r.DataBoundItem).TeacherID == teacher && ((IndividualGroupLesson)r.DataBoundItem).PlanSorting == sorting).Index, 1);
                 Click(frm, "btnQualified");
-                tick();
+                tick(1);
                 Assert.Contains("目标", C<RichTextBox>(frm, "rtxGroupLesson").Text);
+                tick(3);
                 Click(frm, "btnQualified");
                 C<RadioButton>(frm, "radQualified").Checked = true;
                 Click(frm, "btnFind");
-                tick();
+                tick(3);
                 Click(frm, "btnUnqualified");
                 using (LogAndCallFormTests.AnswerFile(pdf)) Click(frm, "btnBulkExport");
             });
             Assert.Equal(new[] { "没有选中的记录", "PDF文件导出成功！" }, msgs);
-            Assert.Equal(-1, new IndividualGroupLessonManager().GetClassIndividualGroupLesson(1, 2, DateTime.Today, DateTime.Today.AddDays(1)).Single(l => l.TeacherID == teacher).IndividualState);
+            Assert.Equal(new[] { 1, 0, -1 }, manager.GetClassIndividualGroupLesson(1, 2, DateTime.Today, DateTime.Today.AddDays(1)).Where(l => l.TeacherID == teacher).OrderBy(l => l.PlanSorting).Select(l => l.IndividualState));
             Pdf(pdf, 1, "个别化集体教案");
         }
     }

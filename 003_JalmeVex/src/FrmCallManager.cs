@@ -30,6 +30,7 @@ namespace JalmeVex
         public FrmCallManager()
         {
             InitializeComponent();
+            DataGridViewStyle.DgvCheckBoxColumns(dgvStudent);
             dgvStudent.AutoGenerateColumns = false;
             dgvCall.AutoGenerateColumns = false;
             dgvGoTo.AutoGenerateColumns = false;

@@ -28,6 +28,7 @@ namespace JalmeVex
         public FrmEnrollment()
         {
             InitializeComponent();
+            DataGridViewStyle.DgvCheckBoxColumns(dgvEnrollment);
 
             // Only the designer's columns are shown, each bound by its DataPropertyName, so other
             // model properties stay out of the grid.

@@ -37,6 +37,7 @@ namespace JalmeVex
         public FrmExpend()
         {
             InitializeComponent();
+            DataGridViewStyle.DgvCheckBoxColumns(dgvExpends);
             //绑定
             this.cboAccountsClass.ValueMember = "ClassId";
             this.cboAccountsClass.DisplayMember = "ClassName";

@@ -34,6 +34,7 @@ namespace JalmeVex
         public FrmIndividualGroupLesson()
         {
             InitializeComponent();
+            DataGridViewStyle.DgvCheckBoxColumns(dgvGroupLesson);
             // Defaults the calendar to the first day of the current month through today, and loads
             // with state 0. GetState also returns 0 when only the default radNew button is
             // checked, so the first view matches pressing Find without changing anything.

@@ -33,6 +33,7 @@ namespace JalmeVex
         public FrmLesson()
         {
             InitializeComponent();
+            DataGridViewStyle.DgvCheckBoxColumns(dgvLesson);
 
             // Each item's CboListID becomes LessonType on save, and its SelectText is what
             // CellClick matches when it selects a type by text.

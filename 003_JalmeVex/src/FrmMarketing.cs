@@ -34,6 +34,7 @@ namespace JalmeVex
         public FrmMarketing()
         {
             InitializeComponent();
+            DataGridViewStyle.DgvCheckBoxColumns(dgvMark);
             // With auto-generation off, only the designer columns appear, and each one binds
             // through its DataPropertyName.
             dgvStuList.AutoGenerateColumns = false;

@@ -14,6 +14,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using BLL;
+using Common;
 using Models;
 
 namespace JalmeVex
@@ -49,6 +50,7 @@ namespace JalmeVex
             // sets MaxLength 200 on the log boxes, and ApplyLogDataMaxLength then raises that to
             // LogDataMaxLength.
             InitializeComponent();
+            DataGridViewStyle.DgvCheckBoxColumns(dgvGoal);
             dgvGoal.AutoGenerateColumns = false;
             ApplyLogDataMaxLength();
             // DisplayMember and ValueMember are set before DataSource so the combo shows teacher

@@ -22,6 +22,7 @@ namespace JalmeVex
         public FrmRightManager()
         {
             InitializeComponent();
+            DataGridViewStyle.DgvCheckBoxColumns(dgvAdmin);
             this.ShowRoleRightList();
             this.ShowRoleList();
 

@@ -43,6 +43,7 @@ namespace JalmeVex
         public FrmSalaryManager()
         {
             InitializeComponent();
+            DataGridViewStyle.DgvCheckBoxColumns(dgvSalary);
             dgvSalary.AutoGenerateColumns = false;
             // The range must be set before Value, since a NumericUpDown rejects a value outside
             // its range and the default range of 0 to 100 cannot hold a year.

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
 
 namespace Common
 {
@@ -20,6 +21,59 @@ namespace Common
             Rectangle rect = new Rectangle(e.RowBounds.Location.X, e.RowBounds.Location.Y, dgv.RowHeadersWidth - 4, e.RowBounds.Height);
             TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), dgv.RowHeadersDefaultCellStyle.Font, rect,
                 dgv.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+        }
+
+        /// <summary>
+        /// 勾选列的值是 1/0、"1"/"0"、"是"/"否" 等 TrueValue/FalseValue 时，按 TrueValue 画出勾选状态，
+        /// 点击或空格从该状态切换并提交回绑定的类型（Mono 的勾选单元格只认 bool 值：其它值画成未勾选，
+        /// 切换总是变成勾选，提交 bool 到 int 属性出错后停在编辑状态，之后的点击落在原来的行上）
+        /// </summary>
+        public static void DgvCheckBoxColumns(DataGridView dgv)
+        {
+            dgv.CellPainting += (s, e) =>
+            {
+                DataGridViewCheckBoxCell cell = CheckBoxCell(dgv, e.ColumnIndex, e.RowIndex);
+                if (cell == null)
+                {
+                    return;
+                }
+                e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+                Point p = new Point(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2);
+                CheckBoxRenderer.DrawCheckBox(e.Graphics, p, Checked(cell) ? CheckBoxState.CheckedNormal : CheckBoxState.UncheckedNormal);
+                e.Handled = true;
+            };
+            //与 Windows 一样，勾选单元格在有焦点的表格中成为当前单元格时就开始编辑，单击、空格从这时的状态切换
+            EventHandler begin = (s, e) =>
+            {
+                if (dgv.Focused && dgv.CurrentCell != null && CheckBoxCell(dgv, dgv.CurrentCell.ColumnIndex, dgv.CurrentCell.RowIndex) != null)
+                {
+                    dgv.BeginEdit(false);
+                }
+            };
+            dgv.CurrentCellChanged += begin;
+            dgv.GotFocus += begin;
+            dgv.CellBeginEdit += (s, e) =>
+            {
+                DataGridViewCheckBoxCell cell = CheckBoxCell(dgv, e.ColumnIndex, e.RowIndex);
+                if (cell != null && cell.Value != null)
+                {
+                    cell.ValueType = cell.Value.GetType();
+                    cell.EditingCellFormattedValue = Checked(cell);
+                    cell.EditingCellValueChanged = true;
+                }
+            };
+        }
+
+        private static DataGridViewCheckBoxCell CheckBoxCell(DataGridView dgv, int columnIndex, int rowIndex)
+        {
+            DataGridViewCheckBoxCell cell = columnIndex < 0 || rowIndex < 0 ? null : dgv.Rows[rowIndex].Cells[columnIndex] as DataGridViewCheckBoxCell;
+            return cell != null && cell.TrueValue != null && !(cell.Value is bool) ? cell : null;
+        }
+
+        private static bool Checked(DataGridViewCheckBoxCell cell)
+        {
+            object value = cell.EditedFormattedValue;
+            return value is bool ? (bool)value : Equals(Convert.ToString(value), Convert.ToString(cell.TrueValue));
         }
 
         /// <summary>
