@@ -171,6 +171,8 @@ namespace Tests
         {
             int stu = FinanceTests.NewStudent("课销童");
             MonthCharging(stu, FinanceTests.NewLesson("FF课销课", 20102), new DateTime(2023, 5, 1), new DateTime(2023, 5, 31));
+            new CallManager().InsertTeacherCallList(new TeacherCallList { TeacherSerialNumber = "", ClassId = 1, TimeTableName = "", LTClassName = "课销班", LessonId = FinanceTests.NewLesson("FF课销计次课", 20103), LessonType = 20103, LessonName = "FF课销计次课", ActualSchoolNum = 1, StudentNames = "", TeacherId1 = 0, LPProportion1 = 100, TeacherId2 = 0, CallListType = 0, CallListName = "", TeacherCallDate = new DateTime(2023, 5, 20, 9, 0, 0),
+                goToClassLists = new List<GoToClassList> { new GoToClassList { StudentSerialNumber = "", StudentId = stu, StuName = "课销童", LessonNum = 1, LessonCost = 240m } } });
             Run(() =>
             {
                 FrmKxStatistics frm = new FrmKxStatistics();
@@ -179,6 +181,10 @@ namespace Tests
                 Click(frm, "btnYearStatistics");
                 DataTable total = (DataTable)C<DataGridView>(frm, "dgvTotal").DataSource;
                 Assert.Equal(3000m, total.Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["ID"]) == 202305).Sum(r => (decimal)r["MonthlySalesAmount"]));
+                C<NumericUpDown>(frm, "npdYearBegin").Value = C<NumericUpDown>(frm, "npdYearEnd").Value = 2023;
+                C<ComboBox>(frm, "cboMonthBegin").SelectedIndex = C<ComboBox>(frm, "cboMonthEnd").SelectedIndex = 4;
+                Click(frm, "btnMonthStatistics");
+                Assert.Equal(240m, ((DataTable)C<DataGridView>(frm, "dgvHourly").DataSource).Rows.Cast<DataRow>().Single(r => r["月份"].ToString() == "202305")["FF课销计次课"]);
                 C<DateTimePicker>(frm, "dtpMonth").Value = new DateTime(2023, 5, 1);
                 Click(frm, "btnDetail");
                 Assert.Contains(((List<MounthDateInfo>)C<DataGridView>(frm, "dgvMonthly").DataSource), m => m.StudentName == "课销童" && m.ChargingNum == 3000m);

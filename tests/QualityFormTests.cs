@@ -198,7 +198,7 @@ namespace Tests
             old.FamilyFeedback = "孩子会自己穿鞋了";
             manager.UpdateByFamily(old);
             new FamilyResourceManager().InsertFamilyResource(new FamilyResource { CounselingClass = 70101, CounselingScope = 2, CounselingTitle = "扣子", CounselingContent = "每天练习扣扣子", ClassId = 1, TeacherId = teacherId });
-            Assert.Equal(new[] { "请选择儿童", "内容不能为空！", "请选择教师", "添加家庭指导成功！", "关键字不能为空！", "添加家庭指导并存为模版成功！" }, FormTest.Run(() =>
+            Assert.Equal(new[] { "请选择儿童", "内容不能为空！", "请选择教师", "添加家庭指导成功！", "关键字不能为空！", "添加家庭指导并存为模版成功！", "你要添加家长指导模版库内容，已经存在，不能重复添加！" }, FormTest.Run(() =>
             {
                 using (FrmFamilyLink frm = new FrmFamilyLink())
                 {
@@ -222,6 +222,9 @@ namespace Tests
                     FormTest.C<TextBox>(frm, "txtCounselingContent").Text = "睡前一起读绘本";
                     FormTest.Click(frm, "btnAddResource");
                     FormTest.C<TextBox>(frm, "txtCounselingTitle").Text = "绘本";
+                    FormTest.Click(frm, "btnAddResource");
+                    FormTest.C<TextBox>(frm, "txtCounselingContent").Text = "每天练习扣扣子";
+                    FormTest.C<TextBox>(frm, "txtCounselingTitle").Text = "扣子";
                     FormTest.Click(frm, "btnAddResource");
                     Assert.Equal(3, dgv.Rows.Count);
                 }

@@ -41,10 +41,14 @@ namespace DAL
             return SQLHelper.Update(strSql, GetParameters(model));
         }
         /// <summary>
-        /// 插入家园联系表，同时把内容存为模版（一个事务，联系表记下新模版ID）
+        /// 插入家园联系表，同时把内容存为模版（一个事务，联系表记下新模版ID；模版内容已存在时不插入，返回0）
         /// </summary>
         public int InsertLinkAndResource(FamilyLink l, FamilyResource r)
         {
+            if (SQLHelper.GetSingleResult("SELECT COUNT(*) FROM FamilyResource WHERE CounselingContent=@CounselingContent", new SqlParameter[] { new SqlParameter("@CounselingContent", r.CounselingContent) }).ToString() != "0")
+            {
+                return 0;
+            }
             List<SqlParameter[]> detailParam = new List<SqlParameter[]> { GetParameters(l) };
             return SQLHelper.AddNewByTran(FamilyResourceService.insertSql, FamilyResourceService.GetParameters(r), insertSql, detailParam) ? 1 : 0;
         }

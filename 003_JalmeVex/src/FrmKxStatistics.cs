@@ -28,7 +28,8 @@ namespace JalmeVex
         private void btnMonthStatistics_Click(object sender, EventArgs e)
         {
             DateTime monthBegin = new DateTime((int)npdYearBegin.Value, cboMonthBegin.SelectedIndex + 1, 1);
-            DateTime monthEnd = new DateTime((int)npdYearEnd.Value, cboMonthEnd.SelectedIndex + 1, 1);
+            // 结束月份取到该月最后一刻，计次课销按日期统计
+            DateTime monthEnd = new DateTime((int)npdYearEnd.Value, cboMonthEnd.SelectedIndex + 1, 1).AddMonths(1).AddSeconds(-1);
             if (monthEnd < monthBegin)
             {
                 MessageBox.Show("开始日期必须小于结束日期，请重新选择", "信息提示");
