@@ -130,7 +130,7 @@ namespace Tests
         public void SiAddAddsALibraryEntryFromTheSiManagerAndRefusesBadInput()
         {
             new TeachingResourceManager().InsertTeachingResource(new TeachingResource { NodeId = 2, ResourceEncoding = "CJX000", ResourceKey = "触觉球", ResourceContent = "用触觉球滚背" });
-            Assert.Equal(new[] { "编码长度为6位，请重新编码", "名称不能为空", "方案内容不能为空", "编码或方案名称重复，请重新编码或写方案名称", "方案添加成功" }, FormTest.Run(() =>
+            Assert.Equal(new[] { "编码长度为6位，请重新编码", "名称不能为空", "方案内容不能为空", "编码或方案名称重复，请重新编码或写方案名称", "方案添加成功", "方案添加成功" }, FormTest.Run(() =>
             {
                 using (FrmSiManager frm = new FrmSiManager())
                 {
@@ -151,6 +151,16 @@ namespace Tests
                     });
                     Assert.Equal(2, FormTest.C<ComboBox>(frm, "cboSiType").SelectedValue);
                     Assert.Equal(new[] { "CJX000", "CJX001" }, FormTest.C<DataGridView>(frm, "dgvTeachingResource").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ResourceEncoding"].Value));
+                    // 在已显示的类别中再添加一条
+                    Click(frm, "btnAddResource", f =>
+                    {
+                        FormTest.C<ComboBox>(f, "cboSiType").SelectedValue = 2;
+                        FormTest.C<TextBox>(f, "txtResourceEncoding").Text = "CJX002";
+                        FormTest.C<TextBox>(f, "txtResourceKey").Text = "触觉垫";
+                        FormTest.C<RichTextBox>(f, "rtxResourceContent").Text = "赤脚走触觉垫";
+                        FormTest.Click(f, "btnSave");
+                    });
+                    Assert.Equal(new[] { "CJX000", "CJX001", "CJX002" }, FormTest.C<DataGridView>(frm, "dgvTeachingResource").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ResourceEncoding"].Value));
                 }
             }));
             TeachingResource row = new TeachingResourceManager().GetAllTeachingResource(2).Single(r => r.ResourceEncoding == "CJX001");

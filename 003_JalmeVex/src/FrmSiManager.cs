@@ -384,7 +384,12 @@ namespace JalmeVex
             {
                 MessageBox.Show("方案添加成功", "信息提示");
                 // Selecting the new entry's category reloads the grid through
-                // cboSiType_SelectedIndexChanged when the selected index changes.
+                // cboSiType_SelectedIndexChanged; if that category is already shown, the index
+                // does not change and the grid is reloaded here.
+                if (Convert.ToInt32(cboSiType.SelectedValue) == frmSiAdd.returnModel.NodeId)
+                {
+                    cboSiType_SelectedIndexChanged(cboSiType, EventArgs.Empty);
+                }
                 cboSiType.SelectedValue = frmSiAdd.returnModel.NodeId;
             }
         }
