@@ -49,6 +49,17 @@ namespace Tests
                 C<TextBox>(frm, "txtFind").Text = title;
                 Click(frm, "btnQuery");
                 Assert.Equal("睡前读绘本", ((FamilyResource)dgv.Rows.Cast<DataGridViewRow>().Single().DataBoundItem).CounselingContent);
+                // 年、类别、范围都参与查找；选了范围（自己的模版）时不分年月
+                C<NumericUpDown>(frm, "npdMouthYear").Value = DateTime.Now.Year - 1;
+                Click(frm, "btnQuery");
+                Assert.Equal(0, dgv.Rows.Count);
+                C<ComboBox>(frm, "cboCounselingScope").SelectedIndex = 4;
+                C<ComboBox>(frm, "cboFindType").SelectedIndex = 2;
+                Click(frm, "btnQuery");
+                Assert.Equal(0, dgv.Rows.Count);
+                C<ComboBox>(frm, "cboFindType").SelectedIndex = 0;
+                Click(frm, "btnQuery");
+                Assert.Equal(title, ((FamilyResource)dgv.Rows.Cast<DataGridViewRow>().Single().DataBoundItem).CounselingTitle);
 
                 FrmFamilyResouce picker = new FrmFamilyResouce(true);
                 picker.Show();

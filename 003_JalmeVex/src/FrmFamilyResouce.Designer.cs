@@ -387,6 +387,12 @@ namespace JalmeVex
             // cboCounselingScope
             // 
             this.cboCounselingScope.FormattingEnabled = true;
+            this.cboCounselingScope.Items.AddRange(new object[] {
+            "-全部-",
+            "系统",
+            "校区",
+            "部门",
+            "个人"});
             this.cboCounselingScope.Location = new System.Drawing.Point(188, 11);
             this.cboCounselingScope.Name = "cboCounselingScope";
             this.cboCounselingScope.Size = new System.Drawing.Size(85, 20);

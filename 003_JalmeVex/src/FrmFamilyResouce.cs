@@ -71,6 +71,11 @@ namespace JalmeVex
             // Turned off so only the designer's columns appear, each bound through its
             // DataPropertyName.
             dgvFamilyResource.AutoGenerateColumns = false;
+            // 查找的年、月、范围从初始加载的条件开始：当前年月、全部范围
+            npdMouthYear.Maximum = DateTime.Now.Year;
+            npdMouthYear.Value = DateTime.Now.Year;
+            cboMouth.SelectedIndex = DateTime.Now.Month - 1;
+            cboCounselingScope.SelectedIndex = 0;
             // Initial load for the admin's current class and the current year and month, with -1
             // as the second argument and an empty search string.
             families = objFamilyResourceManager.GetAllFamilyResource(Program.objCurrentAdmin.CurrentClassId,-1,DateTime.Now.Year,DateTime.Now.Month,"");
@@ -518,9 +523,16 @@ namespace JalmeVex
                 MessageBox.Show("请输入查找的内容！", "错误提示");
                 return;
             }
-            // The search uses the same class, -1 and current year and month as the initial load,
-            // adding only the typed text.
-            families = families = objFamilyResourceManager.GetAllFamilyResource(Program.objCurrentAdmin.CurrentClassId,-1,DateTime.Now.Year,DateTime.Now.Month,txtFind.Text);
+            // 选了范围时查找教师框中教师可见的该范围模版（不分年月），否则查找部门所选年月的模版
+            int findType = Convert.ToInt32(cboFindType.SelectedValue);
+            if (cboCounselingScope.SelectedIndex > 0)
+            {
+                families = objFamilyResourceManager.GetAllFamilyResource(findType, cboCounselingScope.SelectedIndex - 1, txtFind.Text, Program.objCurrentAdmin.SchoolId, Program.objCurrentAdmin.CurrentClassId, Convert.ToInt32(cboTeacher.SelectedValue));
+            }
+            else
+            {
+                families = objFamilyResourceManager.GetAllFamilyResource(Program.objCurrentAdmin.CurrentClassId, findType, (int)npdMouthYear.Value, cboMouth.SelectedIndex + 1, txtFind.Text);
+            }
             // 将 List<FamilyResource> 转换为 BindingList<FamilyResource>
             BindingList<FamilyResource> bindingList = new BindingList<FamilyResource>(families);
             dgvFamilyResource.DataSource = bindingList;
