@@ -295,6 +295,9 @@ namespace Tests
         [Fact]
         public void GroupLessonWriteAddsAPlanFromTheLibraryAndRefusesBadInput()
         {
+            // 教案的添加人是选的老师（其ID不同于管理员账号的ID 1）
+            NewTeacher("教案助教");
+            int teacherId = NewTeacher("教案老师");
             Assert.Equal(new[] { "课题名称不能为空！", "请至少选择一个领域！", "训练目标不能为空！", "添加教案成功！" }, FormTest.Run(() =>
             {
                 using (FrmGroupLessonDb frm = new FrmGroupLessonDb())
@@ -313,13 +316,14 @@ namespace Tests
                         FormTest.C<ComboBox>(f, "cboType").SelectedIndex = 4;
                         FormTest.C<TextBox>(f, "txtTrainingObjectives").Text = "能说出红黄蓝";
                         FormTest.C<TextBox>(f, "txtTrainingProcess").Text = "出示色卡";
+                        FormTest.C<ComboBox>(f, "cboTeacher").SelectedValue = teacherId;
                         FormTest.Click(f, "btnSave");
                     });
                     Assert.Equal("认识颜色", FormTest.C<DataGridView>(frm, "dgvGroupLesson").Rows.Cast<DataGridViewRow>().Last().Cells["GroupLessonDbName"].Value);
                 }
             }));
             GroupLessonDb plan = new GroupLessonDbManager().GetAllGroupLessonDb("认识颜色", "", -1, 0, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1)).Single();
-            Assert.Equal(new object[] { "艺术", 1 | 1 << 9 | 1 << 25, "能说出红黄蓝", "出示色卡" }, new object[] { plan.GroupLessonDbTypeName, plan.Domain, plan.TrainingObjectives, plan.TrainingProcess });
+            Assert.Equal(new object[] { "艺术", 1 | 1 << 9 | 1 << 25, "能说出红黄蓝", "出示色卡", "教案老师" }, new object[] { plan.GroupLessonDbTypeName, plan.Domain, plan.TrainingObjectives, plan.TrainingProcess, plan.TeacherName });
         }
 
         [Fact]

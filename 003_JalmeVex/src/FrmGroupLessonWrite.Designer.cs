@@ -32,6 +32,8 @@ namespace JalmeVex
             this.txtGroupLessonDbName = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.cboType = new System.Windows.Forms.ComboBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.cboTeacher = new System.Windows.Forms.ComboBox();
             this.grpOne = new System.Windows.Forms.GroupBox();
             this.ckb0 = new System.Windows.Forms.CheckBox();
             this.ckb1 = new System.Windows.Forms.CheckBox();
@@ -114,6 +116,24 @@ namespace JalmeVex
             "科学",
             "艺术",
             "其他"});
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(540, 15);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(41, 12);
+            this.label6.TabIndex = 0;
+            this.label6.Text = "添加人";
+            // 
+            // cboTeacher
+            // 
+            this.cboTeacher.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTeacher.FormattingEnabled = true;
+            this.cboTeacher.Location = new System.Drawing.Point(587, 12);
+            this.cboTeacher.Name = "cboTeacher";
+            this.cboTeacher.Size = new System.Drawing.Size(85, 20);
+            this.cboTeacher.TabIndex = 2;
             // 
             // grpOne
             // 
@@ -544,6 +564,8 @@ namespace JalmeVex
             this.Controls.Add(this.grpThree);
             this.Controls.Add(this.grpTwo);
             this.Controls.Add(this.grpOne);
+            this.Controls.Add(this.cboTeacher);
+            this.Controls.Add(this.label6);
             this.Controls.Add(this.cboType);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.txtGroupLessonDbName);
@@ -571,6 +593,8 @@ namespace JalmeVex
         private System.Windows.Forms.TextBox txtGroupLessonDbName;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.ComboBox cboType;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.ComboBox cboTeacher;
         private System.Windows.Forms.GroupBox grpOne;
         private System.Windows.Forms.CheckBox ckb0;
         private System.Windows.Forms.CheckBox ckb1;

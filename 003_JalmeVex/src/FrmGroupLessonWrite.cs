@@ -2,9 +2,11 @@
  * Dialog that writes a new group lesson plan, or edits the one passed in. Each domain check box
  * carries in its Tag the bit it sets in GroupLessonDb.Domain, the same bit order that
  * GroupLessonDbManager.setRichText reads (一阶亲子 0-7, 二阶组训 8-16, 三阶集体 17-25). The type
- * list follows GroupLessonDbTypeName: its index plus 110201 is the stored type. Save checks the
- * name, at least one domain and the objectives, writes the plan and closes with OK; returnModel
- * then holds it, and in edit mode it is the caller's own object, changed in place.
+ * list follows GroupLessonDbTypeName: its index plus 110201 is the stored type. The author
+ * (TeacherID, joined to TeacherInfo by the list) is the teacher picked in 添加人 when the plan is
+ * added and is kept as loaded when it is edited. Save checks the name, at least one domain and
+ * the objectives, writes the plan and closes with OK; returnModel then holds it, and in edit mode
+ * it is the caller's own object, changed in place.
  */
 using BLL;
 using Models;
@@ -29,6 +31,9 @@ namespace JalmeVex
         {
             InitializeComponent();
             cboType.SelectedIndex = 0;
+            cboTeacher.ValueMember = "TeacherID";
+            cboTeacher.DisplayMember = "TeacherName";
+            cboTeacher.DataSource = new TeacherInfoManager().GetAllTeacherInfo(Program.objCurrentAdmin.CurrentClassId, 1);
         }
 
         /// <summary>
@@ -39,6 +44,7 @@ namespace JalmeVex
             returnModel = model;
             txtGroupLessonDbName.Text = model.GroupLessonDbName;
             cboType.SelectedIndex = model.GroupLessonDbType - 110201;
+            cboTeacher.SelectedValue = model.TeacherID;
             foreach (CheckBox ckb in Domains())
             {
                 ckb.Checked = (model.Domain & (1 << Convert.ToInt32(ckb.Tag))) != 0;
@@ -92,8 +98,8 @@ namespace JalmeVex
             }
             GroupLessonDb model = returnModel ?? new GroupLessonDb
             {
-                TeacherID = Program.objCurrentAdmin.AdminId,
-                TeacherName = Program.objCurrentAdmin.AdminName,
+                TeacherID = Convert.ToInt32(cboTeacher.SelectedValue),
+                TeacherName = cboTeacher.Text,
                 CreateDate = DateTime.Now
             };
             model.GroupLessonDbName = txtGroupLessonDbName.Text.Trim();
