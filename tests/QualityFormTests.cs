@@ -130,7 +130,7 @@ namespace Tests
         public void SiAddAddsALibraryEntryFromTheSiManagerAndRefusesBadInput()
         {
             new TeachingResourceManager().InsertTeachingResource(new TeachingResource { NodeId = 2, ResourceEncoding = "CJX000", ResourceKey = "触觉球", ResourceContent = "用触觉球滚背" });
-            Assert.Equal(new[] { "编码长度为6位，请重新编码", "名称不能为空", "方案内容不能为空", "编码或方案名称重复，请重新编码或写方案名称", "方案添加成功" }, FormTest.Run(() =>
+            Assert.Equal(new[] { "编码长度为6位，请重新编码", "名称不能为空", "方案内容不能为空", "编码或方案名称重复，请重新编码或写方案名称", "方案添加成功", "方案添加成功" }, FormTest.Run(() =>
             {
                 using (FrmSiManager frm = new FrmSiManager())
                 {
@@ -151,6 +151,16 @@ namespace Tests
                     });
                     Assert.Equal(2, FormTest.C<ComboBox>(frm, "cboSiType").SelectedValue);
                     Assert.Equal(new[] { "CJX000", "CJX001" }, FormTest.C<DataGridView>(frm, "dgvTeachingResource").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ResourceEncoding"].Value));
+                    // 在已显示的类别中再添加一条
+                    Click(frm, "btnAddResource", f =>
+                    {
+                        FormTest.C<ComboBox>(f, "cboSiType").SelectedValue = 2;
+                        FormTest.C<TextBox>(f, "txtResourceEncoding").Text = "CJX002";
+                        FormTest.C<TextBox>(f, "txtResourceKey").Text = "触觉垫";
+                        FormTest.C<RichTextBox>(f, "rtxResourceContent").Text = "赤脚走触觉垫";
+                        FormTest.Click(f, "btnSave");
+                    });
+                    Assert.Equal(new[] { "CJX000", "CJX001", "CJX002" }, FormTest.C<DataGridView>(frm, "dgvTeachingResource").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ResourceEncoding"].Value));
                 }
             }));
             TeachingResource row = new TeachingResourceManager().GetAllTeachingResource(2).Single(r => r.ResourceEncoding == "CJX001");
@@ -198,7 +208,7 @@ namespace Tests
             old.FamilyFeedback = "孩子会自己穿鞋了";
             manager.UpdateByFamily(old);
             new FamilyResourceManager().InsertFamilyResource(new FamilyResource { CounselingClass = 70101, CounselingScope = 2, CounselingTitle = "扣子", CounselingContent = "每天练习扣扣子", ClassId = 1, TeacherId = teacherId });
-            Assert.Equal(new[] { "请选择儿童", "内容不能为空！", "请选择教师", "添加家庭指导成功！", "关键字不能为空！", "添加家庭指导并存为模版成功！" }, FormTest.Run(() =>
+            Assert.Equal(new[] { "请选择儿童", "内容不能为空！", "请选择教师", "添加家庭指导成功！", "关键字不能为空！", "添加家庭指导并存为模版成功！", "你要添加家长指导模版库内容，已经存在，不能重复添加！" }, FormTest.Run(() =>
             {
                 using (FrmFamilyLink frm = new FrmFamilyLink())
                 {
@@ -222,6 +232,9 @@ namespace Tests
                     FormTest.C<TextBox>(frm, "txtCounselingContent").Text = "睡前一起读绘本";
                     FormTest.Click(frm, "btnAddResource");
                     FormTest.C<TextBox>(frm, "txtCounselingTitle").Text = "绘本";
+                    FormTest.Click(frm, "btnAddResource");
+                    FormTest.C<TextBox>(frm, "txtCounselingContent").Text = "每天练习扣扣子";
+                    FormTest.C<TextBox>(frm, "txtCounselingTitle").Text = "扣子";
                     FormTest.Click(frm, "btnAddResource");
                     Assert.Equal(3, dgv.Rows.Count);
                 }
@@ -282,6 +295,9 @@ namespace Tests
         [Fact]
         public void GroupLessonWriteAddsAPlanFromTheLibraryAndRefusesBadInput()
         {
+            // 教案的添加人是选的老师（其ID不同于管理员账号的ID 1）
+            NewTeacher("教案助教");
+            int teacherId = NewTeacher("教案老师");
             Assert.Equal(new[] { "课题名称不能为空！", "请至少选择一个领域！", "训练目标不能为空！", "添加教案成功！" }, FormTest.Run(() =>
             {
                 using (FrmGroupLessonDb frm = new FrmGroupLessonDb())
@@ -300,13 +316,14 @@ namespace Tests
                         FormTest.C<ComboBox>(f, "cboType").SelectedIndex = 4;
                         FormTest.C<TextBox>(f, "txtTrainingObjectives").Text = "能说出红黄蓝";
                         FormTest.C<TextBox>(f, "txtTrainingProcess").Text = "出示色卡";
+                        FormTest.C<ComboBox>(f, "cboTeacher").SelectedValue = teacherId;
                         FormTest.Click(f, "btnSave");
                     });
                     Assert.Equal("认识颜色", FormTest.C<DataGridView>(frm, "dgvGroupLesson").Rows.Cast<DataGridViewRow>().Last().Cells["GroupLessonDbName"].Value);
                 }
             }));
             GroupLessonDb plan = new GroupLessonDbManager().GetAllGroupLessonDb("认识颜色", "", -1, 0, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1)).Single();
-            Assert.Equal(new object[] { "艺术", 1 | 1 << 9 | 1 << 25, "能说出红黄蓝", "出示色卡" }, new object[] { plan.GroupLessonDbTypeName, plan.Domain, plan.TrainingObjectives, plan.TrainingProcess });
+            Assert.Equal(new object[] { "艺术", 1 | 1 << 9 | 1 << 25, "能说出红黄蓝", "出示色卡", "教案老师" }, new object[] { plan.GroupLessonDbTypeName, plan.Domain, plan.TrainingObjectives, plan.TrainingProcess, plan.TeacherName });
         }
 
         [Fact]
