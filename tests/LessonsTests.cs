@@ -174,7 +174,7 @@ namespace Tests
 
             var admins = new SysAdminManager();
             string login = "jaoan" + Tag;
-            Assert.True(admins.AddAdmin(new SysAdmin { AdminName = "教案员", LoginId = login, LoginPwd = StringSecurity.StringToSHA1Hash("654321"), SchoolId = 1, RoleType = 3,
+            Assert.True(admins.AddAdmin(new SysAdmin { AdminName = "教案员", LoginId = login, LoginPwd = StringSecurity.StringToSHA1Hash("654321"), SchoolId = 1, RoleType = 3, StatusId = 1,
                 AdminClasses = new List<AdminClass> { new AdminClass { Classid = 2 } }, Roles = new List<AdminRoles> { role } }));
             Assert.Equal(1, rights.IsRolesExisted(roleId));
             SysAdmin admin = admins.AdminLogin(new SysAdmin { LoginId = login, LoginPwd = StringSecurity.StringToSHA1Hash("654321") });

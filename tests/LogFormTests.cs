@@ -27,7 +27,7 @@ namespace Tests
             return log;
         }
 
-        static List<RehabilitationLog> Logs(int stu) => new RehabilitationLogManager().getRehabilitationLogList(stu.ToString(), 1, "-1", -1, -1, Month, Month.AddMonths(1));
+        static List<RehabilitationLog> Logs(int stu) => new RehabilitationLogManager().getRehabilitationLogList(stu.ToString(), 1, "-1", -1, -1, Month, DateTime.Today.AddDays(1));
 
         /// <summary>把下一个“选择文件夹”对话框答成 path</summary>
         internal static Timer AnswerFolder(string path)
@@ -156,11 +156,12 @@ namespace Tests
                     C<NumericUpDown>(d, "nudTime1").Value = 20;
                     foreach (string r in new[] { "radDegree11", "radAssist11", "radFinsh12" }) C<RadioButton>(d, r).Checked = true;
                     C<ComboBox>(d, "cboLoggingName").Text = "日志康复师";
-                    C<DateTimePicker>(d, "dtpLoggingDate").Value = Month.AddDays(10);
                     Click(d, "btnAdd");
+                    if (d.DialogResult != DialogResult.OK) d.Close(); // 保存被拒绝时关闭，测试失败而不挂起
                 });
                 Click(frm, "btnWriteLog2");
                 Assert.Equal(3, C<DataGridView>(frm, "dgvLogList").Rows.Count);
+                C<MonthCalendar>(frm, "monthCalendar").SelectionRange = new SelectionRange(Month, DateTime.Today.AddDays(1));
                 Click(frm, "btnFindStudent");
                 DataGridView grid = C<DataGridView>(frm, "dgvLogList");
                 DoubleClick(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => ((RehabilitationLog)r.DataBoundItem).LessonId == 90102).Index);

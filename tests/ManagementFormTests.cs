@@ -82,10 +82,11 @@ namespace Tests
         }
 
         /// <summary>在课程编辑窗口填写班名并保存或删除</summary>
-        static void Edit(string className, int lessonId, string button = "btnSave", string day = null)
+        static void Edit(string className, int lessonId, string button = "btnSave", string day = null, int teacher = 0)
         {
             OnDialog(f => f is FrmEditLessonTable, f =>
             {
+                if (teacher != 0) C<ComboBox>(f, "cboTeacher1").SelectedValue = teacher;
                 C<TextBox>(f, "txtClassName").Text = className;
                 C<TextBox>(f, "txtPlanNum").Text = "2";
                 C<ComboBox>(f, "cboLesson").SelectedValue = lessonId;
@@ -136,8 +137,13 @@ namespace Tests
                 Raise(cell(id3 + "M"), "OnMouseDoubleClick", Mouse(MouseButtons.Left, 2));
                 Assert.Equal(2, Lessons(teacher).Count);
                 Assert.Empty(cell("1," + teacher).Controls);
+
+                // 课表空白处双击添加课程，整表重新加载
+                Edit("周表空白班", lesson.LessonId, teacher: teacher);
+                Raise(main, "OnMouseDoubleClick", Mouse(MouseButtons.Left, 2));
+                Assert.Equal("周表空白班", cell(Lessons(teacher).Single(l => l.LTClassName == "周表空白班").LessonTableId + "M").Controls[0].Text);
             });
-            Assert.Equal(new[] { "请输入学生姓名", "学生已经在课表中", "保存成功", "保存成功", "确认要删除当前课程吗？" }, msgs);
+            Assert.Equal(new[] { "请输入学生姓名", "学生已经在课表中", "保存成功", "保存成功", "确认要删除当前课程吗？", "保存成功" }, msgs);
         }
 
         [Fact]
@@ -181,8 +187,13 @@ namespace Tests
                 Raise(cell(added.LessonTableId + "M"), "OnMouseDoubleClick", Mouse(MouseButtons.Left, 2));
                 Assert.Equal(2, Lessons(teacher).Count);
                 Assert.Null(cell(added.LessonTableId + "M"));
+
+                // 课表空白处双击添加周一的课程
+                Edit("日表空白班", lesson.LessonId, day: "chkWeek1", teacher: teacher);
+                Raise(main, "OnMouseDoubleClick", Mouse(MouseButtons.Left, 2));
+                Assert.Equal("日表空白班", cell(Lessons(teacher).Single(l => l.LTClassName == "日表空白班").LessonTableId + "M").Controls[0].Text);
             });
-            Assert.Equal(new[] { "请输入学生姓名", "学生已经在课表中", "保存成功", "保存成功", "确认要删除当前课程吗？" }, msgs);
+            Assert.Equal(new[] { "请输入学生姓名", "学生已经在课表中", "保存成功", "保存成功", "确认要删除当前课程吗？", "保存成功" }, msgs);
         }
 
         /// <summary>选中第一条符合的记录并触发单击或双击</summary>
@@ -198,6 +209,8 @@ namespace Tests
         {
             LessonManager manager = new LessonManager();
             Func<LessonesInfo> saved = () => manager.GetAllLessonesInfo(2, "1").SingleOrDefault(l => l.LessonName.StartsWith("设置课"));
+            LessonesInfo used = AttendanceFormTests.Lesson("在用课");
+            AttendanceFormTests.Table(AttendanceFormTests.Teacher("在用课师"), 1, used);
             List<string> msgs = Run(() =>
             {
                 FrmLesson frm = new FrmLesson();
@@ -226,6 +239,8 @@ namespace Tests
                 Click(frm, "btnModifyPeriod");
                 LessonPeriod two = manager.GetAllLessonPeriod(saved().LessonId.ToString()).Single(p => p.LessonNumBer == 2);
                 Assert.Equal(new[] { 120.5m, 100m, 80m }, new[] { two.PriceA, two.PriceB, two.PriceC });
+                Pick(prices, r => (int)r.Cells["LessonNumBer"].Value == 2);
+                Click(frm, "btnModifyPeriod");
 
                 Pick(grid, mine);
                 C<TextBox>(frm, "txtModifyStuNum").Text = "3";
@@ -239,8 +254,13 @@ namespace Tests
                 Click(frm, "btnDel");
                 Assert.Null(saved());
                 Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => mine(r));
+
+                // 已排课的课程不能删除，课时费保留
+                Pick(grid, r => r.Cells["LessonName"].Value.ToString() == "在用课");
+                Click(frm, "btnDel");
+                Assert.Equal(4, manager.GetAllLessonPeriod(used.LessonId.ToString()).Count);
             });
-            Assert.Equal(new[] { "请输入课程名称", "添加成功", "修改成功", "A级课时费只能是一位小数的正实数，如：3.5", "课时费修改成功", "重置的学生数的原来学生数一样", "重置成功！", "确认要删除当前课程吗？" }, msgs);
+            Assert.Equal(new[] { "请输入课程名称", "添加成功", "修改成功", "A级课时费只能是一位小数的正实数，如：3.5", "课时费修改成功", "课时费修改成功", "重置的学生数的原来学生数一样", "重置成功！", "确认要删除当前课程吗？", "确认要删除当前课程吗？", "不能册除课程，课程已经排课或有收费、点名信息，请先删除排课、点名收费记录。" }, msgs);
         }
 
         [Fact]
@@ -288,6 +308,17 @@ namespace Tests
                 C<ComboBox>(frm, "cboClass").SelectedValue = 2;
                 Click(frm, "btnAddClass");
                 Click(frm, "btnAddAdmin");
+                // 同一角色再添加一个禁用的账号
+                C<TextBox>(frm, "txtAdminName").Text = "权限测试员三";
+                C<TextBox>(frm, "txtLoginId").Text = "rightstest3";
+                C<TextBox>(frm, "txtLoginPwd").Text = "abcdef";
+                Click(frm, "btnAddRolse");
+                Click(frm, "btnAddClass");
+                C<RadioButton>(frm, "rdoClose").Checked = true;
+                Click(frm, "btnAddAdmin");
+                SysAdmin third = admins.GetAllSysAdmins(1).Single(a => a.LoginId == "rightstest3");
+                Assert.Equal(new object[] { 0, new[] { role.RoleId } }, new object[] { third.StatusId, admins.GetAdminRoles(third).Roles.Select(r => r.RoleId) });
+                admins.DeleteAdmin(third.AdminId.ToString());
                 DataGridView grid = C<DataGridView>(frm, "dgvAdmin");
                 Func<DataGridViewRow, bool> mine = r => r.Cells["LoginId"].Value.ToString() == "rightstest";
                 Pick(grid, mine, "OnCellDoubleClick");
@@ -314,7 +345,7 @@ namespace Tests
             });
             Assert.Equal("请填写角色描述！", msgs[0]);
             Assert.EndsWith("权限在[ 权限测试角色 ]已经存在！", msgs[1]);
-            Assert.Equal(new[] { "确认删除吗？", "姓名不能为空，或者长度不能小于2位", "添加成功！", "修改成功！", "密码修改成功！", "确认要删除吗？", "删除成功！", "确认要删除吗？" }, msgs.Skip(2));
+            Assert.Equal(new[] { "确认删除吗？", "姓名不能为空，或者长度不能小于2位", "添加成功！", "添加成功！", "修改成功！", "密码修改成功！", "确认要删除吗？", "删除成功！", "确认要删除吗？" }, msgs.Skip(2));
         }
 
         static T Field<T>(Form f, string name)

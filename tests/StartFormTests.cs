@@ -64,7 +64,7 @@ namespace Tests
         public void ModifyPwdChangesThePasswordOfTheSignedInAccount()
         {
             SysAdminManager manager = new SysAdminManager();
-            manager.AddAdmin(new SysAdmin { AdminName = "改密测试", LoginId = "pwdtest01", LoginPwd = StringSecurity.StringToSHA1Hash("oldpass1"), SchoolId = 1, RoleType = 1, Roles = new List<AdminRoles>() });
+            manager.AddAdmin(new SysAdmin { AdminName = "改密测试", LoginId = "pwdtest01", LoginPwd = StringSecurity.StringToSHA1Hash("oldpass1"), SchoolId = 1, RoleType = 1, StatusId = 1, Roles = new List<AdminRoles>() });
             List<string> msgs = new List<string>();
             Assert.Equal(DialogResult.OK, Login("pwdtest01", "oldpass1", msgs));
             DialogResult result = DialogResult.None;
@@ -90,7 +90,7 @@ namespace Tests
         public void MainOpensEveryMenuPageForAdminAndTherapistAccounts()
         {
             SysAdminManager manager = new SysAdminManager();
-            manager.AddAdmin(new SysAdmin { AdminName = "康复师测试", LoginId = "role3test", LoginPwd = StringSecurity.StringToSHA1Hash("123456"), SchoolId = 1, RoleType = 3,
+            manager.AddAdmin(new SysAdmin { AdminName = "康复师测试", LoginId = "role3test", LoginPwd = StringSecurity.StringToSHA1Hash("123456"), SchoolId = 1, RoleType = 3, StatusId = 1,
                 AdminClasses = new List<AdminClass> { new AdminClass { Classid = 1 } }, Roles = new List<AdminRoles> { new AdminRoles { RoleId = 1 } } });
             string[] dialogs = { "tsmiModifyPwd", "tsmiAbout", "tsmiExit", "tsmiUpdate" };
             foreach (string loginId in new[] { "admin", "role3test" })

@@ -133,13 +133,13 @@ namespace DAL
         /// <returns></returns>
         public int DeleteLessonesInfo(string lessonId)
         {
-            string sql = "delete from LessonPeriod where LessonId=@LessonId;";
-            sql += "delete from LessonesInfo where LessonId=@LessonId;";
-            SqlParameter[] param = new SqlParameter[]
-            {
-                new SqlParameter("@LessonId",lessonId)
-            };
-            return SQLHelper.Update(sql, param);
+            //课时费与课程在同一事务中删除：课程已被引用而删除失败时，课时费一并回滚（原SqlException照常抛出）
+            SqlCommand period = new SqlCommand("delete from LessonPeriod where LessonId=@LessonId;select @LessonId");
+            period.Parameters.AddWithValue("@LessonId", lessonId);
+            SqlCommand lesson = new SqlCommand("delete from LessonesInfo where LessonId=@Id");
+            lesson.Parameters.AddWithValue("@Id", 0);
+            SQLHelper.ExecuteTransaction(new List<SqlCommand[]> { new SqlCommand[] { period, lesson } });
+            return 1;
         }
 
 

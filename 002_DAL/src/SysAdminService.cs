@@ -192,13 +192,14 @@ namespace DAL
         /// <returns></returns>
         public bool AddAdmin(SysAdmin model)
         {
-            string sql = "insert into SysAdmins(AdminName,LoginId,LoginPwd,SchoolId,RoleType) values (@AdminName,@LoginId,@LoginPwd,@SchoolId,@RoleType);";
+            string sql = "insert into SysAdmins(AdminName,LoginId,LoginPwd,SchoolId,RoleType,StatusId) values (@AdminName,@LoginId,@LoginPwd,@SchoolId,@RoleType,@StatusId);";
             SqlParameter[] parameter = {
                 new SqlParameter("@AdminName",model.AdminName),
                 new SqlParameter("@LoginId",model.LoginId),
                 new SqlParameter("@LoginPwd",model.LoginPwd),
                 new SqlParameter("@SchoolId",model.SchoolId),
-                new SqlParameter("@RoleType",model.RoleType)
+                new SqlParameter("@RoleType",model.RoleType),
+                new SqlParameter("@StatusId",model.StatusId)
             };
             System.Collections.Generic.Dictionary<SqlParameter[], string> dic = new System.Collections.Generic.Dictionary<SqlParameter[], string>();
             string adminClassSql = "";

@@ -524,6 +524,7 @@ namespace JalmeVex
             txtLoginId.Clear();
             txtLoginPwd.Clear();
             classList.Clear();
+            roleList.Clear();
             lstClass.DataSource = null;
             if (lstClass.Items.Count > 0)
             {

@@ -65,6 +65,8 @@ namespace JalmeVex
             dgvStudent.AutoGenerateColumns = false;
             dgvResource.AutoGenerateColumns = false;
             txtLogData5.MaxLength = LogDataMaxLength;
+            //审核时间与记录时间同一起始值
+            dtpLogCheckDate.Value = dtpLoggingDate.Value;
             //训练方案
             cboGoal.ValueMember = "TargetEncoding";
             cboGoal.DisplayMember = "TargetName";

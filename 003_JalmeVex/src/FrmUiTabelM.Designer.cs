@@ -96,6 +96,7 @@ namespace JalmeVex
             this.pnlMain.Name = "pnlMain";
             this.pnlMain.Size = new System.Drawing.Size(799, 411);
             this.pnlMain.TabIndex = 67;
+            this.pnlMain.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.pnlMain_MouseDoubleClick);
             // 
             // txtFindStudent
             // 

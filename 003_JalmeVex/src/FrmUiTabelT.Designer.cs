@@ -89,6 +89,7 @@ namespace JalmeVex
             this.pnlMain.Name = "pnlMain";
             this.pnlMain.Size = new System.Drawing.Size(1185, 576);
             this.pnlMain.TabIndex = 71;
+            this.pnlMain.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.pnlMain_MouseDoubleClick);
             // 
             // btnFindStudent
             // 
