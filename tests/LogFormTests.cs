@@ -237,8 +237,7 @@ namespace Tests
                 Click(frm, "btnFindStudent");
                 DataGridView grid = C<DataGridView>(frm, "dgvLogList");
                 Assert.Equal(2, grid.Rows.Count);
-                grid.CurrentCell = grid.Rows[0].Cells[1];
-                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                DoubleClick(grid, 0);
                 Assert.Contains("《感觉统合课》 训练项目：命名训练", C<RichTextBox>(frm, "richTextBox1").Text);
                 Assert.Contains("命名训练：正确8次", C<RichTextBox>(frm, "richTextBox1").Text);
                 C<CheckBox>(frm, "ckbSelectAll").Checked = true;
