@@ -339,11 +339,15 @@ namespace Tests
                 frm.Show();
                 DataGridView grid = C<DataGridView>(frm, "dgvGroupLesson");
                 // 依次勾选该康复师第 sorting 节的教案
-                Action<int> tick = sorting => ClickCell(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => ((IndividualGroupLesson)r.DataBoundItem).TeacherID == teacher && ((IndividualGroupLesson)r.DataBoundItem).PlanSorting == sorting).Index, 1);
+                Func<int, int> row = sorting => grid.Rows.Cast<DataGridViewRow>().Single(r => ((IndividualGroupLesson)r.DataBoundItem).TeacherID == teacher && ((IndividualGroupLesson)r.DataBoundItem).PlanSorting == sorting).Index;
+                Action<int> tick = sorting => ClickCell(grid, row(sorting), 1);
+                // 如同用户单击按钮：焦点离开表格，消息框关闭后再勾选
+                C<Button>(frm, "btnQualified").Focus();
                 Click(frm, "btnQualified");
-                tick(1);
+                tick(2);
                 Assert.Contains("目标", C<RichTextBox>(frm, "rtxGroupLesson").Text);
                 tick(3);
+                Assert.True(Ticked(grid, row(2), 1) && Ticked(grid, row(3), 1));
                 Click(frm, "btnQualified");
                 C<RadioButton>(frm, "radQualified").Checked = true;
                 Click(frm, "btnFind");
@@ -352,7 +356,7 @@ namespace Tests
                 using (LogAndCallFormTests.AnswerFile(pdf)) Click(frm, "btnBulkExport");
             });
             Assert.Equal(new[] { "没有选中的记录", "PDF文件导出成功！" }, msgs);
-            Assert.Equal(new[] { 1, 0, -1 }, manager.GetClassIndividualGroupLesson(1, 2, DateTime.Today, DateTime.Today.AddDays(1)).Where(l => l.TeacherID == teacher).OrderBy(l => l.PlanSorting).Select(l => l.IndividualState));
+            Assert.Equal(new[] { 0, 1, -1 }, manager.GetClassIndividualGroupLesson(1, 2, DateTime.Today, DateTime.Today.AddDays(1)).Where(l => l.TeacherID == teacher).OrderBy(l => l.PlanSorting).Select(l => l.IndividualState));
             Pdf(pdf, 1, "个别化集体教案");
         }
     }

@@ -4,7 +4,7 @@
  * GroupLessonDbManager.setRichText reads (一阶亲子 0-7, 二阶组训 8-16, 三阶集体 17-25). The type
  * list follows GroupLessonDbTypeName: its index plus 110201 is the stored type. The author
  * (TeacherID, joined to TeacherInfo by the list) is the teacher picked in 添加人 when the plan is
- * added and is kept as loaded when it is edited. Save checks the name, at least one domain and
+ * added and is kept as loaded, with the box disabled, when it is edited. Save checks the name, at least one domain and
  * the objectives, writes the plan and closes with OK; returnModel then holds it, and in edit mode
  * it is the caller's own object, changed in place.
  */
@@ -45,6 +45,7 @@ namespace JalmeVex
             txtGroupLessonDbName.Text = model.GroupLessonDbName;
             cboType.SelectedIndex = model.GroupLessonDbType - 110201;
             cboTeacher.SelectedValue = model.TeacherID;
+            cboTeacher.Enabled = false;
             foreach (CheckBox ckb in Domains())
             {
                 ckb.Checked = (model.Domain & (1 << Convert.ToInt32(ckb.Tag))) != 0;

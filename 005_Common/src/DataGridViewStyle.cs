@@ -52,6 +52,8 @@ namespace Common
             };
             dgv.CurrentCellChanged += begin;
             dgv.GotFocus += begin;
+            //与 Windows 一样，单击单元格时表格获得焦点（Mono 在消息框关闭后不会这样做，勾选单元格就没有开始编辑）
+            dgv.CellMouseDown += (s, e) => dgv.Focus();
             dgv.CellBeginEdit += (s, e) =>
             {
                 DataGridViewCheckBoxCell cell = CheckBoxCell(dgv, e.ColumnIndex, e.RowIndex);
