@@ -260,7 +260,7 @@ namespace BLL
             {
                 if (!IsTeacherCallList(ca.TeacherSerialNumber))
                 {
-                    bo = bo && InsertTeacherCallList(ca);
+                    bo = InsertTeacherCallList(ca) && bo;
                 }
             }
             return bo;
