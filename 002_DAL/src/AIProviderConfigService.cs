@@ -107,6 +107,8 @@ END";
                            ORDER BY UpdatedAt DESC, ID DESC";
 			var reader = SQLHelper.GetReader(sql);
 			var list = new List<AIProviderConfig>();
+			try
+			{
 			while (reader.Read())
 			{
 				list.Add(new AIProviderConfig
@@ -135,7 +137,11 @@ END";
 					UpdatedAt = Convert.ToDateTime(reader["UpdatedAt"])
 				});
 			}
-			reader.Close();
+			}
+			finally
+			{
+				reader.Close();
+			}
 			return list;
 		}
 
@@ -152,6 +158,8 @@ END";
                            ORDER BY UpdatedAt DESC, ID DESC";
 			var reader = SQLHelper.GetReader(sql);
 			AIProviderConfig model = null;
+			try
+			{
 			if (reader.Read())
 			{
 				model = new AIProviderConfig
@@ -180,18 +188,24 @@ END";
 					UpdatedAt = Convert.ToDateTime(reader["UpdatedAt"])
 				};
 			}
-			reader.Close();
+			}
+			finally
+			{
+				reader.Close();
+			}
 			return model;
 		}
 
 		public int InsertConfig(AIProviderConfig model)
 		{
 			EnsureTable();
-			if (model.IsActive)
-			{
-				ClearAllActive();
-			}
-			var sql = @"INSERT INTO AIProviderConfig
+			var sql = @"SET NOCOUNT ON;
+BEGIN TRY
+    BEGIN TRAN;
+    IF @IsActive = 1
+        UPDATE AIProviderConfig SET IsActive=0, UpdatedAt=GETDATE() WHERE IsActive=1;
+    SET NOCOUNT OFF;
+    INSERT INTO AIProviderConfig
                            (ProviderName, APIEndpoint, APIKey, ModelName, MaxTokens,
                             Temperature, IndividualTrainingTemperature, SensoryIntegrationTemperature, MonthlyRecordTemperature,
                             Description, IsActive, DisableThinking,
@@ -202,7 +216,14 @@ END";
                             @Temperature, @IndividualTrainingTemperature, @SensoryIntegrationTemperature, @MonthlyRecordTemperature,
                             @Description, @IsActive, @DisableThinking,
                             @InputPricePer1M, @OutputPricePer1M, @OffPeakEnabled, @OffPeakStartTime, @OffPeakEndTime, @OffPeakInputPricePer1M, @OffPeakOutputPricePer1M,
-                            GETDATE(), GETDATE())";
+                            GETDATE(), GETDATE());
+    COMMIT TRAN;
+END TRY
+BEGIN CATCH
+    SET NOCOUNT OFF;
+    IF @@TRANCOUNT > 0 ROLLBACK TRAN;
+    THROW;
+END CATCH";
 			var parameters = new SqlParameter[]
 			{
 				new SqlParameter("@ProviderName", model.ProviderName),
@@ -231,11 +252,14 @@ END";
 		public int UpdateConfig(AIProviderConfig model)
 		{
 			EnsureTable();
-			if (model.IsActive)
-			{
-				ClearAllActive(model.ID);
-			}
-			var sql = @"UPDATE AIProviderConfig
+			var sql = @"SET NOCOUNT ON;
+BEGIN TRY
+    BEGIN TRAN;
+    IF @IsActive = 1
+        UPDATE AIProviderConfig SET IsActive=0, UpdatedAt=GETDATE()
+        WHERE IsActive=1 AND ID<>@ID AND EXISTS (SELECT 1 FROM AIProviderConfig WHERE ID=@ID);
+    SET NOCOUNT OFF;
+    UPDATE AIProviderConfig
                            SET ProviderName=@ProviderName,
                                APIEndpoint=@APIEndpoint,
                                APIKey=@APIKey,
@@ -256,7 +280,14 @@ END";
                                OffPeakInputPricePer1M=@OffPeakInputPricePer1M,
                                OffPeakOutputPricePer1M=@OffPeakOutputPricePer1M,
                                UpdatedAt=GETDATE()
-                           WHERE ID=@ID";
+                           WHERE ID=@ID;
+    COMMIT TRAN;
+END TRY
+BEGIN CATCH
+    SET NOCOUNT OFF;
+    IF @@TRANCOUNT > 0 ROLLBACK TRAN;
+    THROW;
+END CATCH";
 			var parameters = new SqlParameter[]
 			{
 				new SqlParameter("@ID", model.ID),

@@ -96,10 +96,11 @@ namespace SqlServerStandIn
     {
         readonly Engine engine;
         readonly SqliteConnection conn;
-        int tranCount;
+        internal int tranCount;
         internal object Identity = DBNull.Value;
         internal Dictionary<string, Var> Vars = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
         internal SqlServerError FunctionError;
+        SqlServerError caught;                         // the error a CATCH block is handling, for THROW;
 
         public Session(Engine engine)
         {
@@ -184,6 +185,16 @@ namespace SqlServerStandIn
                 case RollbackTransactionStatement _:
                     Rollback();
                     break;
+                case TryCatchStatement tc:
+                    try { foreach (var x in tc.TryStatements.Statements) Run(x, results); }
+                    catch (Exception e) when (e is SqlServerError || e is SqliteException)
+                    {
+                        caught = e as SqlServerError ?? Map((SqliteException)e);
+                        foreach (var x in tc.CatchStatements.Statements) Run(x, results);
+                    }
+                    break;
+                case ThrowStatement t when t.ErrorNumber == null:
+                    throw caught;
                 case SetOnOffStatement _:
                 case SetTextSizeStatement _:
                 case SetCommandStatement _:

@@ -120,6 +120,7 @@ namespace SqlServerStandIn
                 case LeftFunctionCall l: return "substr(CAST(" + Emit(l.Parameters[0]) + " AS TEXT), 1, " + Emit(l.Parameters[1]) + ")";
                 case RightFunctionCall r: return "substr(CAST(" + Emit(r.Parameters[0]) + " AS TEXT), -(" + Emit(r.Parameters[1]) + "))";
                 case GlobalVariableExpression g when g.Name.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase): return "@__ident";
+                case GlobalVariableExpression g when g.Name.Equals("@@TRANCOUNT", StringComparison.OrdinalIgnoreCase): return ses.tranCount.ToString();
                 case CastCall c: return Convert(Types.Of(c.DataType), c.Parameter);
                 case ConvertCall c: return Convert(Types.Of(c.DataType), c.Parameter);
                 case BinaryExpression b:
