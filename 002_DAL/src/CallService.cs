@@ -925,7 +925,7 @@ namespace DAL
         /// <returns></returns>
         public decimal GetTotalNum(int TeacherId, DateTime dtMonth)
         {
-            string strSql = "SELECT SUM(Period) AS Period FROM(";
+            string strSql = "SELECT ISNULL(SUM(Period),0) AS Period FROM(";
             strSql += " SELECT  Period2 AS Period FROM TeacherCallList  where TeacherId2=@TeacherId and TeacherCallList.TeacherCallDate between @dtDay and @dtDay2";
             strSql += " UNION ALL";
             strSql += " SELECT  Period1 AS Period FROM TeacherCallList  where TeacherId1=@TeacherId and TeacherCallList.TeacherCallDate between @dtDay and @dtDay2";
