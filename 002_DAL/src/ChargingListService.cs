@@ -99,6 +99,8 @@ namespace DAL
             };
             SqlDataReader sdr = SQLHelper.GetReader(sql, para);
             List<DateChargingList> listModel = new List<DateChargingList>();
+            try
+            {
             while (sdr.Read())
             {
                 listModel.Add(new DateChargingList()
@@ -114,7 +116,11 @@ namespace DAL
                     EditEndDate = (DateTime)sdr["EditEndDate"]
                 });
             }
-            sdr.Close();
+            }
+            finally
+            {
+                sdr.Close();
+            }
             return listModel;
         }
         /// <summary>
@@ -746,7 +752,7 @@ namespace DAL
             string sql = "select DateChargingId,ChargingId,StudentId,StuName,LessonTableTeacher.LessonId,LessonName,LessonTotal,BeginDate,EndDate,EditEndDate from DateChargingList  ";
             sql += " inner join  LessonTableStudent  on LessonTableStudent.stuId=DateChargingList.StudentId";
             sql += " inner join LessonTableTeacher on LessonTableStudent.LessonTableId=LessonTableTeacher.LessonTableId";
-            sql += " where TypeName='常规充值' and ChargingStatus=0 and LessonTableTeacher.TeacherId1=@TeacherId";
+            sql += " where TypeName='常规充值' and ChargingStatus=0 and LessonTableTeacher.TeacherId1=@TeacherId and DateChargingList.LessonId=LessonTableTeacher.LessonId";
             SqlParameter[] para = new SqlParameter[] {
                 new SqlParameter("@TeacherId",TeacherId) };
             var paras = para;
@@ -781,7 +787,7 @@ namespace DAL
             string sql = "select StudentAccountsID,ChargingId,NumChargingAccounts.StudentId,StuName,LessonTableTeacher.LessonId,LessonName,LessonTotal,LessonUse,LessonSurplus,BalanceExpenses,Status from NumChargingAccounts";
             sql += " inner join  LessonTableStudent  on LessonTableStudent.stuId=NumChargingAccounts.StudentId";
             sql += " inner join LessonTableTeacher on LessonTableStudent.LessonTableId=LessonTableTeacher.LessonTableId";
-            sql += " where  BalanceExpenses>0 and LessonTableTeacher.TeacherId1=@TeacherId";
+            sql += " where  BalanceExpenses>0 and LessonTableTeacher.TeacherId1=@TeacherId and NumChargingAccounts.LessonId=LessonTableTeacher.LessonId";
             SqlParameter[] para = new SqlParameter[]{
                 new SqlParameter("@TeacherId",TeacherId)
             };
