@@ -51,6 +51,7 @@ namespace DAL
                     sbSql.Append(" sum(case when LessonName='" + lessonName + "' then ChargingNum else 0 end) as ' ',");
                 }
             }
+            reader_count.Close();
             sbSql.Append(" sum(ChargingNum) as '合计' from MounthDateChargingList inner join DateChargingList on MounthDateChargingList.DateChargingId=DateChargingList.DateChargingId");
             sbSql.Append(string.Format(" inner join ChargingList on ChargingList.ChargingId=DateChargingList.ChargingId  where ChargingList.ClassId={0} and LEFT(ChargingMonth,4)='{1}'", classId, whereYear));
             sbSql.Append(" group by ChargingMonth");
@@ -72,6 +73,7 @@ namespace DAL
                     sbSql.Append(" sum(case when LessonName='" + lessonName + "' then LessonCost else 0 end) as ' ',");
                 }
             }
+            reader_count.Close();
             sbSql.Append(" sum(LessonCost) as '合计' from TeacherCallList inner join GoToClassList on TeacherCallList.TeacherCallId=GoToClassList.TeacherCallId");
             sbSql.Append(string.Format("  where LessonType=020103 and TeacherCallList.ClassId={0} and Year(TeacherCallDate)={1}", classId, whereYear));
             sbSql.Append(" group by Format(TeacherCallDate,'yyyyMM')");
@@ -108,6 +110,7 @@ namespace DAL
                     sbSql.Append(" sum(case when LessonName='" + lessonName + "' then ChargingNum else 0 end) as ' ',");
                 }
             }
+            reader_count.Close();
             sbSql.Append(" sum(ChargingNum) as '合计' from MounthDateChargingList inner join DateChargingList on MounthDateChargingList.DateChargingId=DateChargingList.DateChargingId");
             sbSql.Append(string.Format(" inner join ChargingList on ChargingList.ChargingId=DateChargingList.ChargingId  where ChargingList.ClassId={0} and  ChargingMonth between {1} And {2}",classId, BeginMonth.ToString("yyyyMM"), EndMonth.ToString("yyyyMM")));
             sbSql.Append(" group by ChargingMonth");
@@ -129,6 +132,7 @@ namespace DAL
                     sbSql.Append(" sum(case when LessonName='" + lessonName + "' then LessonCost else 0 end) as ' ',");
                 }
             }
+            reader_count.Close();
             sbSql.Append(" sum(LessonCost) as '合计' from TeacherCallList inner join GoToClassList on TeacherCallList.TeacherCallId=GoToClassList.TeacherCallId");
             sbSql.Append(string.Format("  where LessonType=020103 and TeacherCallList.ClassId={0} and TeacherCallDate Between '{1}' And '{2}'", classId, BeginMonth,EndMonth));
             sbSql.Append(" group by Format(TeacherCallDate,'yyyyMM')");
@@ -168,6 +172,7 @@ namespace DAL
                     TypeName= reader["TypeName"].ToString()
                 });
             }
+            reader.Close();
             return list;
         }
 
@@ -205,6 +210,7 @@ namespace DAL
                     TeacherCallDate= Convert.ToDateTime(reader["TeacherCallDate"]),
                 });
             }
+            reader.Close();
             return list;
         }
     }
