@@ -360,6 +360,8 @@ namespace DAL
             };
             SqlDataReader reader = SQLHelper.GetReader(sql, param);
             List<LessonPeriod> list = new List<LessonPeriod>();
+            try
+            {
             while (reader.Read())
             {
                 list.Add(new LessonPeriod
@@ -371,7 +373,11 @@ namespace DAL
                     PriceC = (decimal)reader["PriceC"]                    
                 });
             }
-            reader.Close();
+            }
+            finally
+            {
+                reader.Close();
+            }
             return list;
         }
 
