@@ -118,12 +118,16 @@ namespace DAL
 
             string strSql1 = "select LtStudnetId,StuId,StuName from LessonTableStudent where LessonTableId=@LessonTableId";
             List<Models.LessonTableTeacher> list = new List<Models.LessonTableTeacher>();
+            try
+            {
             while (reader.Read())
             {
                 int LessonTableId = Convert.ToInt32(reader["LessonTableId"]);
                 parameters1 = new SqlParameter[] { new SqlParameter("@LessonTableId", LessonTableId) };
                 SqlDataReader reader1 = SQLHelper.GetReader(strSql1, parameters1);
                 List<Models.LessonTableStudent> _list = new List<Models.LessonTableStudent>();
+                try
+                {
                 while (reader1.Read())
                 {
                     _list.Add(new Models.LessonTableStudent
@@ -134,7 +138,11 @@ namespace DAL
                         StuName = reader1["StuName"].ToString()
                     });
                 }
-                reader1.Close();
+                }
+                finally
+                {
+                    reader1.Close();
+                }
                 list.Add(new Models.LessonTableTeacher
                 {
                     LessonTableId = LessonTableId,
@@ -160,8 +168,11 @@ namespace DAL
                 });
 
             }
-
-            reader.Close();
+            }
+            finally
+            {
+                reader.Close();
+            }
             return list;
         }
 
