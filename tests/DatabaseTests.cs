@@ -238,6 +238,12 @@ namespace Tests
             Assert.Equal("指认物品", read.MonthlyGoal);
             Assert.Equal("能按指令指认常见物品", read.Targets.Single().TargetName);
             Assert.Empty(manager.GetAllMonthlyRecord(1, teacher.TeacherID, stu, 2024, 10));
+            read.Targets.Clear();
+            Assert.True(manager.UpdateMonthlyRecordAndTargeById(read) > 0);
+            Assert.Empty(manager.GetAllMonthlyRecord(1, teacher.TeacherID, stu, 2024, 9).Single().Targets);
+            record.MonthlyRecordDate = new DateTime(2024, 10, 1);
+            record.Targets.Clear();
+            Assert.True(manager.InsertMonthlyRecord(record) > 0);
         }
 
         [Fact]

@@ -17,9 +17,13 @@ namespace DAL
 
             DECLARE @MonthlyRecordId INT;
             SET @MonthlyRecordId = SCOPE_IDENTITY();
-
+";
+            if (model.Targets.Count > 0)
+            {
+                cmdText += @"
             INSERT INTO MonthTarget (MonthlyRecordId, TargetEncoding) 
             VALUES ";
+            }
             for (int i = 0; i < model.Targets.Count; i++)
             {
                 cmdText = cmdText + "(@MonthlyRecordId, @TargetEncoding" + i + ")";
@@ -95,9 +99,13 @@ new System.Data.SqlClient.SqlParameter("@MonthlyRecordId",model.MonthlyRecordId)
                 WHERE MonthlyRecordId=@MonthlyRecordId;
 
                 DELETE FROM MonthTarget WHERE MonthlyRecordId=@MonthlyRecordId;
-
+";
+            if (model.Targets.Count > 0)
+            {
+                cmdText += @"
                 INSERT INTO MonthTarget (MonthlyRecordId, TargetEncoding) 
                 VALUES ";
+            }
             for (int i = 0; i < model.Targets.Count; i++)
             {
                 cmdText = cmdText + "(@MonthlyRecordId, @TargetEncoding" + i + ")";
