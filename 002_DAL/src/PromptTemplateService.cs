@@ -169,15 +169,17 @@ END";
                 model.VersionNo = GetNextVersion(model.PromptType);
             }
 
-            if (model.IsActive)
-            {
-                ClearActiveByType(model.PromptType);
-            }
-
-            string sql = @"INSERT INTO PromptTemplate
+            string sql = @"SET XACT_ABORT ON;
+                           BEGIN TRAN;
+                           SET NOCOUNT ON;
+                           IF @IsActive=1
+                               UPDATE PromptTemplate SET IsActive=0, UpdatedAt=GETDATE() WHERE PromptType=@PromptType AND IsActive=1;
+                           SET NOCOUNT OFF;
+                           INSERT INTO PromptTemplate
                            (PromptType, VersionNo, PromptContent, Remark, IsActive, CreatedBy, CreatedAt, UpdatedAt)
                            VALUES
-                           (@PromptType, @VersionNo, @PromptContent, @Remark, @IsActive, @CreatedBy, GETDATE(), GETDATE())";
+                           (@PromptType, @VersionNo, @PromptContent, @Remark, @IsActive, @CreatedBy, GETDATE(), GETDATE());
+                           COMMIT TRAN;";
 
             SqlParameter[] pars =
             {
@@ -196,17 +198,20 @@ END";
         {
             EnsureTable();
 
-            if (model.IsActive)
-            {
-                ClearActiveByType(model.PromptType, model.ID);
-            }
-
-            string sql = @"UPDATE PromptTemplate
+            string sql = @"SET XACT_ABORT ON;
+                           BEGIN TRAN;
+                           SET NOCOUNT ON;
+                           IF @IsActive=1
+                               UPDATE PromptTemplate SET IsActive=0, UpdatedAt=GETDATE()
+                               WHERE PromptType=(SELECT PromptType FROM PromptTemplate WHERE ID=@ID) AND IsActive=1 AND ID<>@ID;
+                           SET NOCOUNT OFF;
+                           UPDATE PromptTemplate
                            SET PromptContent=@PromptContent,
                                Remark=@Remark,
                                IsActive=@IsActive,
                                UpdatedAt=GETDATE()
-                           WHERE ID=@ID";
+                           WHERE ID=@ID;
+                           COMMIT TRAN;";
 
             SqlParameter[] pars =
             {
