@@ -126,7 +126,8 @@ namespace DAL
                 new SqlParameter("@LoggingDate1",dtDay),
                 new SqlParameter("@LoggingDate2",dtDay.AddDays(1))
             };
-            SqlDataReader sdr = SQLHelper.GetReader(sql, prams);
+            using (SqlDataReader sdr = SQLHelper.GetReader(sql, prams))
+            {
             List<RehabilitationLog> list = new List<RehabilitationLog>();
             while (sdr.Read())
             {
@@ -144,6 +145,7 @@ namespace DAL
             }
             sdr.Close();
             return list;
+            }
         }
         /// <summary>
         /// 根据课程日志类型查询日志list
@@ -158,7 +160,8 @@ namespace DAL
                 new SqlParameter("@LoggingName",LogindName),
                 new SqlParameter("@LogType",LogType)
             };
-            SqlDataReader sdr = SQLHelper.GetReader(sql, prams);
+            using (SqlDataReader sdr = SQLHelper.GetReader(sql, prams))
+            {
             List<RehabilitationLog> list = new List<RehabilitationLog>();
             while (sdr.Read())
             {
@@ -176,6 +179,7 @@ namespace DAL
             }
             sdr.Close();
             return list;
+            }
         }
         /// <summary>
         /// 根据日志类型及学生姓名日志list
@@ -190,7 +194,8 @@ namespace DAL
                 new SqlParameter("@StudentName",StudentName),
                 new SqlParameter("@LogType",LogType)
             };
-            SqlDataReader sdr = SQLHelper.GetReader(sql, prams);
+            using (SqlDataReader sdr = SQLHelper.GetReader(sql, prams))
+            {
             List<RehabilitationLog> list = new List<RehabilitationLog>();
             while (sdr.Read())
             {
@@ -208,6 +213,7 @@ namespace DAL
             }
             sdr.Close();
             return list;
+            }
         }
         /// <summary>
         /// 根据学员日志查询list
@@ -223,7 +229,8 @@ namespace DAL
                 new SqlParameter("@LoggingDate1",dtMonth),
                 new SqlParameter("@LoggingDate2",dtMonth.AddMonths(1))
             };
-            SqlDataReader sdr = SQLHelper.GetReader(sql, prams);
+            using (SqlDataReader sdr = SQLHelper.GetReader(sql, prams))
+            {
             List<RehabilitationLog> list = new List<RehabilitationLog>();
             while (sdr.Read())
             {
@@ -241,6 +248,7 @@ namespace DAL
             }
             sdr.Close();
             return list;
+            }
         }
         /// <summary>
         /// 根据学员日志  课程日志
@@ -258,7 +266,8 @@ namespace DAL
                 new SqlParameter("@LoggingDate2",dtMonth.AddMonths(1)),
                 new SqlParameter("@LoggingName",LogindName)
             };
-            SqlDataReader sdr = SQLHelper.GetReader(sql, prams);
+            using (SqlDataReader sdr = SQLHelper.GetReader(sql, prams))
+            {
             List<RehabilitationLog> list = new List<RehabilitationLog>();
             while (sdr.Read())
             {
@@ -275,6 +284,7 @@ namespace DAL
             }
             sdr.Close();
             return list;
+            }
         }
         /// <summary>
         /// 根据Id查询课程日志(具体型)
@@ -289,7 +299,8 @@ namespace DAL
                 new SqlParameter("@RehabilitationLogId",Id)
             };
 
-            SqlDataReader sdr = SQLHelper.GetReader(sql, pms);
+            using (SqlDataReader sdr = SQLHelper.GetReader(sql, pms))
+            {
             List<LogTarget> logTarget = new List<LogTarget>();
             while (sdr.Read())
             {
@@ -341,6 +352,7 @@ namespace DAL
             sdr.Close();
    
             return rl;
+            }
         }
         /// <summary>
         /// 更新课程日志及其子表记录
