@@ -189,7 +189,7 @@ namespace DAL
                 {
                     foreach (var comArray in commList)
                     {
-                        if (comArray.Count() > 1)
+                        if (comArray.Count() >= 1)
                         {
                             comArray[0].Connection = conn;
                             comArray[0].Transaction = sqlTran;
@@ -853,7 +853,7 @@ namespace DAL
                     comm.CommandText = key;
                     comm.Parameters.Clear();
                     comm.Parameters.AddRange(sqlDic[key]);
-                    sda.Fill(ds);
+                    sda.Fill(ds, ds.Tables.Count == 0 ? "Table" : "Table" + ds.Tables.Count);
                 }
                 return ds;
             }
