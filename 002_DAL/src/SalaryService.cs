@@ -139,6 +139,8 @@ namespace DAL
 
             SqlDataReader read = SQLHelper.GetReader(sql, paras);
             List<Salary> list = new List<Salary>();
+            try
+            {
             while (read.Read())
             {
                 list.Add(new Salary()
@@ -192,7 +194,11 @@ namespace DAL
                     BankName2=read["BankName2"].ToString(),
                 });
             }
-            read.Close();
+            }
+            finally
+            {
+                read.Close();
+            }
             return list;
         }
 
@@ -214,6 +220,8 @@ namespace DAL
 
             SqlDataReader read = SQLHelper.GetReader(sql, paras);
             List<Salary> list = new List<Salary>();
+            try
+            {
             while (read.Read())
             {
                 list.Add(new Salary()
@@ -267,7 +275,11 @@ namespace DAL
                     BankName2 = read["BankName2"].ToString(),
                 });
             }
-            read.Close();
+            }
+            finally
+            {
+                read.Close();
+            }
             return list;
         }
 
@@ -404,6 +416,8 @@ namespace DAL
             };
             SqlDataReader read = SQLHelper.GetReader(sql, paras);
             Salary model = null;
+            try
+            {
             if (read.Read())
             {
                 model = new Salary()
@@ -453,7 +467,11 @@ namespace DAL
                     AccountsClassName = read["AccountsClassName"].ToString()
                 };
             }
-            read.Close();
+            }
+            finally
+            {
+                read.Close();
+            }
             return model;
         }
     }
