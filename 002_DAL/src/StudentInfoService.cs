@@ -128,6 +128,7 @@ namespace DAL
                                                      new SqlParameter("@StudentName","%"+studentName+"%")};
             SqlDataReader reader = SQLHelper.GetReader(sql, pms);
             List<StudentInfo> modelList = new List<StudentInfo>();
+            using (reader)
             while (reader.Read())
             {
                 modelList.Add(new StudentInfo()
@@ -179,6 +180,7 @@ namespace DAL
                                                      new SqlParameter("@HistoryStudent", historyStudent)};
             SqlDataReader reader = SQLHelper.GetReader(sql, pms);
             List<StudentInfo> modelList = new List<StudentInfo>();
+            using (reader)
             while (reader.Read())
             {
                 modelList.Add(new StudentInfo()
@@ -224,6 +226,7 @@ namespace DAL
             SqlParameter[] pms = new SqlParameter[]{ new SqlParameter("StudentId", StudentId)};
             SqlDataReader reader = SQLHelper.GetReader(sql, pms);
             StudentInfo model = null;
+            using (reader)
             if (reader.Read())
             {
                 model = new StudentInfo()
@@ -269,6 +272,7 @@ namespace DAL
                                                      new SqlParameter("StuPassWord", studentInfo.StuPassWord) };
             SqlDataReader reader = SQLHelper.GetReader(sql, pms);
             StudentInfo model = null;
+            using (reader)
             if (reader.Read())
             {
                 model = new StudentInfo()
@@ -319,6 +323,7 @@ namespace DAL
             SqlParameter[] pms = new SqlParameter[]{ new SqlParameter("ClassId", classId), new SqlParameter("@LessonId", LessonId), new SqlParameter("@StudentName", "%" + StudentName + "%") };
             SqlDataReader reader = SQLHelper.GetReader(sql, pms);
             List<StudentInfo> modelList = new List<StudentInfo>();
+            using (reader)
             while (reader.Read())
             {
                 modelList.Add(new StudentInfo()
@@ -342,6 +347,7 @@ namespace DAL
             SqlParameter[] pms = new SqlParameter[]{ new SqlParameter("ClassId", classId), new SqlParameter("@LessonId", LessonId), new SqlParameter("@StudentName", "%" + StudentName + "%") };
             SqlDataReader reader = SQLHelper.GetReader(sql, pms);
             List<StudentInfo> modelList = new List<StudentInfo>();
+            using (reader)
             while (reader.Read())
             {
                 modelList.Add(new StudentInfo()
@@ -404,6 +410,7 @@ namespace DAL
             SqlParameter[] pms = new SqlParameter[]{ new SqlParameter("@TeacherId", TeacherId)};
             SqlDataReader reader = SQLHelper.GetReader(sql, pms);
             List<StudentInfo> modelList = new List<StudentInfo>();
+            using (reader)
             while (reader.Read())
             {
                 string isleave = "";
@@ -450,6 +457,7 @@ namespace DAL
             SqlParameter[] pms = new SqlParameter[]{ new SqlParameter("@TeacherId", TeacherId), new SqlParameter("@StuName", "%" + studentName + "%") };
             SqlDataReader reader = SQLHelper.GetReader(sql, pms);
             List<StudentInfo> modelList = new List<StudentInfo>();
+            using (reader)
             while (reader.Read())
             {
                 string isleave = "";
