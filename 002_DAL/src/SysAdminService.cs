@@ -22,6 +22,8 @@ namespace DAL
                 new SqlParameter("@LoginPwd",objAdmin.LoginPwd)
             };
             SqlDataReader read = SQLHelper.GetReader(sql, objParameter);
+            try
+            {
             if (read.Read())
             {
                 objAdmin.AdminId = Convert.ToInt32(read["AdminId"]);
@@ -41,7 +43,11 @@ namespace DAL
             {
                 objAdmin = null;
             }
-            read.Close();
+            }
+            finally
+            {
+                read.Close();
+            }
             return objAdmin;
         }
 
