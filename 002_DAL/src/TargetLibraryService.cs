@@ -93,6 +93,8 @@ namespace DAL
 
             SqlDataReader idataReader = SQLHelper.GetReader(strSQL, parameterArray);
             List<TargetLibrary> models = new List<TargetLibrary>();
+            try
+            {
 
             while (idataReader.Read())
             {
@@ -110,7 +112,11 @@ namespace DAL
                     UsageCount = (int)idataReader["UsageCount"],
                 });
             }
-            idataReader.Close();
+            }
+            finally
+            {
+                idataReader.Close();
+            }
 
             return models;
         }
@@ -127,6 +133,8 @@ namespace DAL
 
             SqlDataReader idataReader = SQLHelper.GetReader(strSQL, parameterArray);
             List<TargetLibrary> models = new List<TargetLibrary>();
+            try
+            {
 
             while (idataReader.Read())
             {
@@ -144,7 +152,11 @@ namespace DAL
                     UsageCount = (int)idataReader["UsageCount"],
                 });
             }
-            idataReader.Close();
+            }
+            finally
+            {
+                idataReader.Close();
+            }
 
             return models;
         }
