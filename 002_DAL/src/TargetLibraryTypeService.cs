@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Models;
@@ -25,7 +26,7 @@ namespace DAL
                  new SqlParameter("@NodeName", model.NodeName),
                  new SqlParameter("@NodeType", model.NodeType),
                  new SqlParameter("@ParentId", model.ParentId),
-                 new SqlParameter("@SortOrder", model.SortOrder)
+                 new SqlParameter("@SortOrder", (object)model.SortOrder ?? DBNull.Value)
             };
 
             return SQLHelper.Update(strSQL, parameterArray);
@@ -46,7 +47,7 @@ namespace DAL
                  new SqlParameter("@NodeName", model.NodeName),
                  new SqlParameter("@NodeType", model.NodeType),
                  new SqlParameter("@ParentId", model.ParentId),
-                 new SqlParameter("@SortOrder", model.SortOrder),
+                 new SqlParameter("@SortOrder", (object)model.SortOrder ?? DBNull.Value),
                  new SqlParameter("@NodeId", model.NodeId)
             };
 
@@ -86,17 +87,23 @@ namespace DAL
             SqlDataReader idataReader = SQLHelper.GetReader(strSQL, parameterArray);
             List<TargetLibraryType> models = new List<TargetLibraryType>();
 
-            while (idataReader.Read())
+            try
             {
-                models.Add(new TargetLibraryType()
+                while (idataReader.Read())
                 {
-                    NodeId = (int)idataReader["NodeId"],
-                    NodeName = idataReader["NodeName"].ToString(),
-                    ParentId = (int)idataReader["ParentId"],
-                    SortOrder = (int?)idataReader["SortOrder"]
-                });
+                    models.Add(new TargetLibraryType()
+                    {
+                        NodeId = (int)idataReader["NodeId"],
+                        NodeName = idataReader["NodeName"].ToString(),
+                        ParentId = (int)idataReader["ParentId"],
+                        SortOrder = idataReader["SortOrder"] as int?
+                    });
+                }
             }
-            idataReader.Close();
+            finally
+            {
+                idataReader.Close();
+            }
 
             return models;
         }
