@@ -116,6 +116,8 @@ using Models;
             };
             var reader = SQLHelper.GetReader(strSql, pars);
             List<TeachingResource> resourceTypes = new List<TeachingResource>();
+            try
+            {
             while (reader.Read())
             { 
                 resourceTypes.Add(new TeachingResource 
@@ -129,7 +131,11 @@ using Models;
                     ResourceLock = Convert.ToInt32(reader["ResourceLock"]),
                 }); 
             } 
-            reader.Close(); 
+            }
+            finally
+            {
+                reader.Close(); 
+            }
             return resourceTypes; 
         }
         public TeachingResource GetTeachingResourceByID(int ResourceId)
@@ -140,6 +146,8 @@ using Models;
             };
             var reader = SQLHelper.GetReader(strSql, pars);
             TeachingResource resource = null;
+            try
+            {
             if (reader.Read())
             {
                 resource = new TeachingResource
@@ -153,7 +161,11 @@ using Models;
                     ResourceLock = Convert.ToInt32(reader["ResourceLock"]),
                 };
             }
-            reader.Close();
+            }
+            finally
+            {
+                reader.Close();
+            }
             return resource; 
         }
         public TeachingResource GetTeachingResourceByKey(string ResourceEncoding)
