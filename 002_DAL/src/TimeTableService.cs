@@ -70,7 +70,7 @@ namespace DAL
                 {
                     TimeTableId = (int)reader["TimeTableId"],
                     TimeTableName = reader["TimeTableName"].ToString(),
-                    ClassId = (int?)reader["ClassId"],
+                    ClassId = reader["ClassId"] == DBNull.Value ? (int?)null : (int)reader["ClassId"],
                     BeginDate = reader["BeginDate"].ToString().Substring(0, 5),
                     EndDate = reader["EndDate"].ToString().Substring(0, 5)
                 };
