@@ -48,6 +48,8 @@ namespace DAL
                 new SqlParameter("@ClassId",classId)
                 };
                 SqlDataReader reader = SQLHelper.GetReader(strSql, pars);
+                try
+                {
 
 
                 //颜色数组
@@ -156,7 +158,7 @@ namespace DAL
                             TimeTableID = (int)reader["TimeTableID"],
                             LTClassName = reader["LTClassName"].ToString(),
                             TeacherId1 = (int)reader["TeacherId1"],
-                            TeacherId2 = (int?)reader["TeacherId2"],
+                            TeacherId2 = reader["TeacherId2"] as int?,
                             LPProportion1 = (int)reader["LPProportion1"],
                             LPProportion2 = (int)reader["LPProportion2"],
                             LessonId = (int)reader["LessonId"],
@@ -176,8 +178,12 @@ namespace DAL
                     }
                 }
 
-                reader.Close();
                 return planLessons;
+                }
+                finally
+                {
+                reader.Close();
+                }
         }
 
         /// <summary>
@@ -295,6 +301,8 @@ namespace DAL
                 new SqlParameter("@TeacherId1",TeacherId1)
             };
             var reader = SQLHelper.GetReader(strSql, pars);
+            try
+            {
             string strSql2 = "select LtStudnetId,StuId,StuName from LessonTableStudent where LessonTableId=@LessonTableId";
             if (reader.Read())
             {
@@ -304,6 +312,8 @@ namespace DAL
             };
                 var reader2 = SQLHelper.GetReader(strSql2, pars);
                 List<UiStudent> uiStudents = new List<UiStudent>();
+                try
+                {
                 while (reader2.Read())
                 {
                     uiStudents.Add(new UiStudent
@@ -315,7 +325,11 @@ namespace DAL
                     });
 
                 }
+                }
+                finally
+                {
                 reader2.Close();
+                }
                 model = new UILessonTable
                 {
                     LessonTableId = LessonTableId,
@@ -323,7 +337,7 @@ namespace DAL
                     TimeTableID = (int)reader["TimeTableID"],
                     LTClassName = reader["LTClassName"].ToString(),
                     TeacherId1 = (int)reader["TeacherId1"],
-                    TeacherId2 = (int?)reader["TeacherId2"],
+                    TeacherId2 = reader["TeacherId2"] as int?,
                     LPProportion1 = (int)reader["LPProportion1"],
                     LPProportion2 = (int)reader["LPProportion2"],
                     LessonId = (int)reader["LessonId"],
@@ -337,7 +351,11 @@ namespace DAL
                     StudendList = uiStudents
                 };
             }
+            }
+            finally
+            {
             reader.Close();
+            }
             return model;
         }
 
@@ -355,6 +373,8 @@ namespace DAL
                 new SqlParameter("@LessonTableId",lessonTableId)
             };
             var reader = SQLHelper.GetReader(strSql, pars);
+            try
+            {
             string strSql2 = "select LtStudnetId,StuId,StuName from LessonTableStudent where LessonTableId=@LessonTableId";
             if (reader.Read())
             {
@@ -363,6 +383,8 @@ namespace DAL
             };
                 var reader2 = SQLHelper.GetReader(strSql2, pars);
                 List<UiStudent> uiStudents = new List<UiStudent>();
+                try
+                {
                 while (reader2.Read())
                 {
                     uiStudents.Add(new UiStudent
@@ -374,7 +396,11 @@ namespace DAL
                     });
 
                 }
+                }
+                finally
+                {
                 reader2.Close();
+                }
                 model = new UILessonTable
                 {
                     LessonTableId = lessonTableId,
@@ -382,7 +408,7 @@ namespace DAL
                     TimeTableID = (int)reader["TimeTableID"],
                     LTClassName = reader["LTClassName"].ToString(),
                     TeacherId1 = (int)reader["TeacherId1"],
-                    TeacherId2 = (int?)reader["TeacherId2"],
+                    TeacherId2 = reader["TeacherId2"] as int?,
                     LPProportion1 = (int)reader["LPProportion1"],
                     LPProportion2 = (int)reader["LPProportion2"],
                     LessonId = (int)reader["LessonId"],
@@ -396,7 +422,11 @@ namespace DAL
                     StudendList = uiStudents
                 };
             }
+            }
+            finally
+            {
             reader.Close();
+            }
             return model;
         }
 
