@@ -71,11 +71,12 @@ namespace JalmeVex
                 return true;
             if (ReferenceEquals(x, null) || ReferenceEquals(y, null))
                 return false;
-            // Lists of different length are rejected here, before the set difference runs.
+            // Lists of different length are rejected here, before the per-slot counts are compared.
             if (x.Count != y.Count)
                 return false;
 
-            return !x.Except(y, _elementComparer).Any();
+            return x.GroupBy(u => u, _elementComparer)
+                    .All(g => g.Count() == y.Count(v => _elementComparer.Equals(g.Key, v)));
         }
 
         public int GetHashCode(List<UiTime> obj)
