@@ -247,9 +247,16 @@ namespace JalmeVex
             }
 
             LoadConfigList();
-            // The saved row is found by name and endpoint rather than by ID, since an inserted
-            // record's ID is not read back here; when several match, the highest ID wins.
-            SelectLatestRow(target.ProviderName, target.APIEndpoint);
+            // An edited row is found by its ID; an inserted row is found by name and endpoint,
+            // since its ID is not read back here; when several match, the highest ID wins.
+            if (isEdit)
+            {
+                SelectRowById(currentId);
+            }
+            else
+            {
+                SelectLatestRow(target.ProviderName, target.APIEndpoint);
+            }
             MessageBox.Show(isEdit ? "保存配置成功。" : "新增配置成功。", "信息提示");
         }
 
@@ -379,9 +386,14 @@ namespace JalmeVex
                 return;
             }
 
-            // The return value of DeleteConfig is not checked; the list is reloaded and the editor
-            // cleared either way.
-            manager.DeleteConfig(id);
+            // A return value of zero or below is treated as failure and leaves the list and editor
+            // as they are.
+            int deleted = manager.DeleteConfig(id);
+            if (deleted <= 0)
+            {
+                MessageBox.Show("删除失败，请重试。", "信息提示");
+                return;
+            }
             LoadConfigList();
             ClearEditor();
             MessageBox.Show("删除成功。", "信息提示");
@@ -482,6 +494,7 @@ namespace JalmeVex
                 {
                     report.AppendLine("4. 网络连通：失败，请检查网络、防火墙和 API 地址。");
                 }
+                webEx.Response?.Dispose();
             }
             catch (Exception ex)
             {
