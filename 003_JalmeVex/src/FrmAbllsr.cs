@@ -187,7 +187,7 @@ namespace JalmeVex
             this.btnShow.Enabled = false;
             // Removes every old target and header label, so a reload never stacks on the previous
             // grid.
-            this.pnlMain.Controls.Clear();
+            ClearPanel();
             // The handlers are detached while the boxes are reset, so clearing them doesn't walk
             // the panel and restyle labels. They are reattached so later user clicks work again.
             this.ckb2.CheckedChanged -= this.ckb2_CheckedChanged;
@@ -288,6 +288,20 @@ namespace JalmeVex
                     }
                 }
             }
+        }
+        private void ClearPanel()
+        {
+            List<Control> old = this.pnlMain.Controls.Cast<Control>().ToList();
+            foreach (Control ctl in old)
+            {
+                System.Drawing.Font font = ctl.Font;
+                ctl.Dispose();
+                if (font != this.pnlMain.Font)
+                {
+                    font.Dispose();
+                }
+            }
+            this.pnlMain.Controls.Clear();
         }
         private void ckb3_CheckedChanged(object sender, EventArgs e)
         {
@@ -453,7 +467,7 @@ namespace JalmeVex
             {
                 groupBox1.Enabled = true;
                 groupAge.Enabled = true;
-                this.pnlMain.Controls.Clear();
+                ClearPanel();
                 // The handlers are detached for the same reason as in btnShow_Click: the panel was
                 // just cleared, so there is nothing to restyle.
                 this.ckb2.CheckedChanged -= this.ckb2_CheckedChanged;
