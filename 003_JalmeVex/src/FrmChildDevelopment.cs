@@ -317,8 +317,8 @@ namespace JalmeVex
                 this.btnAddStudent.Focus();
                 return;
             }
-            // Ignores double-clicks when no bound target row is current.
-            if (!(dgvChildDevelopment.CurrentRow?.DataBoundItem is Models.ChildDevelopmentTarget))
+            // Ignores double-clicks on headers or when no bound target row is current.
+            if (e.RowIndex < 0 || !(dgvChildDevelopment.CurrentRow?.DataBoundItem is Models.ChildDevelopmentTarget))
             {
                 return;
             }
