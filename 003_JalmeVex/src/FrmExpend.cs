@@ -396,6 +396,7 @@ namespace JalmeVex
             if (this.dgvExpends.CurrentRow.Cells["ExpendID"].Value.ToString() == "0")
             {
                 MessageBox.Show("刚刚添加的支出项目，需要重新查找后修改或删除！", "错误提示");
+                expendList = new List<Expend>();
                 dgvExpends.DataSource = null;
                 return;
             }
