@@ -447,6 +447,11 @@ namespace JalmeVex
             FamilyResource objFamilyResource = families.FirstOrDefault(b => b.FamilyResourceId == Convert.ToInt32(txtFamilyResourceId.Text));
             // The saved date becomes the edit time, so the date column shows the last change
             // rather than the first creation.
+            var oldCreatDate = objFamilyResource.CreatDate;
+            var oldCounselingClass = objFamilyResource.CounselingClass;
+            var oldCounselingScope = objFamilyResource.CounselingScope;
+            var oldCounselingTitle = objFamilyResource.CounselingTitle;
+            var oldCounselingContent = objFamilyResource.CounselingContent;
             objFamilyResource.CreatDate = DateTime.Now;
             objFamilyResource.CounselingClass = Convert.ToInt32(cboType.SelectedValue);
             // Teacher and class are kept as loaded; only category, scope, title, content and date
@@ -462,6 +467,15 @@ namespace JalmeVex
 
                 dgvFamilyResource.DataSource = bindingList;
                 ClearText();
+            }
+            else
+            {
+                objFamilyResource.CreatDate = oldCreatDate;
+                objFamilyResource.CounselingClass = oldCounselingClass;
+                objFamilyResource.CounselingScope = oldCounselingScope;
+                objFamilyResource.CounselingTitle = oldCounselingTitle;
+                objFamilyResource.CounselingContent = oldCounselingContent;
+                MessageBox.Show("修改家长指导模版失败！", "信息提示");
             }
         }
 
@@ -500,6 +514,10 @@ namespace JalmeVex
                     if (ex.Number == 547)
                     {
                         MessageBox.Show("不能当前资源，当前资源已被使用！", "错误提示");
+                    }
+                    else
+                    {
+                        MessageBox.Show("册除家长指导模版发生错误!" + ex.Message, "错误提示");
                     }
                 }
                 catch (Exception ex)
