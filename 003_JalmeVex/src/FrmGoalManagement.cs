@@ -404,6 +404,14 @@ namespace JalmeVex
                     dgvGoal.DataSource = bdList;
                     MessageBox.Show("批量添加成功", "信息提示");
                 }
+                else
+                {
+                    foreach (GoalManagement goalManagement in editGoalManagements)
+                    {
+                        goalManagement.FinishName = "";
+                    }
+                    MessageBox.Show("批量添加失败", "信息提示");
+                }
             }
             else
             {
@@ -465,6 +473,7 @@ namespace JalmeVex
                         }
                         var bdList = new BindingList<GoalManagement>(dataSource);
                         dgvGoal.DataSource = bdList;
+                        newColumn.HeaderCell.SortGlyphDirection = direction == ListSortDirection.Ascending ? SortOrder.Ascending : SortOrder.Descending;
                     }
                 }
             }
@@ -757,12 +766,12 @@ namespace JalmeVex
         /// <summary>
         /// Drops the first two characters and reads the rest as a number. "XX9600" gives 9600,
         /// inside 9540..12060, so it returns 90102; "XX9535" falls between two ranges and returns
-        /// 0. A code shorter than two characters, or one with a non-numeric tail, makes Substring
-        /// or Convert throw.
+        /// 0. A code shorter than two characters, or one with a non-numeric tail, also returns 0.
         /// </summary>
         private int GetPEP3PlanLessonId(string element)
         {
-            int iTarget = Convert.ToInt32(element.Substring(2));
+            int iTarget;
+            if (element.Length < 2 || !int.TryParse(element.Substring(2), out iTarget)) return 0;
             // The ranges are not in numeric order, and only their union matters: any number in one
             // of them returns 90101.
             if ((iTarget >= 10 && iTarget <= 7290) ||
