@@ -157,8 +157,8 @@ namespace JalmeVex
         }
 
         /// <summary>
-        /// The id saved comes from the id box, while the in-memory row is found through the grid's
-        /// current row. These match because a cell click fills the box from the current row.
+        /// The id saved comes from the id box, and the in-memory row is found by that same id.
+        /// A cell click fills the box from the clicked row.
         /// </summary>
         private void btnQualified_Click(object sender, EventArgs e)
         {
@@ -169,7 +169,7 @@ namespace JalmeVex
             };
             if (objGroupLessonDbManager.SetState(model) > 0)
             {
-                list.FirstOrDefault(b => b.GroupLessonDbId == Convert.ToInt32(dgvGroupLesson.CurrentRow.Cells["GroupLessonDbId"].Value)).GroupLessonState = 1;
+                list.FirstOrDefault(b => b.GroupLessonDbId == model.GroupLessonDbId).GroupLessonState = 1;
                 dgvGroupLesson.DataSource = new BindingList<GroupLessonDb>(list);
                 txtGroupLessonDbId.Clear();
             }
@@ -184,7 +184,7 @@ namespace JalmeVex
             };
             if (objGroupLessonDbManager.SetState(model) > 0)
             {
-                list.FirstOrDefault(b => b.GroupLessonDbId == Convert.ToInt32(dgvGroupLesson.CurrentRow.Cells["GroupLessonDbId"].Value)).GroupLessonState = -1;
+                list.FirstOrDefault(b => b.GroupLessonDbId == model.GroupLessonDbId).GroupLessonState = -1;
                 dgvGroupLesson.DataSource = new BindingList<GroupLessonDb>(list);
                 txtGroupLessonDbId.Clear();
             }
