@@ -217,13 +217,14 @@ namespace JalmeVex
             }
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
+                PdfDocument pdf = null;
                 try
                 {
                     CustomFontLoader cfl = new CustomFontLoader("https://fonts.example/Fonts/");
                     PdfFont htFont = cfl.HtFont;
                     PdfFont stFont = cfl.StFont;
                     PdfFont fsFont = cfl.FsFont;
-                    PdfDocument pdf = new PdfDocument(new PdfWriter(saveFileDialog.FileName));
+                    pdf = new PdfDocument(new PdfWriter(saveFileDialog.FileName));
                     Document document = new Document(pdf, PageSize.A4);
                     // Registered before any content is added, so the footer handler runs at the
                     // end of every page, including the first.
@@ -284,6 +285,19 @@ namespace JalmeVex
                     else
                     {
                         MessageBox.Show("导出PDF文件发生错误！" + ioEx.Message, "错误提示");
+                    }
+                }
+                finally
+                {
+                    if (pdf != null && !pdf.IsClosed())
+                    {
+                        try
+                        {
+                            pdf.Close();
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
                 }
             }
