@@ -209,6 +209,7 @@ namespace JalmeVex
             // Cancelling the dialog exports nothing and shows no message.
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
+                Document document = null;
                 try
                 {
                     CustomFontLoader fonts = new CustomFontLoader("https://files.example/Fonts/");
@@ -218,7 +219,7 @@ namespace JalmeVex
                     var fsfont = fonts.FsFont;
 
                     iText.Kernel.Pdf.PdfDocument pdfDoc = new iText.Kernel.Pdf.PdfDocument(new iText.Kernel.Pdf.PdfWriter(saveFileDialog.FileName));
-                    Document document = new Document(pdfDoc, iText.Kernel.Geom.PageSize.A4);
+                    document = new Document(pdfDoc, iText.Kernel.Geom.PageSize.A4);
                     // Registered before any content is added, so the footer handler runs for every
                     // finished page, including the last one, which is ended by document.Close.
                     pdfDoc.AddEventHandler(iText.Kernel.Events.PdfDocumentEvent.END_PAGE, new PageEndEventHandler());
@@ -251,6 +252,7 @@ namespace JalmeVex
                     // Closing the document also closes the PdfDocument and writer, which finishes
                     // the file; the success message follows only a completed close.
                     document.Close();
+                    document = null;
                     MessageBox.Show("PDF文件导出成功！", "信息提示");
                 }
                 catch (IOException ex)
@@ -265,6 +267,19 @@ namespace JalmeVex
                     else
                     {
                         MessageBox.Show("导出PDF文件发生错误！" + ex.Message, "错误提示");
+                    }
+                }
+                finally
+                {
+                    if (document != null)
+                    {
+                        try
+                        {
+                            document.Close();
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
                 }
             }
