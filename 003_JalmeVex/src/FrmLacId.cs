@@ -83,6 +83,7 @@ namespace JalmeVex
                 raddjr.Checked = false;
                 radmf.Checked = false;
                 radshzl.Checked = false;
+                dgvPEP3.DataSource = null;
             }
         }
 
@@ -120,6 +121,7 @@ namespace JalmeVex
 
         private void dgvPEP3_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             if (dgvPEP3.CurrentRow == null) return;
             if (string.IsNullOrEmpty(txtStudentId.Text))
             {
