@@ -175,7 +175,7 @@ namespace JalmeVex
 
         private void dgvLangage_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgvLangage.CurrentRow == null)
+            if (this.dgvLangage.CurrentRow == null || e.RowIndex < 0)
             {
                 return;
             }
