@@ -215,6 +215,8 @@ namespace Tests
             {
                 FrmLesson frm = new FrmLesson();
                 frm.Show();
+                C<TextBox>(frm, "txtModifyStuNum").Text = "4";
+                Assert.False(C<Button>(frm, "btnEditNum").Enabled);
                 DataGridView grid = C<DataGridView>(frm, "dgvLesson"), prices = C<DataGridView>(frm, "dgvPreiod");
                 Func<DataGridViewRow, bool> mine = r => r.Cells["LessonName"].Value.ToString().StartsWith("设置课");
                 Click(frm, "btnAdd");

@@ -305,6 +305,10 @@ namespace JalmeVex
                     {
                         MessageBox.Show("不能册除课程，课程已经排课或有收费、点名信息，请先删除排课、点名收费记录。", "错误提示");
                     }
+                    else
+                    {
+                        MessageBox.Show("册除课程发生错误!" + exp.Message, "错误提示");
+                    }
                 }
                 catch (Exception exp)
                 {
@@ -437,7 +441,7 @@ namespace JalmeVex
         /// </summary>
         private void txtModifyStuNum_TextChanged(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(this.txtModifyStuNum.Text))
+            if (string.IsNullOrEmpty(this.txtModifyStuNum.Text) || this.txtLessonId.Text.Length == 0)
             {
                 btnEditNum.Enabled = false;
             }
@@ -445,6 +449,7 @@ namespace JalmeVex
             {
                 this.btnEditNum.Enabled = true;
             }
+            setRight(Program.objCurrentAdmin);
         }
 
         /// <summary>
