@@ -58,22 +58,25 @@ namespace JalmeVex
 
         private void btnExcel_Click(object sender, EventArgs e)
         {
-            FrmExcelImport frmExcelImport = new FrmExcelImport();
-
-            if (frmExcelImport.ShowDialog() == DialogResult.OK)
+            using (FrmExcelImport frmExcelImport = new FrmExcelImport())
             {
-                List<string> studentNames = frmExcelImport.studentNames;
-                foreach (DataGridViewRow row in dgvLogAndCall.Rows)
+                if (frmExcelImport.ShowDialog() == DialogResult.OK)
                 {
-                    // The whole name string must match exactly. Grid rows missing from the sheet
-                    // turn red, and extra names in the sheet are ignored.
-                    if (studentNames.Contains(row.Cells["儿童姓名"].Value.ToString()))
+                    List<string> studentNames = frmExcelImport.studentNames;
+                    foreach (DataGridViewRow row in dgvLogAndCall.Rows)
                     {
-                        row.Cells["checkBoxColumn"].Value = true;
-                    }
-                    else
-                    {
-                        row.DefaultCellStyle.BackColor = Color.Red;
+                        // The whole name string must match exactly. Grid rows missing from the sheet
+                        // turn red, and extra names in the sheet are ignored.
+                        if (studentNames.Contains(row.Cells["儿童姓名"].Value.ToString()))
+                        {
+                            row.Cells["checkBoxColumn"].Value = true;
+                            row.DefaultCellStyle.BackColor = Color.Empty;
+                        }
+                        else
+                        {
+                            row.Cells["checkBoxColumn"].Value = null;
+                            row.DefaultCellStyle.BackColor = Color.Red;
+                        }
                     }
                 }
             }
