@@ -49,16 +49,17 @@ namespace JalmeVex
             // The date window runs from the first day of the month two months back up to the
             // server time itself. For example, a server time of 15 Mar 2024 gives dtn 15 Jan 2024,
             // so MinDate is 1 Jan 2024 and MaxDate is 15 Mar 2024.
-            DateTime dtn = objPaymentList.GetServerTime().AddMonths(-2);
+            DateTime serverNow = objPaymentList.GetServerTime();
+            DateTime dtn = serverNow.AddMonths(-2);
             dtpMarketingMonth.MinDate = new DateTime(dtn.Year, dtn.Month, 1);
-            dtpMarketingMonth.MaxDate = dtn.AddMonths(2);
+            dtpMarketingMonth.MaxDate = serverNow;
 
             // NumericUpDown throws if Value falls outside Minimum..Maximum, so this assumes
-            // dtn.Year is 2023 or later. The month combo holds "01".."12", so index month-1
+            // the server year is 2023 or later. The month combo holds "01".."12", so index month-1
             // selects the server's current month.
             npdMouthYear.Minimum = 2023;
             npdMouthYear.Maximum = dtn.AddMonths(2).Year;
-            npdMouthYear.Value = dtn.Year;
+            npdMouthYear.Value = serverNow.Year;
             cboMouth.SelectedIndex = dtn.AddMonths(2).Month - 1;
             cboMarketingType.DataSource = CboInfoManager.GetCboList("添加工资收入", "收入类型");
             cboMarketingType.ValueMember = "CboListID";
