@@ -87,6 +87,8 @@ namespace JalmeVex
             // guarantees this. For 3 logs in March 2024 the name ends "[集体课康复日志]2024年03月(3篇）.pdf",
             // keyed on the first log's name and month.
             string filePath = Path.Combine(folderPath, exprotList.First().StudentName + "[集体课康复日志]" + exprotList.First().LoggingDate.ToString("yyyy年MM月") + "(" + exprotList.Count.ToString() + "篇）.pdf");
+            iText.Kernel.Pdf.PdfWriter pdfWriter = null;
+            iText.Kernel.Pdf.PdfDocument pdfDoc = null;
             try
             {
                 // The three fonts are loaded once per file and shared by every paragraph that
@@ -98,9 +100,9 @@ namespace JalmeVex
                 var fsFont = fontLoader.FsFont;
 
                 ///创建PDF文档
-                iText.Kernel.Pdf.PdfWriter pdfWriter = new iText.Kernel.Pdf.PdfWriter(filePath);
+                pdfWriter = new iText.Kernel.Pdf.PdfWriter(filePath);
 
-                iText.Kernel.Pdf.PdfDocument pdfDoc = new iText.Kernel.Pdf.PdfDocument(pdfWriter);
+                pdfDoc = new iText.Kernel.Pdf.PdfDocument(pdfWriter);
                 iText.Layout.Document document = new iText.Layout.Document(pdfDoc, iText.Kernel.Geom.PageSize.A4);
 
                 // The handler is registered before any content is added, so every page, the first
@@ -147,7 +149,7 @@ namespace JalmeVex
                 if (ex.HResult == -2147024864)
                 {
                     // Only IOException is caught here; the HResult picks which message is shown,
-                    // and any other exception type propagates to the export button handler.
+                    // and it is then rethrown, like any other exception type, to the export button handler.
                     MessageBox.Show("当前PDF文件已经打开，不能导出，请关闭这个文件！", "错误提示");
                 }
                 else if (ex.HResult == -2147024858)
@@ -157,6 +159,19 @@ namespace JalmeVex
                 else
                 {
                     MessageBox.Show("导出PDF文件发生错误！" + ex.Message, "错误提示");
+                }
+                throw;
+            }
+            finally
+            {
+                if (pdfDoc != null)
+                {
+                    if (!pdfDoc.IsClosed())
+                        pdfDoc.Close();
+                }
+                else if (pdfWriter != null)
+                {
+                    pdfWriter.Close();
                 }
             }
         }
@@ -308,19 +323,31 @@ namespace JalmeVex
                         progressBar.Maximum = totalLogs + 1;
                         // Produces one PDF per distinct StudentName, so each file holds every
                         // selected log carrying that name.
-                        foreach (var item in logs.GroupBy(r => r.StudentName).ToDictionary(g => g.Key, g => g.ToList()))
+                        try
                         {
-                            index = index + item.Value.Count;
-                            progressBar.Value = index;
-                            progressBar.Refresh();
-                            ExportPdf(item.Value, targetFolderPath);
+                            foreach (var item in logs.GroupBy(r => r.StudentName).ToDictionary(g => g.Key, g => g.ToList()))
+                            {
+                                index = index + item.Value.Count;
+                                progressBar.Value = index;
+                                progressBar.Refresh();
+                                ExportPdf(item.Value, targetFolderPath);
+                            }
+                            progressBar.Visible = false;
+                            MessageBox.Show("PDF文件导出成功！", "信息提示");
                         }
-                        progressBar.Visible = false;
-                        MessageBox.Show("PDF文件导出成功！", "信息提示");
+                        catch (Exception ex)
+                        {
+                            if (!(ex is System.IO.IOException))
+                                MessageBox.Show("导出PDF文件发生错误！" + ex.Message, "错误提示");
+                        }
+                        finally
+                        {
+                            progressBar.Visible = false;
+                        }
                     }
 
-                    // The button label and state are restored on both the empty and the success
-                    // path.
+                    // The button label and state are restored on the empty, the success and the
+                    // failure path.
                     btnMonthExprot.Text = "按月批量导出";
                     btnClose.Enabled = true;
                     btnMonthExprot.Enabled = true;

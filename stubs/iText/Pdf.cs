@@ -17,6 +17,11 @@ namespace iText.Kernel.Pdf
         {
             Stream = new FileStream(filename, FileMode.Create, FileAccess.Write, FileShare.None);
         }
+
+        public void Close()
+        {
+            Stream.Close();
+        }
     }
 
     /// <summary>Holds the writer and the registered event handlers; Document lays out the pages.</summary>
@@ -28,6 +33,17 @@ namespace iText.Kernel.Pdf
         public PdfDocument(PdfWriter writer)
         {
             Writer = writer;
+        }
+
+        /// <summary>Document.Close closes the file through iTextSharp, which also counts as closed here.</summary>
+        public bool IsClosed()
+        {
+            return !Writer.Stream.CanWrite;
+        }
+
+        public void Close()
+        {
+            Writer.Close();
         }
 
         public void AddEventHandler(string type, IEventHandler handler)
