@@ -103,7 +103,7 @@ namespace JalmeVex
             // A hidden lblDel means setRight found no delete permission.
             if (!lblDel.Visible) { return; }
             DataGridViewRow rowData = dgvLogAndCall.CurrentRow;
-            if (rowData == null) { return; }
+            if (rowData == null || e.RowIndex < 0) { return; }
             if (studentId==0)
             {
                 MessageBox.Show("请选择学生！","信息提示");
