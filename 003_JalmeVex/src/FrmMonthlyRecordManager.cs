@@ -701,6 +701,8 @@ namespace JalmeVex
                     // writing fails before any page is built and lands in the IOException handler.
                     PdfDocument pdfDocument = new PdfDocument(new PdfWriter(saveFileDialog.FileName));
                     Document document = new Document(pdfDocument, PageSize.A4);
+                    try
+                    {
                     PdfFontScheme fontScheme = ExportLayoutSettingsHelper.GetPdfFontScheme(cboExportFontLevel);
                     // Registered before any content is added, so the footer is drawn on every
                     // page, including the first.
@@ -747,6 +749,11 @@ namespace JalmeVex
                     // Closing finishes the document and writes the file; the success message is
                     // shown only after that.
                     document.Close();
+                    }
+                    finally
+                    {
+                        if (!pdfDocument.IsClosed()) pdfDocument.Close();
+                    }
                     MessageBox.Show("PDF文件导出成功！", "信息提示");
                     #endregion
                 }
