@@ -68,6 +68,7 @@ namespace JalmeVex
                 return;
             }
             this.groupBox1.Enabled = true;
+            dgvPEP3.DataSource = null;
 
             // Clearing the domain choice forces a fresh pick, which reloads the grid for the new
             // child; the handler ignores these unchecks.
@@ -115,7 +116,7 @@ namespace JalmeVex
 
         private void dgvPEP3_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvPEP3.CurrentRow == null)
+            if (dgvPEP3.CurrentRow == null || e.RowIndex < 0)
             {
                 return;
             }
