@@ -48,7 +48,7 @@ namespace JalmeVex
             npdYearEnd.Maximum = dtm.Year;
             npdYearEnd.Value = dtm.Year;
 
-            cboMonthBegin.SelectedIndex = 1;
+            cboMonthBegin.SelectedIndex = 0;
             // The items are "01" to "12", so index Month - 1 selects the current month as the end
             // of the monthly range.
             cboMonthEnd.SelectedIndex = dtm.Month - 1;
