@@ -324,6 +324,10 @@ namespace JalmeVex
 
             // Edits apply to the object from the list itself, which is the record the grid is
             // bound to.
+            var oldSummaryContent = selectedModel.SummaryContent;
+            var oldBeginDate = selectedModel.BeginDate;
+            var oldEndDate = selectedModel.EndDate;
+            var oldParentalEndType = selectedModel.ParentalEndType;
             selectedModel.SummaryContent = txtSummaryResult.Text.Trim();
             selectedModel.BeginDate = dtpBeginDate.Value.Date;
             selectedModel.EndDate = dtpEndDate.Value.Date;
@@ -337,6 +341,10 @@ namespace JalmeVex
             }
             else
             {
+                selectedModel.SummaryContent = oldSummaryContent;
+                selectedModel.BeginDate = oldBeginDate;
+                selectedModel.EndDate = oldEndDate;
+                selectedModel.ParentalEndType = oldParentalEndType;
                 MessageBox.Show("修改失败，请稍后重试！", "信息提示");
             }
         }
