@@ -448,6 +448,10 @@ namespace JalmeVex
                     {
                         MessageBox.Show("不能册除管理员，管理员已经有权限、角色或其他记录，请先删除这些记录。", "错误提示");
                     }
+                    else
+                    {
+                        MessageBox.Show(dbex.Message, "提示信息");
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -531,6 +535,8 @@ namespace JalmeVex
             {
                 lstClass.Items.Clear();
             }
+            roleList = new List<AdminRoles>();
+            classList = new List<AdminClass>();
             lstRoles.DataSource = null;
             if (lstRoles.Items.Count > 0)
             {
