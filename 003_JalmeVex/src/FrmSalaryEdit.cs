@@ -605,7 +605,7 @@ namespace JalmeVex
             return true;
         }
         /// <summary>
-        /// Shared by btnWokSum_Click and ValidateDate. Other income, attendance, safety bonus and
+        /// Shared by btnWokSum_Click and ValidateDate. Other income, attendance, safety bonus, educational and
         /// deduction go through IsInteger3, so they are not held to the non-negative rule that the
         /// others follow.
         /// </summary>
@@ -641,6 +641,12 @@ namespace JalmeVex
                 txtSafeNum.Focus();
                 return false;
             }
+            if (!DataValidate.IsInteger3(this.txtEducationalNum.Text))
+            {
+                MessageBox.Show("教务数额不能为空， 且必须是数字，请正确输入", "验证");
+                txtEducationalNum.Focus();
+                return false;
+            }
             if (!DataValidate.IsInteger3(this.txtDeductNum.Text))
             {
                 MessageBox.Show("代扣其他不能为空， 且必须是数字，请正确输入", "验证");
@@ -657,7 +663,7 @@ namespace JalmeVex
         /// </summary>
         private void txtWorkTotal_TextChanged(object sender, EventArgs e)
         {
-            if (DataValidate.isRealnumber(txtWorkTotal.Text) && DataValidate.isNumber(this.txtSocialSecurity.Text) && DataValidate.isNumber(this.txtSocialSecurityContribution.Text) && DataValidate.isNumber(this.txtDeductNum.Text))
+            if (DataValidate.IsInteger3(txtWorkTotal.Text) && DataValidate.IsInteger3(this.txtSocialSecurity.Text) && DataValidate.IsInteger3(this.txtSocialSecurityContribution.Text) && DataValidate.IsInteger3(this.txtDeductNum.Text))
             {
                 // Actual pay adds social security and deduction to the total as entered, so they
                 // must be entered with the sign they should have. For example, 5000 + (-300) +
@@ -796,7 +802,7 @@ namespace JalmeVex
             // box is not refreshed when the dialog closes.
             DateTime SalaryMonth = new DateTime(Convert.ToInt32(cboSalaryMonth.SelectedValue.ToString().Substring(0, 4)), Convert.ToInt32(cboSalaryMonth.SelectedValue.ToString().Substring(4, 2)), 1);
             int TeacherId = Convert.ToInt32(this.cboTeacher.SelectedValue);
-            FrmMarketing dlg = new FrmMarketing(SalaryMonth, SalaryMonth.AddMonths(1), TeacherId); dlg.ShowDialog();
+            using (FrmMarketing dlg = new FrmMarketing(SalaryMonth, SalaryMonth.AddMonths(1), TeacherId)) dlg.ShowDialog();
         }
 
         private void btnLessonOtherNum_Click(object sender, EventArgs e)
@@ -805,7 +811,7 @@ namespace JalmeVex
             // details for the teacher and month without changing any field here.
             DateTime SalaryMonth = new DateTime(Convert.ToInt32(cboSalaryMonth.SelectedValue.ToString().Substring(0, 4)), Convert.ToInt32(cboSalaryMonth.SelectedValue.ToString().Substring(4, 2)), 1);
             int TeacherId = Convert.ToInt32(this.cboTeacher.SelectedValue);
-            FrmMarketing dlg = new FrmMarketing(SalaryMonth, SalaryMonth.AddMonths(1), TeacherId); dlg.ShowDialog();
+            using (FrmMarketing dlg = new FrmMarketing(SalaryMonth, SalaryMonth.AddMonths(1), TeacherId)) dlg.ShowDialog();
         }
 
     }
