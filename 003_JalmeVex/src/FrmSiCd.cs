@@ -59,7 +59,7 @@ namespace JalmeVex
 
         private void dgvSicd_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgvSicd.CurrentRow == null)
+            if (this.dgvSicd.CurrentRow == null || e.RowIndex < 0)
             {
                 return;
             }
