@@ -113,6 +113,7 @@ namespace JalmeVex
             txtContent3.Clear();
             txtContent4.Clear();
             txtLogData5.Clear();
+            logTarget1 = logTarget2 = logTarget3 = logTarget4 = null;
         }
 
 
@@ -194,6 +195,11 @@ namespace JalmeVex
                 string droppedText = (string)e.Data.GetData(DataFormats.Text); // 获取拖放的文本  
 
                 ((TextBox)sender).Text = droppedText;
+
+                if (cboGoal.SelectedValue == null)
+                {
+                    return;
+                }
 
                 if ((TextBox)sender == txtContent1)
                 {
