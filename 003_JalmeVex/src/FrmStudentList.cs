@@ -38,12 +38,13 @@ namespace JalmeVex
                 txtQueryName.Focus();
                 return;
             }
-            studentlist = objStudentInfoManager.GetStudentByName(Program.objCurrentAdmin.CurrentClassId.ToString(), txtQueryName.Text.Trim());
-            if (studentlist.Count == 0)
+            List<StudentInfo> foundlist = objStudentInfoManager.GetStudentByName(Program.objCurrentAdmin.CurrentClassId.ToString(), txtQueryName.Text.Trim());
+            if (foundlist.Count == 0)
             {
                 MessageBox.Show("没有查找的儿童姓名", "信息提示");
                 return;
             }
+            studentlist = foundlist;
             BindingList<StudentInfo> list = new BindingList<StudentInfo>(studentlist);
             dgvStuList.DataSource = list;
         }
