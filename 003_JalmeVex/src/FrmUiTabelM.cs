@@ -339,7 +339,12 @@ namespace JalmeVex
                     lessonTable[index] = newLT;
                     // The old panel is found by the "M"-suffixed Name given in TableToPanel; it is
                     // taken out of pnlMain and a freshly built panel is added in its place.
+                    Control oldPanel = pnlMain.Controls[Id.ToString()+"M"];
                     pnlMain.Controls.RemoveByKey(Id.ToString()+"M");
+                    if (oldPanel != null)
+                    {
+                        BeginInvoke(new MethodInvoker(oldPanel.Dispose));
+                    }
                     pnlMain.Controls.Add(TableToPanel(newLT));
                 }
             }
@@ -413,6 +418,7 @@ namespace JalmeVex
                 // Delegates created from the same method on the same instance compare equal, so
                 // this removes the handler that TableToPanel attached.
                 panel.MouseDoubleClick -= new MouseEventHandler(pan_MouseDoubleClick);
+                panel.AllowDrop = false;
                 panel.MouseDoubleClick += new MouseEventHandler(panNull_MouseDoubleClick);
                 panel.Controls.Clear();
             }
@@ -457,7 +463,12 @@ namespace JalmeVex
                 lessonTable.Add(newLT);
                 // The free panel is removed by its "time,teacher" Name before the occupied panel
                 // is added in its place.
+                Control freePanel = pnlMain.Controls[TimeAndTeacher];
                 pnlMain.Controls.RemoveByKey(TimeAndTeacher);
+                if (freePanel != null)
+                {
+                    BeginInvoke(new MethodInvoker(freePanel.Dispose));
+                }
                 pnlMain.Controls.Add(TableToPanel(newLT));
             }
             btnReset.Enabled = true;
@@ -466,7 +477,9 @@ namespace JalmeVex
         #region 双击课表空白打开课程编辑窗口
         private void pnlMain_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left)
+            if (e.Button == MouseButtons.Left
+                && (Program.objCurrentAdmin.RightCode.Contains("LessonTableWEdit")
+                || Program.objCurrentAdmin.RoleType < 2))
             {
                 // Adding from the blank area has no cell position, so a successful save reloads
                 // the whole week instead of drawing a single cell.
