@@ -177,7 +177,7 @@ namespace JalmeVex
                 // A non-null Tag marks a label as a student; SetLableColor and btnFindStudent use
                 // this to skip the course-name label, whose Tag is never set.
                 label1.Tag = uiStudent.LtStudnetId;
-                label.Name = uiStudent.LtStudnetId.ToString();
+                label1.Name = uiStudent.LtStudnetId.ToString();
                 // MouseDown is wired for every user, so anyone can highlight a child, but only
                 // editors get the drag and delete handlers below.
                 label1.MouseDown += lbl_MouseDown;
@@ -423,7 +423,9 @@ namespace JalmeVex
         /// <param name="e"></param>
         private void pnlMain_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left)
+            if (e.Button == MouseButtons.Left
+                && (Program.objCurrentAdmin.RightCode.Contains("LessonTableDEdit")
+                || Program.objCurrentAdmin.RoleType < 2))
             {
                 FrmEditLessonTable frm = new FrmEditLessonTable(0);
                 if (frm.ShowDialog() == DialogResult.OK)
