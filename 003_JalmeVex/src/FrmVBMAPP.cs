@@ -70,7 +70,7 @@ namespace JalmeVex
                 btnAddStudent.Focus();
                 return;
             }
-            this.pnlMain.Controls.Clear();
+            ClearPanel();
             int stage = 1;
             if (rad2.Checked)
             {
@@ -144,11 +144,25 @@ namespace JalmeVex
         }
 
         /// <summary>
+        /// 清空里程碑图，并释放旧标签和它们各自的字体
+        /// </summary>
+        private void ClearPanel()
+        {
+            Control[] old = new Control[this.pnlMain.Controls.Count];
+            this.pnlMain.Controls.CopyTo(old, 0);
+            foreach (Control ctl in old)
+            {
+                ctl.Font.Dispose();
+                ctl.Dispose();
+            }
+        }
+
+        /// <summary>
         /// 换了儿童就清空里程碑图
         /// </summary>
         private void txtStudentId_TextChanged(object sender, EventArgs e)
         {
-            this.pnlMain.Controls.Clear();
+            ClearPanel();
             this.rTxtShow.Clear();
         }
     }
