@@ -1,6 +1,6 @@
 // SQL Server stand-in: stands in for the program's SQL Server. Listens on 127.0.0.1 for TDS clients and runs
 // their T-SQL on a SQLite database, created from the schema scripts when the file does not exist.
-// Usage: SqlServer [--port 1433] [--db jalmevex.db] [--sql 002_DAL/sql]
+// Usage: SqlServer [--port 1433] [--db jalmevex.db] [--sql DAL/sql]
 using System;
 using System.Net;
 using System.Net.Sockets;
@@ -16,7 +16,7 @@ namespace SqlServerStandIn
         {
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance); // code page 936 for VARCHAR parameters
             int port = 1433;
-            string db = "jalmevex.db", sql = "002_DAL/sql";
+            string db = "jalmevex.db", sql = "DAL/sql";
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--port") port = int.Parse(args[i + 1]);
