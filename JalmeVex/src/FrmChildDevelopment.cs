@@ -93,7 +93,7 @@ namespace JalmeVex
                 this.radFinish.Enabled = false;
                 this.radExisting.Enabled = false;
             }
-            // RightCode is searched by substring, and the delete right is checked independently of
+            // RightCode is searched for the whole code, and the delete right is checked independently of
             // the finish right.
             if (!sysAdmin.RightCode.Contains("ChildDevDel"))
             {

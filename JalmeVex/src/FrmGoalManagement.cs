@@ -103,8 +103,8 @@ namespace JalmeVex
         {
             // RoleType values below 2 skip every check and keep all buttons as they are.
             if (sysAdmin.RoleType < 2) return;
-            // Contains is a substring test on RightCode, so a code string holding GoalEditAll also
-            // passes the GoalEdit check.
+            // RightCode is a list, so Contains matches a whole code, and GoalEditAll does not
+            // pass the GoalEdit check.
             if (!sysAdmin.RightCode.Contains("GoalAdd")) this.btnAddGoal.Enabled = false;
             if (!sysAdmin.RightCode.Contains("GoalEdit")) this.btnResourceEdit.Enabled = false;
             if (!sysAdmin.RightCode.Contains("GoalDel")) this.btnResourceDel.Enabled = false;

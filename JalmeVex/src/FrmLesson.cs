@@ -60,7 +60,7 @@ namespace JalmeVex
         }
 
         /// <summary>
-        /// Rights are tested by substring against RightCode, and a missing code disables its
+        /// Rights are looked up as whole codes in RightCode, and a missing code disables its
         /// button. This method never enables a button, so the callers set the enabled state from
         /// the selection first and then call it.
         /// </summary>

@@ -649,7 +649,7 @@ namespace JalmeVex
 
         /// <summary>
         /// Admins with RoleType below 2 keep every button as it is. Others lose each button whose
-        /// right name is not found in RightCode; this is a substring test. One right,
+        /// right name is not an item of RightCode. One right,
         /// "marketingcheck", controls both approve and unapprove.
         /// </summary>
         private void setRight(SysAdmin sysAdmin)

@@ -74,7 +74,7 @@ namespace JalmeVex
 
         /// <summary>
         /// Only admins with RoleType 2 or higher are restricted, and lower role types keep every
-        /// button enabled. Each right is a substring test on RightCode. A missing code disables its
+        /// button enabled. Each right is looked up as a whole code in RightCode. A missing code disables its
         /// buttons for the life of the form, since nothing here enables them again.
         /// </summary>
         private void setRight(SysAdmin sysAdmin)

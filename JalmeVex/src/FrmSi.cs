@@ -45,7 +45,7 @@ namespace JalmeVex
                 return;
             }      
             
-            // Contains is a substring test on RightCode. radStart is checked by default, so it is
+            // Contains looks up a whole code in RightCode. radStart is checked by default, so it is
             // also unchecked here; a disabled but checked button would still select 90203 in the
             // double-click handler.
             if(!sysAdmin.RightCode.Contains("SiFinish"))
