@@ -309,7 +309,7 @@ namespace Tests
                 FrmMarketing frm = new FrmMarketing();
                 frm.Show();
                 DataGridView g = C<DataGridView>(frm, "dgvMark"), total = C<DataGridView>(frm, "dgvTotal");
-                Func<decimal?> sum = () => ((f<string, decimal?>)total.Rows[0].DataBoundItem).TotalNum;
+                Func<decimal?> sum = () => ((TotalRow<string, decimal?>)total.Rows[0].DataBoundItem).TotalNum;
                 C<ComboBox>(frm, "cboTeacherName").SelectedValue = teacher;
                 C<ComboBox>(frm, "cboMarketingType").SelectedValue = 30101;
                 Click(frm, "btnAdd");

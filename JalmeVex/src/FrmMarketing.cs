@@ -617,10 +617,10 @@ namespace JalmeVex
                 return;
             }
 
-            // Sum over decimal? skips null amounts. Each group's key and sum are passed to f for
+            // Sum over decimal? skips null amounts. Each group's key and sum are passed to TotalRow for
             // display.
-            List<f<string, decimal?>> result = SelectM.GroupBy(s => s.TeacherName)
-                      .Select(g => new f<string, decimal?>(g.Key, g.Sum(s => s.MarketingNum)))
+            List<TotalRow<string, decimal?>> result = SelectM.GroupBy(s => s.TeacherName)
+                      .Select(g => new TotalRow<string, decimal?>(g.Key, g.Sum(s => s.MarketingNum)))
                       .ToList();
             // Setting DataSource to null first clears the previous binding before the new list is
             // bound.
@@ -640,8 +640,8 @@ namespace JalmeVex
                 return;
             }
 
-            List<f<string, decimal?>> result = Marketinglist.GroupBy(s => s.TeacherName)
-                      .Select(g => new f<string, decimal?>(g.Key, g.Sum(s => s.MarketingNum)))
+            List<TotalRow<string, decimal?>> result = Marketinglist.GroupBy(s => s.TeacherName)
+                      .Select(g => new TotalRow<string, decimal?>(g.Key, g.Sum(s => s.MarketingNum)))
                       .ToList();
             dgvTotal.DataSource = null;
             dgvTotal.DataSource = result;

@@ -7,9 +7,9 @@ namespace JalmeVex
     /// <summary>
     /// 汇总行
     /// </summary>
-    public class f<TKey, TValue>
+    public class TotalRow<TKey, TValue>
     {
-        public f(TKey totalName, TValue totalNum)
+        public TotalRow(TKey totalName, TValue totalNum)
         {
             this.TotalName = totalName;
             this.TotalNum = totalNum;
