@@ -950,42 +950,42 @@ namespace DAL
                 new SqlParameter("@dtDay2",dtMonth.AddMonths(1))
             };
             SqlDataReader reader = SQLHelper.GetReader(strSql, parameters);
-           PeriodTotal list=new PeriodTotal();
+           PeriodTotal total=new PeriodTotal();
             if (reader.Read())
             {
-                list.TeacherId=TeacherId;
+                total.TeacherId=TeacherId;
                 if (Convert.ToInt32(reader["Num"]) == 0)
                 {
-                    list.LessonNum1 = 0;
-                    list.Period1 = 0.00M;
-                    list.StudentNum1 = 0;
+                    total.LessonNum1 = 0;
+                    total.Period1 = 0.00M;
+                    total.StudentNum1 = 0;
                 }
                 else
                 {
-                    list.LessonNum1 = (int)reader["Num"];
-                    list.Period1 = Convert.IsDBNull(reader["Period"])? 0.00M: Convert.ToDecimal(reader["Period"]);
-                    list.StudentNum1 = Convert.IsDBNull(reader["StudentNum"]) ? 0: Convert.ToInt32(reader["StudentNum"]);
+                    total.LessonNum1 = (int)reader["Num"];
+                    total.Period1 = Convert.IsDBNull(reader["Period"])? 0.00M: Convert.ToDecimal(reader["Period"]);
+                    total.StudentNum1 = Convert.IsDBNull(reader["StudentNum"]) ? 0: Convert.ToInt32(reader["StudentNum"]);
                 }
             }
             if (reader.NextResult()) {
                 if (reader.Read()) {
                     if (Convert.ToInt32(reader["Num"]) == 0)
                     {
-                        list.LessonNum2 = 0;
-                        list.Period2 = 0.00M;
-                        list.StudentNum2 = 0;
+                        total.LessonNum2 = 0;
+                        total.Period2 = 0.00M;
+                        total.StudentNum2 = 0;
                     }
                     else
                     {
-                        list.LessonNum2 = (int)reader["Num"];
-                        list.Period2 =Convert.IsDBNull(reader["Period"]) ? 0.00M: Convert.ToDecimal(reader["Period"]);
-                        list.StudentNum2 = Convert.IsDBNull(reader["StudentNum"]) ? 0 : Convert.ToInt32(reader["StudentNum"]);
+                        total.LessonNum2 = (int)reader["Num"];
+                        total.Period2 =Convert.IsDBNull(reader["Period"]) ? 0.00M: Convert.ToDecimal(reader["Period"]);
+                        total.StudentNum2 = Convert.IsDBNull(reader["StudentNum"]) ? 0 : Convert.ToInt32(reader["StudentNum"]);
                     }
                 }
             }
             reader.Close();
-            list.SumPeriod = list.Period1 + list.Period2;
-            return list;
+            total.SumPeriod = total.Period1 + total.Period2;
+            return total;
         }
         /// <summary>
         /// 获得班级点名数据

@@ -307,13 +307,13 @@ namespace JalmeVex
             {
                 // Patches the cached row instead of searching again; EndDate uses the local clock,
                 // so it may differ from the stored value until the next search.
-                var goodsInfofind = goalManagements.FirstOrDefault(s => s.GoalManagementId == goalManagement.GoalManagementId);
-                if (goodsInfofind != null)
+                var foundGoal = goalManagements.FirstOrDefault(s => s.GoalManagementId == goalManagement.GoalManagementId);
+                if (foundGoal != null)
                 {
-                    goodsInfofind.GoalType = goalManagement.GoalType;
-                    goodsInfofind.EditName = goalManagement.EditName;
-                    goodsInfofind.FinishName = goalManagement.FinishName;
-                    goodsInfofind.EndDate = DateTime.Now;
+                    foundGoal.GoalType = goalManagement.GoalType;
+                    foundGoal.EditName = goalManagement.EditName;
+                    foundGoal.FinishName = goalManagement.FinishName;
+                    foundGoal.EndDate = DateTime.Now;
 
                     var bdList = new BindingList<GoalManagement>(goalManagements);
                     dgvGoal.DataSource = bdList;

@@ -248,32 +248,32 @@ namespace JalmeVex
 
         private void tbrSf_Scroll(object sender, EventArgs e)
         {
-            int ztValue = tbrSf.Value;
-            lblSf.Text = "示范" + ztValue.ToString();
+            int sfValue = tbrSf.Value;
+            lblSf.Text = "示范" + sfValue.ToString();
         }
 
         private void tbrYy_Scroll(object sender, EventArgs e)
         {
-            int ztValue = tbrYy.Value;
-            lblYy.Text = "语言" + ztValue.ToString();
+            int yyValue = tbrYy.Value;
+            lblYy.Text = "语言" + yyValue.ToString();
         }
 
         private void tbrDz_Scroll(object sender, EventArgs e)
         {
-            int ztValue = tbrDz.Value;
-            lblDz.Text = "动作" + ztValue.ToString();
+            int dzValue = tbrDz.Value;
+            lblDz.Text = "动作" + dzValue.ToString();
         }
 
         private void tbrCf_Scroll(object sender, EventArgs e)
         {
-            int ztValue = tbrCf.Value;
-            lblCf.Text = "重复" + ztValue.ToString();
+            int cfValue = tbrCf.Value;
+            lblCf.Text = "重复" + cfValue.ToString();
         }
 
         private void tbrWz_Scroll(object sender, EventArgs e)
         {
-            int ztValue = tbrWz.Value;
-            lblWz.Text = "位置" + ztValue.ToString();
+            int wzValue = tbrWz.Value;
+            lblWz.Text = "位置" + wzValue.ToString();
         }
 
         /// <summary>
