@@ -289,8 +289,7 @@ namespace JalmeVex
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionAlignment = HorizontalAlignment.Left;
             richTextBox.SelectionIndent = 20; // 首行缩进
-            string str5 = "包括康复目标、康复手段、完成情况等\n";
-            richTextBox.AppendText(str5);
+            richTextBox.AppendText("包括康复目标、康复手段、完成情况等\n");
             // Headings get the -40 indent set here, while body text gets 20; each block sets its
             // own indent before appending.
             richTextBox.SelectionIndent = -40; // 缩进
@@ -328,8 +327,8 @@ namespace JalmeVex
             richTextBox.SelectionIndent = 20; // 首行缩进
             // Empty or null text shows as (无), so every section still prints its heading and
             // signature line.
-            string str7 = string.IsNullOrEmpty(monthlyRecord.MonthlySummary) ? "(无)" : monthlyRecord.MonthlySummary;
-            richTextBox.AppendText(str7 + "\n\n责任治疗师（教师）：                      日期：" + data + "\n\n");
+            string sectionText = string.IsNullOrEmpty(monthlyRecord.MonthlySummary) ? "(无)" : monthlyRecord.MonthlySummary;
+            richTextBox.AppendText(sectionText + "\n\n责任治疗师（教师）：                      日期：" + data + "\n\n");
             //标题
             richTextBox.SelectionFont = new Font("宋体", 14, FontStyle.Bold);
             richTextBox.SelectionAlignment = HorizontalAlignment.Center;
@@ -342,8 +341,8 @@ namespace JalmeVex
             //仿宋
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionIndent = 20; // 首行缩进
-            str7 = string.IsNullOrEmpty(monthlyRecord.OneFamilyGuidance) ? "(无)" : monthlyRecord.OneFamilyGuidance;
-            richTextBox.AppendText(str7 + "\n                               责任治疗师（教师）签字：\n                               家长签字：\n                                             " + data+ "\n");
+            sectionText = string.IsNullOrEmpty(monthlyRecord.OneFamilyGuidance) ? "(无)" : monthlyRecord.OneFamilyGuidance;
+            richTextBox.AppendText(sectionText + "\n                               责任治疗师（教师）签字：\n                               家长签字：\n                                             " + data+ "\n");
             //黑体
             richTextBox.SelectionFont = new Font("黑体", 12, FontStyle.Bold);
             richTextBox.SelectionAlignment = HorizontalAlignment.Left;
@@ -352,9 +351,9 @@ namespace JalmeVex
             //仿宋
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionIndent = 20; // 首行缩进
-            str7 = string.IsNullOrEmpty(monthlyRecord.TwoFamilyGuidance) ? "(无)" : monthlyRecord.TwoFamilyGuidance;
+            sectionText = string.IsNullOrEmpty(monthlyRecord.TwoFamilyGuidance) ? "(无)" : monthlyRecord.TwoFamilyGuidance;
             // The second family guidance is dated to the second-last Friday of the record's month.
-            richTextBox.AppendText(str7 + "\n                               责任治疗师（教师）签字：\n                               家长签字：\n                                              " + GetNthWeekdayOfMonth(monthlyRecord.MonthlyRecordDate,-2).ToString("yyyy年MM月dd日") + "\n");
+            richTextBox.AppendText(sectionText + "\n                               责任治疗师（教师）签字：\n                               家长签字：\n                                              " + GetNthWeekdayOfMonth(monthlyRecord.MonthlyRecordDate,-2).ToString("yyyy年MM月dd日") + "\n");
             //标题
             richTextBox.SelectionFont = new Font("宋体", 14, FontStyle.Bold);
             richTextBox.SelectionAlignment = HorizontalAlignment.Center;
@@ -367,10 +366,10 @@ namespace JalmeVex
             //仿宋
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionIndent = 20; // 首行缩进
-            str7 = string.IsNullOrEmpty(monthlyRecord.OneWeekRecord) ? "(无)" : monthlyRecord.OneWeekRecord;
+            sectionText = string.IsNullOrEmpty(monthlyRecord.OneWeekRecord) ? "(无)" : monthlyRecord.OneWeekRecord;
             // Weekly signature dates count back from the month's end: week 1 is the fourth-last
             // Friday, then the third-last, second-last and, for week 4, the last Friday.
-            richTextBox.AppendText(str7 + "\n治疗师（教师）签字：                         " + GetNthWeekdayOfMonth(monthlyRecord.MonthlyRecordDate, -4).ToString("yyyy年MM月dd日") + "\n");
+            richTextBox.AppendText(sectionText + "\n治疗师（教师）签字：                         " + GetNthWeekdayOfMonth(monthlyRecord.MonthlyRecordDate, -4).ToString("yyyy年MM月dd日") + "\n");
             //黑体
             richTextBox.SelectionFont = new Font("黑体", 12, FontStyle.Bold);
             richTextBox.SelectionAlignment = HorizontalAlignment.Left;
@@ -379,8 +378,8 @@ namespace JalmeVex
             //仿宋
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionIndent = 20; // 首行缩进
-            str7 = string.IsNullOrEmpty(monthlyRecord.TwoWeekRecord) ? "(无)" : monthlyRecord.TwoWeekRecord;
-            richTextBox.AppendText(str7 + "\n\n治疗师（教师）签字：                         " + GetNthWeekdayOfMonth(monthlyRecord.MonthlyRecordDate, -3).ToString("yyyy年MM月dd日") + "\n");
+            sectionText = string.IsNullOrEmpty(monthlyRecord.TwoWeekRecord) ? "(无)" : monthlyRecord.TwoWeekRecord;
+            richTextBox.AppendText(sectionText + "\n\n治疗师（教师）签字：                         " + GetNthWeekdayOfMonth(monthlyRecord.MonthlyRecordDate, -3).ToString("yyyy年MM月dd日") + "\n");
             //黑体
             richTextBox.SelectionFont = new Font("黑体", 12, FontStyle.Bold);
             richTextBox.SelectionAlignment = HorizontalAlignment.Left;
@@ -389,8 +388,8 @@ namespace JalmeVex
             //仿宋
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionIndent = 20; // 首行缩进
-            str7 = string.IsNullOrEmpty(monthlyRecord.ThreeWeekRecord) ? "(无)" : monthlyRecord.ThreeWeekRecord;
-            richTextBox.AppendText(str7 + "\n\n治疗师（教师）签字：                         " + GetNthWeekdayOfMonth(monthlyRecord.MonthlyRecordDate, -2).ToString("yyyy年MM月dd日") + "\n");
+            sectionText = string.IsNullOrEmpty(monthlyRecord.ThreeWeekRecord) ? "(无)" : monthlyRecord.ThreeWeekRecord;
+            richTextBox.AppendText(sectionText + "\n\n治疗师（教师）签字：                         " + GetNthWeekdayOfMonth(monthlyRecord.MonthlyRecordDate, -2).ToString("yyyy年MM月dd日") + "\n");
             //黑体
             richTextBox.SelectionFont = new Font("黑体", 12, FontStyle.Bold);
             richTextBox.SelectionAlignment = HorizontalAlignment.Left;
@@ -399,8 +398,8 @@ namespace JalmeVex
             //仿宋
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionIndent = 20; // 首行缩进
-            str7 = string.IsNullOrEmpty(monthlyRecord.FourWeekRecord) ? "(无)" : monthlyRecord.FourWeekRecord;
-            richTextBox.AppendText(str7 + "\n\n治疗师（教师）签字：                         " + GetNthWeekdayOfMonth(monthlyRecord.MonthlyRecordDate, -1).ToString("yyyy年MM月dd日"));
+            sectionText = string.IsNullOrEmpty(monthlyRecord.FourWeekRecord) ? "(无)" : monthlyRecord.FourWeekRecord;
+            richTextBox.AppendText(sectionText + "\n\n治疗师（教师）签字：                         " + GetNthWeekdayOfMonth(monthlyRecord.MonthlyRecordDate, -1).ToString("yyyy年MM月dd日"));
         }
 
         //月记录格式
@@ -455,8 +454,8 @@ namespace JalmeVex
             //仿宋
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionIndent = 20; // 首行缩进
-            string str7 = string.IsNullOrEmpty(monthlyRecord.OneWeekRecord) ? "(无)" : monthlyRecord.OneWeekRecord;
-            richTextBox.AppendText(str7 + "\n");
+            string sectionText = string.IsNullOrEmpty(monthlyRecord.OneWeekRecord) ? "(无)" : monthlyRecord.OneWeekRecord;
+            richTextBox.AppendText(sectionText + "\n");
             //黑体
             richTextBox.SelectionFont = new Font("黑体", 12, FontStyle.Bold);
             richTextBox.SelectionAlignment = HorizontalAlignment.Left;
@@ -465,8 +464,8 @@ namespace JalmeVex
             //仿宋
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionIndent = 20; // 首行缩进
-            str7 = string.IsNullOrEmpty(monthlyRecord.TwoWeekRecord) ? "(无)" : monthlyRecord.TwoWeekRecord;
-            richTextBox.AppendText(str7 + "\n");
+            sectionText = string.IsNullOrEmpty(monthlyRecord.TwoWeekRecord) ? "(无)" : monthlyRecord.TwoWeekRecord;
+            richTextBox.AppendText(sectionText + "\n");
             //黑体
             richTextBox.SelectionFont = new Font("黑体", 12, FontStyle.Bold);
             richTextBox.SelectionAlignment = HorizontalAlignment.Left;
@@ -475,8 +474,8 @@ namespace JalmeVex
             //仿宋
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionIndent = 20; // 首行缩进
-            str7 = string.IsNullOrEmpty(monthlyRecord.ThreeWeekRecord) ? "(无)" : monthlyRecord.ThreeWeekRecord;
-            richTextBox.AppendText(str7 + "\n");
+            sectionText = string.IsNullOrEmpty(monthlyRecord.ThreeWeekRecord) ? "(无)" : monthlyRecord.ThreeWeekRecord;
+            richTextBox.AppendText(sectionText + "\n");
             //黑体
             richTextBox.SelectionFont = new Font("黑体", 12, FontStyle.Bold);
             richTextBox.SelectionAlignment = HorizontalAlignment.Left;
@@ -485,8 +484,8 @@ namespace JalmeVex
             //仿宋
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionIndent = 20; // 首行缩进
-            str7 = string.IsNullOrEmpty(monthlyRecord.FourWeekRecord) ? "(无)" : monthlyRecord.FourWeekRecord;
-            richTextBox.AppendText(str7 + "\n");
+            sectionText = string.IsNullOrEmpty(monthlyRecord.FourWeekRecord) ? "(无)" : monthlyRecord.FourWeekRecord;
+            richTextBox.AppendText(sectionText + "\n");
             //黑体
             richTextBox.SelectionFont = new Font("黑体", 12, FontStyle.Bold);
             richTextBox.SelectionAlignment = HorizontalAlignment.Left;
@@ -495,10 +494,10 @@ namespace JalmeVex
             //仿宋
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionIndent = 20; // 首行缩进
-            str7 = string.IsNullOrEmpty(monthlyRecord.OneFamilyGuidance) ? "(无)" : monthlyRecord.OneFamilyGuidance;
+            sectionText = string.IsNullOrEmpty(monthlyRecord.OneFamilyGuidance) ? "(无)" : monthlyRecord.OneFamilyGuidance;
             // These two blocks end with a newline and a space, so the next heading starts after a
             // line holding one space.
-            richTextBox.AppendText(str7 + "\n ");
+            richTextBox.AppendText(sectionText + "\n ");
             //黑体
             richTextBox.SelectionFont = new Font("黑体", 12, FontStyle.Bold);
             richTextBox.SelectionAlignment = HorizontalAlignment.Left;
@@ -507,8 +506,8 @@ namespace JalmeVex
             //仿宋
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionIndent = 20; // 首行缩进
-            str7 = string.IsNullOrEmpty(monthlyRecord.TwoFamilyGuidance) ? "(无)" : monthlyRecord.TwoFamilyGuidance;
-            richTextBox.AppendText(str7 + "\n ");
+            sectionText = string.IsNullOrEmpty(monthlyRecord.TwoFamilyGuidance) ? "(无)" : monthlyRecord.TwoFamilyGuidance;
+            richTextBox.AppendText(sectionText + "\n ");
             richTextBox.SelectionIndent = -40; // 缩进
             //黑体
             richTextBox.SelectionFont = new Font("黑体", 12, FontStyle.Bold);
@@ -517,9 +516,9 @@ namespace JalmeVex
             //仿宋
             richTextBox.SelectionFont = new Font("仿宋", 12, FontStyle.Regular);
             richTextBox.SelectionIndent = 20; // 首行缩进
-            str7 = string.IsNullOrEmpty(monthlyRecord.MonthlySummary) ? "(无)" : monthlyRecord.MonthlySummary;
+            sectionText = string.IsNullOrEmpty(monthlyRecord.MonthlySummary) ? "(无)" : monthlyRecord.MonthlySummary;
             // The preview ends with the signature label and no name after it.
-            richTextBox.AppendText(str7 + "\n\n责任治疗师：");
+            richTextBox.AppendText(sectionText + "\n\n责任治疗师：");
         }
         //每月第n个周五计算代码
         public DateTime GetNthWeekdayOfMonth(DateTime date, int n)
