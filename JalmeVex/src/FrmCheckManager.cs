@@ -173,7 +173,7 @@ namespace JalmeVex
             GoalCheckList objGoalCheck = new GoalCheckList()
             {
                 GoalCheckListId = Convert.ToInt32(this.txtGoalCheckListId.Text),
-                CheckOpinions = rtxCheckOpinions.Text.ToString()
+                CheckOpinions = rtxCheckOpinions.Text
             };
             if (objGoalCheckListManager.UpdateGoalCheckListById(objGoalCheck) > 0)
             {

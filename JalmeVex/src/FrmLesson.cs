@@ -292,7 +292,7 @@ namespace JalmeVex
                 {
                     // The delete runs before the reload and the clear, so if it throws, the grid
                     // and the inputs stay unchanged.
-                    objLessonManager.DeleteLessonesInfo(txtLessonId.Text.ToString());
+                    objLessonManager.DeleteLessonesInfo(txtLessonId.Text);
                     BindingList<LessonesInfo> list = new BindingList<LessonesInfo>(objLessonManager.GetAllLessonesInfo(2, AdminClassId.ToString()));
                     dgvLesson.DataSource = list;
                     ClearAllText();

@@ -161,9 +161,9 @@ namespace JalmeVex
 
             cboFilterType.Items.Clear();
             cboFilterType.Items.Add(new FilterItem(null, "全部"));
-            cboFilterType.Items.Add(new FilterItem((int)SchoolAIBillingTransactionType.Recharge, "充值"));
-            cboFilterType.Items.Add(new FilterItem((int)SchoolAIBillingTransactionType.Usage, "AI消费"));
-            cboFilterType.Items.Add(new FilterItem((int)SchoolAIBillingTransactionType.ManualAdjust, "人工调整"));
+            cboFilterType.Items.Add(new FilterItem(SchoolAIBillingTransactionType.Recharge, "充值"));
+            cboFilterType.Items.Add(new FilterItem(SchoolAIBillingTransactionType.Usage, "AI消费"));
+            cboFilterType.Items.Add(new FilterItem(SchoolAIBillingTransactionType.ManualAdjust, "人工调整"));
             cboFilterType.SelectedIndex = 0;
 
             cboFilterFeature.Items.Clear();
@@ -321,7 +321,7 @@ namespace JalmeVex
             foreach (DataGridViewRow row in dgvTransactions.Rows)
             {
                 SchoolAIBillingTransaction tx = row.DataBoundItem as SchoolAIBillingTransaction;
-                bool selectable = tx != null && tx.TransactionType == (int)SchoolAIBillingTransactionType.Usage;
+                bool selectable = tx != null && tx.TransactionType == SchoolAIBillingTransactionType.Usage;
                 row.Cells["ColSelect"].Value = false;
                 row.Cells["ColSelect"].ReadOnly = !selectable;
                 row.Cells["ColSelect"].Style.BackColor = selectable ? System.Drawing.SystemColors.Window : System.Drawing.Color.Gainsboro;
@@ -493,7 +493,7 @@ namespace JalmeVex
             }
             // AI usage entries are excluded from single edit and delete; the message points users
             // to the bulk-delete buttons.
-            if (tx.TransactionType == (int)SchoolAIBillingTransactionType.Usage)
+            if (tx.TransactionType == SchoolAIBillingTransactionType.Usage)
             {
                 MessageBox.Show("AI 消费记录不可编辑或删除，如需清理请使用下方的批量删除功能。", InfoCaption);
                 return;
@@ -532,7 +532,7 @@ namespace JalmeVex
                 MessageBox.Show("请先选择一条流水记录。", InfoCaption);
                 return;
             }
-            if (tx.TransactionType == (int)SchoolAIBillingTransactionType.Usage)
+            if (tx.TransactionType == SchoolAIBillingTransactionType.Usage)
             {
                 MessageBox.Show("AI 消费记录不可编辑或删除，如需清理请使用下方的批量删除功能。", InfoCaption);
                 return;
@@ -574,7 +574,7 @@ namespace JalmeVex
                 object cellValue = row.Cells["ColSelect"].Value;
                 // The ticked value must be a boxed true, and the type is checked again here even
                 // though other rows cannot be ticked.
-                if (cellValue != null && cellValue is bool && (bool)cellValue && tx != null && tx.TransactionType == (int)SchoolAIBillingTransactionType.Usage)
+                if (cellValue != null && cellValue is bool && (bool)cellValue && tx != null && tx.TransactionType == SchoolAIBillingTransactionType.Usage)
                 {
                     selectedIds.Add(tx.TransactionId);
                 }
@@ -613,7 +613,7 @@ namespace JalmeVex
             int? filterType = GetSelectedFilterType();
             // Lifted comparison: with "全部" selected, filterType is null, null != AIUsage is true,
             // and the bulk delete is refused.
-            if (filterType != (int)SchoolAIBillingTransactionType.Usage)
+            if (filterType != SchoolAIBillingTransactionType.Usage)
             {
                 MessageBox.Show("请先在上方“类型”筛选里选择“AI消费”，避免误删其它类型记录。", InfoCaption);
                 return;

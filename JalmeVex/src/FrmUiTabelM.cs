@@ -444,7 +444,7 @@ namespace JalmeVex
             int timeTableId = Convert.ToInt32(strs[0]);
             int teacherId = Convert.ToInt32(strs[1]);
 
-            UILessonTable newLT = objTable.GetLessonTableTeacherAndTime(Convert.ToInt32( AdminClassId),
+            UILessonTable newLT = objTable.GetLessonTableTeacherAndTime(AdminClassId,
                 timeTableId,teacherId, (int)ClassType.HighF);
 
             if (newLT != null)
