@@ -337,21 +337,5 @@ END CATCH";
 			var ok = SQLHelper.UpdateByTran(dict);
 			return ok ? 1 : 0;
 		}
-
-		private void ClearAllActive()
-		{
-			var sql = @"UPDATE AIProviderConfig SET IsActive=0, UpdatedAt=GETDATE() WHERE IsActive=1";
-			SQLHelper.Update(sql);
-		}
-
-		private void ClearAllActive(int exceptId)
-		{
-			var sql = @"UPDATE AIProviderConfig SET IsActive=0, UpdatedAt=GETDATE() WHERE IsActive=1 AND ID<>@ID";
-			var parameters = new SqlParameter[]
-			{
-				new SqlParameter("@ID", exceptId)
-			};
-			SQLHelper.Update(sql, parameters);
-		}
 	}
 }

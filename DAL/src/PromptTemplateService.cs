@@ -271,28 +271,5 @@ END";
 
             return SQLHelper.Update(sql, pars);
         }
-
-        private void ClearActiveByType(int promptType)
-        {
-            string sql = "UPDATE PromptTemplate SET IsActive=0, UpdatedAt=GETDATE() WHERE PromptType=@PromptType AND IsActive=1";
-            SqlParameter[] pars =
-            {
-                new SqlParameter("@PromptType", promptType)
-            };
-
-            SQLHelper.Update(sql, pars);
-        }
-
-        private void ClearActiveByType(int promptType, int exceptId)
-        {
-            string sql = "UPDATE PromptTemplate SET IsActive=0, UpdatedAt=GETDATE() WHERE PromptType=@PromptType AND IsActive=1 AND ID<>@ID";
-            SqlParameter[] pars =
-            {
-                new SqlParameter("@PromptType", promptType),
-                new SqlParameter("@ID", exceptId)
-            };
-
-            SQLHelper.Update(sql, pars);
-        }
     }
 }
