@@ -68,6 +68,12 @@ namespace Tests
                 Assert.Equal(1, saved().CheckState);
                 Click(frm, "btnUnCheck");
                 Assert.Equal(2, saved().CheckState);
+                // 没有添加权的操作员：双击一行再清空，添加键仍不可用
+                Program.objCurrentAdmin.RoleType = 2;
+                Program.objCurrentAdmin.RightCode = new List<string> { "EnrollmentDel" };
+                Grid(g, "OnCellDoubleClick", 0);
+                Click(frm, "btnClear");
+                Assert.False(C<Button>(frm, "btnAdd").Enabled);
                 Grid(g, "OnCellDoubleClick", 0);
                 Click(frm, "btnDel");
             });
@@ -246,6 +252,13 @@ namespace Tests
                 again.Show();
                 Fill(again, teacher);
                 Click(again, "btnAdd");
+                // 锁定的工资表：有修改权的操作员也不能修改
+                Program.objCurrentAdmin.RoleType = 2;
+                Program.objCurrentAdmin.RightCode = new List<string> { "gzeditjb" };
+                Salary locked = new SalaryManager().GetSalaryByName(1, month.Year, "工资窗师").Single(s => s.SalaryID > 0);
+                locked.SalaryLock = "是";
+                using (FrmSalaryEdit view = new FrmSalaryEdit(locked))
+                    Assert.False(C<Button>(view, "btnEdit").Enabled);
             });
             Assert.Equal(new[] { "请选择教师", "通讯补贴必须是数字，且大于等于0，请正确输入", "安全奖不能为空， 且必须是数字，请正确输入", "这名老师这个月工资已经添加了" }, msgs);
             Assert.Equal(1, items);

@@ -254,7 +254,8 @@ namespace JalmeVex
 
         /// <summary>
         /// The ID box decides the mode: empty means a new record can be added, filled means the
-        /// loaded record can be deleted or given a fee.
+        /// loaded record can be deleted or given a fee. setRight then takes back what the admin's
+        /// rights lack.
         /// </summary>
         private void txtEnrollmentID_TextChanged(object sender, EventArgs e)
         {
@@ -270,7 +271,7 @@ namespace JalmeVex
                 btnDel.Enabled = true;
                 btnEdit.Enabled = true;
             }
-
+            setRight(Program.objCurrentAdmin);
         }
 
         private void dgvEnrollment_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)

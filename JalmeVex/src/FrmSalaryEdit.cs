@@ -124,8 +124,8 @@ namespace JalmeVex
         /// <summary>
         /// Applies the admin's rights: when RoleType is below 2 it returns at once and leaves the
         /// buttons as the caller set them. Otherwise each missing right code disables its button or
-        /// group box. btnEdit is first cleared and ends up enabled when at least one of the five
-        /// edit codes is present. Each code is matched as a whole item of RightCode.
+        /// group box. btnEdit is first cleared and ends up enabled, if the caller had enabled it,
+        /// when at least one of the five edit codes is present. Each code is matched as a whole item of RightCode.
         /// </summary>
         private void setRight(SysAdmin sysAdmin)
         {
@@ -133,19 +133,20 @@ namespace JalmeVex
             if (!sysAdmin.RightCode.Contains("gzadd")) btnAdd.Enabled = false;
             if (!sysAdmin.RightCode.Contains("gzdel")) btnDel.Enabled = false;
 
-            // The reset is needed so that btnEdit depends only on the edit codes below, not on
-            // what the constructors set.
+            // btnEdit stays on only where the constructor turned it on (an unlocked record) and at
+            // least one of the edit codes below is present.
+            bool editable = btnEdit.Enabled;
             btnEdit.Enabled = false;
             if (!sysAdmin.RightCode.Contains("gzeditjb")) gpbjb.Enabled = false;
-            else btnEdit.Enabled = true;
+            else btnEdit.Enabled = editable;
             if (!sysAdmin.RightCode.Contains("gzeditjx")) gpbjx.Enabled = false;
-            else btnEdit.Enabled = true;
+            else btnEdit.Enabled = editable;
             if (!sysAdmin.RightCode.Contains("gzeditjw")) gpbjw.Enabled = false;
-            else btnEdit.Enabled = true;
+            else btnEdit.Enabled = editable;
             if (!sysAdmin.RightCode.Contains("gzeditsh")) gbpsp.Enabled = false;
-            else btnEdit.Enabled = true;
+            else btnEdit.Enabled = editable;
             if (!sysAdmin.RightCode.Contains("gzeditjz")) gpbjz.Enabled = false;
-            else btnEdit.Enabled = true;
+            else btnEdit.Enabled = editable;
 
         }
         /// <summary>
