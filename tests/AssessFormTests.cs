@@ -343,11 +343,19 @@ namespace Tests
                 C<RichTextBox>(frm, "rtxCheckOpinions").Text = "强化物不足";
                 Click(frm, "btnEdit");
                 Assert.Equal("强化物不足", new GoalCheckListManager().GetAllGoalCheckList(stu).Single().CheckOpinions);
+                // 选中后再查询，结果里没有这条，仍能修改
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                C<TextBox>(frm, "txtFindName").Text = "无此听课童";
+                Click(frm, "btnQueryStudent");
+                C<RichTextBox>(frm, "rtxCheckOpinions").Text = "强化物充足";
+                Click(frm, "btnEdit");
+                Assert.Equal("强化物充足", new GoalCheckListManager().GetAllGoalCheckList(stu).Single().CheckOpinions);
+                ChooseChild(frm, "btnFindStudent", "听课窗童");
                 typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
                 Click(frm, "btnDel");
                 Assert.Equal(0, grid.Rows.Count);
             });
-            Assert.Equal(new[] { "姓名不能为空", " 没有查到此学生", "不能添加空内容", "添加成功！", "儿童姓名不能为空！", "请选择月份！", "检查内容不能为空！", "修改成功！", "确认删除当前检查记录吗？" }, msgs);
+            Assert.Equal(new[] { "姓名不能为空", " 没有查到此学生", "不能添加空内容", "添加成功！", "儿童姓名不能为空！", "请选择月份！", "检查内容不能为空！", "修改成功！", "修改成功！", "确认删除当前检查记录吗？" }, msgs);
             Assert.Empty(new GoalCheckListManager().GetAllGoalCheckList(stu));
         }
     }

@@ -98,7 +98,10 @@ namespace Tests
                 Assert.Equal("【训练方式】\n扶手慢走", C<RichTextBox>(frm, "rtxResourceContent").Text);
                 Click(frm, "btnAdd");
                 C<TextBox>(frm, "txtResourceEncoding").Text = code;
+                // 选中后切到“已添加”，列表里没有这条方案，仍能添加
+                C<RadioButton>(frm, "radAdd").Checked = true;
                 Click(frm, "btnAdd");
+                C<RadioButton>(frm, "radNew").Checked = true;
                 Pick(submitted, o => ((SiTeachingResource)o).ResourceKey == "荡秋千" + Tag);
                 C<TextBox>(frm, "txtResourceEncoding").Text = code;
                 Click(frm, "btnAdd");

@@ -178,8 +178,9 @@ namespace JalmeVex
             if (objGoalCheckListManager.UpdateGoalCheckListById(objGoalCheck) > 0)
             {
                 // Changes the matching entry in the local list, then rebinds so the grid redraws
-                // in query order. First throws InvalidOperationException if no entry has this id.
-                this.objGoalCheckList.First(b => b.GoalCheckListId == Convert.ToInt32(txtGoalCheckListId.Text)).CheckOpinions = rtxCheckOpinions.Text;
+                // in query order. A later query may have left the entry out of the list.
+                GoalCheckList goalCheck = this.objGoalCheckList.FirstOrDefault(b => b.GoalCheckListId == Convert.ToInt32(txtGoalCheckListId.Text));
+                if (goalCheck != null) goalCheck.CheckOpinions = rtxCheckOpinions.Text;
                 BindingList<GoalCheckList> blGoalCheckList = new BindingList<GoalCheckList>(objGoalCheckList);
                 dgvCheck.DataSource = blGoalCheckList;
                 MessageBox.Show("修改成功！", "信息提示");

@@ -191,10 +191,14 @@ namespace JalmeVex
                 dgvTeachingResource.DataSource = binding;
                 // Updates the matching submitted plan in memory with the reviewer, time and
                 // ResourceType 1, so the right grid shows the approval without a reload.
-                SiTeachingResource si = siList.First(b => b.SiResourceId == Convert.ToInt32(txtSiResourceId.Text));
-                si.AddName = Program.objCurrentAdmin.AdminName;
-                si.AddDate = System.DateTime.Now;
-                si.ResourceType = 1; 
+                // A later filter may have left the plan out of siList.
+                SiTeachingResource si = siList.FirstOrDefault(b => b.SiResourceId == Convert.ToInt32(txtSiResourceId.Text));
+                if (si != null)
+                {
+                    si.AddName = Program.objCurrentAdmin.AdminName;
+                    si.AddDate = System.DateTime.Now;
+                    si.ResourceType = 1;
+                }
 
                 BindingList<SiTeachingResource> nbindingList = new BindingList<SiTeachingResource>(siList);
                 dgvSiResource.DataSource = nbindingList;
