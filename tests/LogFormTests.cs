@@ -101,13 +101,35 @@ namespace Tests
                 Assert.Contains("在家多练习命名", C<RichTextBox>(frm, "richTextBox1").Text);
                 Click(frm, "btnEdit2");
                 Assert.Equal(2, Logs(stu).Single(l => l.LoggingDate.Value.Day == 5).LogType);
+                // 显示的日志不在新的查询结果里，仍能审核
+                C<MonthCalendar>(frm, "monthCalendar").SelectionRange = new SelectionRange(Month, Month.AddDays(1));
+                Click(frm, "btnFindStudent");
+                Click(frm, "btnEdit1");
+                Assert.Equal(1, Logs(stu).Single(l => l.LoggingDate.Value.Day == 5).LogType);
+                Click(frm, "btnEdit2");
+                C<MonthCalendar>(frm, "monthCalendar").SelectionRange = new SelectionRange(Month, Month.AddMonths(1).AddDays(-1));
+                Click(frm, "btnFindStudent");
+                // 只勾选第5天的日志再批量审核
+                C<CheckBox>(frm, "ckbSelectAll").Checked = false;
+                ClickCell(grid, 0, 0);
+                Click(frm, "btnSetType");
+                Assert.Equal(new[] { 0, 1 }, Logs(stu).OrderBy(l => l.LoggingDate).Select(l => l.LogType));
+                C<CheckBox>(frm, "ckbSelectAll").Checked = true;
                 Click(frm, "btnSetType");
                 Assert.All(Logs(stu), l => Assert.Equal(1, l.LogType));
+                // 缺少标志图片导出失败后，文件已释放，可以再导出到同一个文件
+                File.Move("logo.PNG", "logo.bak");
+                try { using (LogAndCallFormTests.AnswerFile(pdf)) Click(frm, "btnExportAll"); }
+                finally { File.Move("logo.bak", "logo.PNG"); }
                 using (LogAndCallFormTests.AnswerFile(pdf)) Click(frm, "btnExportAll");
                 Click(frm, "btnDel");
                 Assert.Single(Logs(stu));
             });
-            Assert.Equal(new[] { "请选择教师！", "请先添加儿童！", "请选择一个时间范围！", "批量审核成功", "PDF文件导出成功！", "确认删除当前日志吗？" }, msgs);
+            // 第一次导出报错，第二次先问是否覆盖失败时留下的文件
+            Assert.StartsWith("导出PDF文件发生错误！", msgs[5]);
+            Assert.Contains("already exists", msgs[6]);
+            msgs.RemoveRange(5, 2);
+            Assert.Equal(new[] { "请选择教师！", "请先添加儿童！", "请选择一个时间范围！", "批量审核成功", "批量审核成功", "PDF文件导出成功！", "确认删除当前日志吗？" }, msgs);
             Pdf(pdf, 2, "听到自己的名字有反应");
         }
 
@@ -192,7 +214,7 @@ namespace Tests
             Click(d, "btnMonthExprot");
             DataGridView g = C<DataGridView>(d, "dgvStuList");
             Assert.Equal(3, g.Rows.Cast<DataGridViewRow>().Select(r => (StudentInfo)r.DataBoundItem).Single(x => x.StudentId == stu).LogCount);
-            ((StudentInfo)g.Rows.Cast<DataGridViewRow>().Single(r => ((StudentInfo)r.DataBoundItem).StudentId == stu).DataBoundItem).SelectID = true;
+            ClickCell(g, g.Rows.Cast<DataGridViewRow>().Single(r => ((StudentInfo)r.DataBoundItem).StudentId == stu).Index, 0);
             string dir = Tmp("");
             AnswerFolder(dir);
             Click(d, "btnMonthExprot");
@@ -313,13 +335,19 @@ namespace Tests
                 C<CheckBox>(frm, "ckbSelectAll").Checked = false;
                 Click(frm, "btnSetType");
                 Click(frm, "btnExportAll");
+                // 逐行勾选两条，焦点离开表格后批量审核
+                ClickCell(grid, 0, 0);
+                ClickCell(grid, 1, 0);
+                C<Button>(frm, "btnSetType").Focus();
+                Click(frm, "btnSetType");
+                Assert.All(new MonthlyRecordManager().GetAllMonthlyRecord(1, -1, stu, Month.Year, -1), r => Assert.Equal(1, r.LogType));
                 C<CheckBox>(frm, "ckbSelectAll").Checked = true;
                 Click(frm, "btnSetType");
                 using (LogAndCallFormTests.AnswerFile(pdf)) Click(frm, "btnExportAll");
                 Click(frm, "btnDel");
                 Assert.Equal(1, grid.Rows.Count);
             });
-            Assert.Equal(new[] { "没有选择要审核的月记录", "没有要导出的月记录", "批量审核合格", "PDF文件导出成功！", "确认删除当前月记录吗？" }, msgs);
+            Assert.Equal(new[] { "没有选择要审核的月记录", "没有要导出的月记录", "批量审核合格", "批量审核合格", "PDF文件导出成功！", "确认删除当前月记录吗？" }, msgs);
             MonthlyRecord left = new MonthlyRecordManager().GetAllMonthlyRecord(1, -1, stu, Month.Year, -1).Single();
             Assert.Equal(1, left.LogType);
             Assert.Contains("提高命名能力", Pdf(pdf, 4, "月记录童")[0]);

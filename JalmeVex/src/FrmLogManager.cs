@@ -502,18 +502,21 @@ namespace JalmeVex
             model.LogType = 1;
             model.LoggingName = txtTeacherName.Text;
             model.ParentalEndType = GetParentalEndType();
-            // A result above 0 counts as success. Only then is the cached entry updated to match,
-            // with LogCheckDate set to local now, and the grid rebound.
+            // A result above 0 counts as success. Only then is the cached entry, if a later search
+            // kept it, updated to match, with LogCheckDate set to local now, and the grid rebound.
             if (objRehabilitationLogManager.SetLogType(model) > 0)
             {
                 txtLogTypeName.Text = "合格";
                 RehabilitationLog rehabilitationLog = list.FirstOrDefault(b => b.RehabilitationLogId == model.RehabilitationLogId);
-                rehabilitationLog.LoggingDate = dtpLogData.Value;
-                rehabilitationLog.LogCheckName = Program.objCurrentAdmin.AdminName;
-                rehabilitationLog.LogCheckDate = DateTime.Now;
-                rehabilitationLog.LogType = 1;
-                rehabilitationLog.LoggingName = txtTeacherName.Text;
-                rehabilitationLog.ParentalEndType = GetParentalEndType();
+                if (rehabilitationLog != null)
+                {
+                    rehabilitationLog.LoggingDate = dtpLogData.Value;
+                    rehabilitationLog.LogCheckName = Program.objCurrentAdmin.AdminName;
+                    rehabilitationLog.LogCheckDate = DateTime.Now;
+                    rehabilitationLog.LogType = 1;
+                    rehabilitationLog.LoggingName = txtTeacherName.Text;
+                    rehabilitationLog.ParentalEndType = GetParentalEndType();
+                }
                 BindingList<RehabilitationLog> rehabilitationLoggingList = new BindingList<RehabilitationLog>(list);
                 dgvLogList.DataSource = rehabilitationLoggingList;
             }
@@ -566,12 +569,15 @@ namespace JalmeVex
             {
                 txtLogTypeName.Text = "不合格";
                 RehabilitationLog rehabilitationLog = list.FirstOrDefault(b => b.RehabilitationLogId == model.RehabilitationLogId);
-                rehabilitationLog.LoggingDate = dtpLogData.Value;
-                rehabilitationLog.LogCheckName = Program.objCurrentAdmin.AdminName;
-                rehabilitationLog.LogCheckDate = DateTime.Now;
-                rehabilitationLog.LogType = 2;
-                rehabilitationLog.LoggingName = txtTeacherName.Text;
-                rehabilitationLog.ParentalEndType = GetParentalEndType();
+                if (rehabilitationLog != null)
+                {
+                    rehabilitationLog.LoggingDate = dtpLogData.Value;
+                    rehabilitationLog.LogCheckName = Program.objCurrentAdmin.AdminName;
+                    rehabilitationLog.LogCheckDate = DateTime.Now;
+                    rehabilitationLog.LogType = 2;
+                    rehabilitationLog.LoggingName = txtTeacherName.Text;
+                    rehabilitationLog.ParentalEndType = GetParentalEndType();
+                }
                 BindingList<RehabilitationLog> rehabilitationLoggingList = new BindingList<RehabilitationLog>(list);
                 dgvLogList.DataSource = rehabilitationLoggingList;
             }
@@ -678,7 +684,7 @@ namespace JalmeVex
 
         /// <summary>
         /// Handles only column 0, which is the CheckId column in the designer's order. It finds the
-        /// matching list entry by id, skipping id 0, and writes into it the opposite of the cell's
+        /// matching list entry by id, skipping id 0, and writes into it the cell's
         /// EditedFormattedValue.
         /// </summary>
         private void dgvLogList_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -694,11 +700,11 @@ namespace JalmeVex
                     {
                         if ((bool)checkBoxCell.EditedFormattedValue == true)
                         {
-                            rehabilitationLog.CheckId = false;
+                            rehabilitationLog.CheckId = true;
                         }
                         else
                         {
-                            rehabilitationLog.CheckId = true;
+                            rehabilitationLog.CheckId = false;
                         }
                     }
                 }
@@ -754,6 +760,8 @@ namespace JalmeVex
                     // IOException are handled in the catch below.
                     PdfDocument pdfDoc = new PdfDocument(new PdfWriter(saveFileDialog.FileName));
                     Document document = new Document(pdfDoc, PageSize.A4);
+                    try
+                    {
                     // Title and text sizes come from the font-level combo through the helper.
                     // Leading and paragraph spacing are read later, in GetPdf.
                     PdfFontScheme fontScheme = ExportLayoutSettingsHelper.GetPdfFontScheme(cboExportFontLevel);
@@ -803,6 +811,12 @@ namespace JalmeVex
                     // Close finishes and writes the file, and the END_PAGE event for the last page
                     // fires here.
                     document.Close();
+                    }
+                    finally
+                    {
+                        // A failed export still releases the file.
+                        if (!pdfDoc.IsClosed()) pdfDoc.Close();
+                    }
                     MessageBox.Show("PDF文件导出成功！", "信息提示");
                 }
                 catch (System.IO.IOException ex)

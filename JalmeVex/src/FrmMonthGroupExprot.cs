@@ -368,14 +368,14 @@ namespace JalmeVex
                     StudentInfo studentInfo = studentlist.FirstOrDefault(b => b.StudentId == Convert.ToInt32(dgvStuList.CurrentRow.Cells["StudentId"].Value));
                     if (studentInfo != null)
                     {
-                        // StudentInfo.SelectID is set to the opposite of the cell's
-                        // EditedFormattedValue.
+                        // StudentInfo.SelectID is set to the cell's EditedFormattedValue, the
+                        // state the click has just given the box.
                         if ((bool)checkCell.EditedFormattedValue)
                         {
-                            studentInfo.SelectID = false;
+                            studentInfo.SelectID = true;
                             return;
                         }
-                        studentInfo.SelectID = true;
+                        studentInfo.SelectID = false;
                     }
                 }
             }

@@ -503,11 +503,11 @@ namespace JalmeVex
                     {
                         if ((bool)dataGridViewCell.EditedFormattedValue)
                         {
-                            s.SelectID = false;
+                            s.SelectID = true;
                         }
                         else
                         {
-                            s.SelectID = true;
+                            s.SelectID = false;
                         }
 
                     }

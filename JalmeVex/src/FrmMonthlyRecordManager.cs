@@ -258,11 +258,11 @@ namespace JalmeVex
                      {
                         if ((bool)DataGridViewCheckBoxCell.EditedFormattedValue)
                         {
-                            monthlyRecord.CheckId = false;
+                            monthlyRecord.CheckId = true;
                         }
                         else
                         {
-                            monthlyRecord.CheckId = true;
+                            monthlyRecord.CheckId = false;
                         }
                     }
                 }
