@@ -125,7 +125,8 @@ namespace JalmeVex
         /// Applies the admin's rights: when RoleType is below 2 it returns at once and leaves the
         /// buttons as the caller set them. Otherwise each missing right code disables its button or
         /// group box. btnEdit is first cleared and ends up enabled, if the caller had enabled it,
-        /// when at least one of the five edit codes is present. Each code is matched as a whole item of RightCode.
+        /// when at least one of the five edit codes is present. Each code is matched as a whole
+        /// item of RightCode.
         /// </summary>
         private void setRight(SysAdmin sysAdmin)
         {
